@@ -8,7 +8,6 @@ using PririRix;
 using nsGlobal = PririRix.nsGlobal;
 using nsFuncUtil;
 using nsUsrFunction;
-using nsAppUtility;
 
 namespace MES_APP_P01
 {

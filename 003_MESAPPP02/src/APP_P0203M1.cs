@@ -11,6 +11,7 @@ using nsFuncUtil;
 using nsCode128;
 using nsUsrFunction;
 using MES_SYS_B00;
+using UsrFunction = nsUsrFunction.UsrFunction;
 
 namespace MES_APP_P02
 {
@@ -326,6 +327,12 @@ namespace MES_APP_P02
                     break;
                 case SetValueName.FACILITY_CD:
                     sFACILITY_CD = pValue;
+                    break;
+                case SetValueName.ITEM_CD:
+                    opn_ITEM_CD.Value = pValue;
+                    break;
+                case SetValueName.ITEM_NM:
+                    opn_ITEM_CD.ValueName = pValue;
                     break;
                  
             }

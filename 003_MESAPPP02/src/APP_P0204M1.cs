@@ -11,7 +11,6 @@ namespace MES_APP_P02
     using System.Threading;
     using PririRix;
     using PririRix.nsGlobal;
-    using PririRix.CommnetFile;
     using BranoVia;
     using nsUsrFunction;
 

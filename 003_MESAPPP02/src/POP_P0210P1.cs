@@ -11,7 +11,7 @@ namespace MES_APP_P02
 {
     public partial class POP_P0210P1 : Form
     {
-        private nsGlobal.Global global = new nsGlobal.Global();
+        private PririRix.nsGlobal.Global global = new PririRix.nsGlobal.Global();
 
         [Category("시작변수"), Description("파라메터 전달 및 결과값 반환을 위해 사용합니다.")]
         public Form MainForm
@@ -318,7 +318,7 @@ namespace MES_APP_P02
                 opn_LOT_SCAN.Value = sSCAN_LOT_NO;
                 opn_LOT_SCAN_EnterKeyDown(null, null);
             }
-            s_Loading = true;
+            s_Loading = false;
         }
 
         private DataGridViewColumn SetColumnEdit(string ColumnName, string HeaderText, int Width)
@@ -689,14 +689,14 @@ namespace MES_APP_P02
                             + szInvQty + '\u0008'
                             + szEditQty + '\u0008'
                             + cboWorker.Value.ToString() + '\u0008'
-                            + nsGlobal.Global.USER_ID + '\u0008'
+                            + PririRix.nsGlobal.Global.USER_ID + '\u0008'
                             + '\u0004'
                             + '\u0004'
                             + '\u0004';
 
                         szPgmID = szPgmID ?? "";
 
-                        string szResult = nsFuncUtil.FuncUtil.ExcuteSql(MainForm, szPgmID, nsGlobal.Global.workinfo.szServerIP, nsGlobal.Global.workinfo.szPortNo);
+                        string szResult = nsFuncUtil.FuncUtil.ExcuteSql(MainForm, szPgmID, PririRix.nsGlobal.Global.workinfo.szServerIP, PririRix.nsGlobal.Global.workinfo.szPortNo);
 
                         // [ 5. Query 결과에 따른 MessageBox 표출 함 ]
                         if (!szResult.Equals("OK"))

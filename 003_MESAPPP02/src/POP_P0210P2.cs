@@ -10,6 +10,7 @@ namespace MES_APP_P02
     using System.Windows.Forms;
     using PririRix;
     using BranoVia;
+    using UsrFunction = nsUsrFunction.UsrFunction;
 
     public class POP_P0210P2 : Form
     {

@@ -12,7 +12,6 @@ using System.Drawing.Printing;
 using BranoVia;
 using PririRix;
 using PririRix.nsGlobal;
-using nsDBConn;
 using nsUsrFunction;
 using nsFuncUtil;
 using nsCode128;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using PririRix;
 using BranoVia;
 using MES_SYS_B00;
-using nsFuncProcTable;
 using nsFuncUtil;
 using nsUsrFunction;
 
@@ -1376,7 +1375,7 @@ namespace MES_APP_P06
                 System.Collections.Hashtable htTmp = new System.Collections.Hashtable();
                 htTmp = (System.Collections.Hashtable)alBarcode[nCurrentIndex];
 
-                switch (htTmp["LOT_NO"].ToString())
+                switch (htTmp["WC_MGR"].ToString())
                 {
                     case "10":
                     case "30":
@@ -1395,7 +1394,7 @@ namespace MES_APP_P06
 
                 // Recorded once per rendered page, so a preview followed by a print records the
                 // same label twice.
-                DBSave_LabelPrint_Save(htTmp["LOT_NO"].ToString(), htTmp["ITEM_CD"].ToString(), nsGlobal.Global.workinfo.szOperatorNM);
+                DBSave_LabelPrint_Save(htTmp["LOT_NO"].ToString(), htTmp["ITEM_CD"].ToString(), PririRix.nsGlobal.Global.workinfo.szOperatorNM);
 
                 // With bSelectedPrinted false, only the first label prints and the index stays at
                 // 0.
@@ -1498,7 +1497,7 @@ namespace MES_APP_P06
 
             g.DrawString("자  원", Method_Font10B, Somb1, (float)(XGab + 2), (float)YGab + 51, new StringFormat());
 
-            g.DrawString(htTmp["REPRINT_FLAG"].ToString(), Method_Font14B, Somb1, (float)XGab + 73, (float)YGab + 1, new StringFormat());
+            g.DrawString(Convert.ToString(htTmp["REPRINT_FLAG"]), Method_Font14B, Somb1, (float)XGab + 73, (float)YGab + 1, new StringFormat());
 
             string szDotterCode = "";
             nsCode128.Code128 mCode = new nsCode128.Code128();

@@ -9,6 +9,7 @@ using nsUsrFunction;
 
 using MES_APP_P01;
 using MES_APP_P00;
+using UsrFunction = nsUsrFunction.UsrFunction;
 
 namespace MES_APP_P10
 {

@@ -14,6 +14,7 @@ using PririRix;
 using PririRix.nsGlobal;
 
 using MES_SYS_B00;
+using UsrFunction = nsUsrFunction.UsrFunction;
 
 #endregion
 

@@ -2,12 +2,11 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using WinUtil;
-using nsGlobal;
 using System.Data;
 using BranoVia;
 using PririRix;
 using nsUsrFunction;
-using nsProcessInform;
+using UsrFunction = nsUsrFunction.UsrFunction;
 
 namespace MES_APP_P30
 {

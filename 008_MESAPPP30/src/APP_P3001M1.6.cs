@@ -539,8 +539,8 @@ namespace MES_APP_P30
                 IndexTable.Rows[0]["GOOD_QTY"] = Grid1.CurrentRow.Cells["GOOD_QTY"].Value.ToString();
                 IndexTable.Rows[0]["BAD_QTY"] = Grid1.CurrentRow.Cells["BAD_QTY"].Value.ToString();
                 IndexTable.Rows[0]["WORK_END_FLAG"] = "N";
-                IndexTable.Rows[0]["RESULT_USER_FLAG"] = "N";
-                IndexTable.Rows[0]["RESULT_USER_DT"] = "";
+                IndexTable.Rows[0]["RESULT_USER_FLAG"] = sRESULT_USER_FLAG;
+                IndexTable.Rows[0]["RESULT_USER_DT"] = sRESULT_USER_DT;
                 POP_P0013P1.ResultData.Tables.Add(IndexTable);
                 POP_P0013P1.MainForm = MainForm;
                 POP_P0013P1.Start();

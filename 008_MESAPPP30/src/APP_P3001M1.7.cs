@@ -1,10 +1,7 @@
 using System.Windows.Forms;
-using BizWinUtil;
 using MES_APP_P00;
 using MES_APP_P30;
 using BranoVia;
-using TGSCtl.Grid;
-using TGSCtl.Text.PopupWindow;
 using System.IO.Ports;
 using System.Data.SqlClient;
 

@@ -12,93 +12,6 @@ namespace MES_APP_P30
     public partial class APP_P3001M1 : System.Windows.Forms.UserControl
     {
         private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.TableLayoutPanel Panel_Doc;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
-        private BranoVia.TLabel tLabel5;
-        private BranoVia.TLabel tLabel4;
-        private BranoVia.TLabel tLabel2;
-        private BranoVia.TCombo cboFacility;
-        private BranoVia.TCombo cboWorker;
-        private BranoVia.TLabel lbl_WorkCenterNm;
-        private System.Windows.Forms.PageSetupDialog pageSetupDialog1;
-        private System.Windows.Forms.PrintDialog printDialog1;
-        private System.Drawing.Printing.PrintDocument printDocument1;
-        private System.Windows.Forms.Timer tmAutoWorking;
-        private System.Windows.Forms.PrintPreviewDialog printPreviewDialog1;
-        private System.Windows.Forms.TableLayoutPanel Panel_Doc_s1;
-        private BranoVia.TButton btnFMCast;
-        private BranoVia.TButton btnFMWorkStop;
-        private BranoVia.TButton btnFMWorkEdit;
-        private BranoVia.TButton btnFMLotAdd;
-        private BranoVia.TButton btnFMWorkEnd;
-        private System.Windows.Forms.TableLayoutPanel Panel_Doc_s11;
-        private System.Windows.Forms.TableLayoutPanel Panel_Doc_s112;
-        private System.Windows.Forms.DataGridView Grid1;
-        private System.Windows.Forms.TableLayoutPanel Panel_Doc_s1121;
-        private System.Windows.Forms.TableLayoutPanel Panel_Doc_s113;
-        private BranoVia.TLabel lbl_BOX_NM;
-        private BranoVia.TLabel tLabel1;
-        private BranoVia.TLabel lbl_DEEP_NM;
-        private BranoVia.TOpenCombo opnCavity;
-        private BranoVia.TLabel lbl_CURR_WORK_QTY;
-        private BranoVia.TLabel lbl_CURR_PAN_CNT;
-        private BranoVia.TLabel tLabel11;
-        private BranoVia.TLabel tLabel10;
-        private BranoVia.TLabel tLabel9;
-        private BranoVia.TLabel tLabel7;
-        private BranoVia.TLabel tLabel8;
-        private BranoVia.TLabel tLabel12;
-        private BranoVia.TLabel tLabel13;
-        private BranoVia.TLabel lbl_TOTAL_PAN_CNT;
-        private BranoVia.TLabel lbl_TOTAL_WORK_QTY;
-        private BranoVia.TLabel lbl_GOAL_PAN_CNT;
-        private BranoVia.TLabel lbl_GOAL_WORK_QTY;
-        private BranoVia.TOpenCombo opnDEEP_QTY;
-        private BranoVia.TLabel lbl_PROD_PAN_CNT;
-        private BranoVia.TLabel lbl_PROD_QTY;
-        private BranoVia.TLabel lblFacStatus_Time1;
-        private BranoVia.TLabel lblFacStatus_Time3;
-        private BranoVia.TLabel lblFacStatus_Time4;
-        private BranoVia.TLabel lblFacStatus_Time2;
-        private BranoVia.TLabel tLabel16;
-        private BranoVia.TLabel tLabel17;
-        private BranoVia.TLabel tLabel18;
-        private BranoVia.TLabel tLabel19;
-        private BranoVia.TLabel lblFacStatus;
-        private System.Windows.Forms.TableLayoutPanel Panel_Doc_s114;
-        private System.Windows.Forms.TableLayoutPanel Panel_Doc_s1123;
-        private BranoVia.TLabel lblCAST_CD;
-        private System.Windows.Forms.TableLayoutPanel Panel_Doc_s1122;
-        private System.Windows.Forms.DataGridView Grid2;
-        private BranoVia.TLabel tLabel26;
-        private BranoVia.TLabel tLabel34;
-        private BranoVia.TLabel tLabel30;
-        private BranoVia.TLabel tLabel25;
-        private BranoVia.TLabel tLabel29;
-        private BranoVia.TLabel lblFacStatus_TU;
-        private BranoVia.TLabel lblFacStatus_TC;
-        private BranoVia.TLabel lblFacStatus_TD;
-        private BranoVia.TLabel lblFacStatus_SU;
-        private BranoVia.TLabel lblFacStatus_SC;
-        private BranoVia.TLabel lblFacStatus_SD;
-        private BranoVia.TLabel lblITEM_CD;
-        private BranoVia.TLabel lblITEM_NM;
-        private BranoVia.TLabel tLabel15;
-        private BranoVia.TToggleButton tgl_AutoMenual;
-        private BranoVia.TLabel lbl_RATE_BAD;
-        private BranoVia.TLabel lbl_RATE_PROD;
-        private BranoVia.TLabel lbl_BAD_QTY;
-        private BranoVia.TLabel lbl_GOOD_QTY;
-        private BranoVia.TLabel tLabel14;
-        private BranoVia.TLabel tLabel20;
-        private BranoVia.TLabel tLabel21;
-        private BranoVia.TLabel tLabel22;
-        private BranoVia.TLabel tLabel23;
-        private BranoVia.TButton btn_SHOT_ERR;
-        private BranoVia.TButton btn_StandardSheet;
-        private BranoVia.TButton btn_WorkOrder_Info;
-        private BranoVia.TButton btn_BAD_INSERT;
-        private BranoVia.TLabel lbl_Worker_NM;
 
         public event PririRix.CommandRunEventHandler CommandRuned;
 
@@ -131,6 +44,8 @@ namespace MES_APP_P30
         private string sPROGRAM_ID = "";                // Main form 에서 넘겨주는 메뉴ID
         private Form sMainForm = null;                  // Main Form의 Handle
         private int sTIMER_STEP = 0;                  // 타입 스텝
+        private string sRESULT_USER_FLAG = "N";         // 실적일시 사용자 지정 여부 (Shell)
+        private string sRESULT_USER_DT = "";            // 사용자 지정 실적일시 (Shell)
         #endregion
 
         #region ▼ 프로퍼티 ▼
@@ -365,6 +280,12 @@ namespace MES_APP_P30
                     break;
                 case "FACILITY_CD":
                     sFACILITY_CD = pValue;
+                    break;
+                case "RESULT_USER_FLAG":
+                    sRESULT_USER_FLAG = pValue;
+                    break;
+                case "RESULT_USER_DT":
+                    sRESULT_USER_DT = pValue;
                     break;
                 case "AUTO_SAVE":
                     // Only "Y", in any case, turns auto save on. Any other text turns it off.

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using PririRix;
 using PririRix.nsGlobal;
-using PririRix.nsFunctionCollection;
 
 namespace MES_APP_P30
 {

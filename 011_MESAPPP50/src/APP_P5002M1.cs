@@ -8,7 +8,7 @@ using PririRix;
 using PririRix.nsGlobal;
 using BranoVia;
 using nsFuncUtil;
-using nsUsrFunction;
+using UsrFunction = nsUsrFunction.UsrFunction;
 
 namespace MES_APP_P50
 {

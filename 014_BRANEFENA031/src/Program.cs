@@ -7,7 +7,6 @@ using PririRix;
 using PririRix.nsGlobal;
 using nsUsrFunction;
 using nsFuncUtil;
-using nsReport;
 using System.Data;
 using nsConfig;
 using nsSocketClient;

@@ -36,7 +36,7 @@ namespace BRANEFEN_A034
         private System.Windows.Forms.Timer timer1;
         private BranoVia.TDateTime dt_RESULT_USER_DT;
         private BranoVia.TCheckBox chk_RESULT_USER_FLAG;
-        private BRANEFEN_P34.APP_P3400M1 apP_P3400M11;
+        private MES_APP_P30.APP_P3001M1 apP_P3400M11;
 
         #endregion
         public BRANEFEN_A034()
@@ -448,7 +448,7 @@ namespace BRANEFEN_A034
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.dt_RESULT_USER_DT = new BranoVia.TDateTime();
             this.chk_RESULT_USER_FLAG = new BranoVia.TCheckBox();
-            this.apP_P3400M11 = new BRANEFEN_P34.APP_P3400M1();
+            this.apP_P3400M11 = new MES_APP_P30.APP_P3001M1();
             this.SuspendLayout();
             // 
             // windowsFormMain1

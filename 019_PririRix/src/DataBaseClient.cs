@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.IO;
 using PririRix.nsGlobal;
+using nsServerLog;
 
 namespace PririRix
 {

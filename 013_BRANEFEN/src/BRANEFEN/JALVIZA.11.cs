@@ -440,24 +440,24 @@ namespace BRANEFEN
 
         private void txtFM_WEDIT_EditPanQty_MouseDown(object sender, MouseEventArgs e)
         {
-            caldavioVirtualKeyBoard1.Location = new Point(3, 400);
-            caldavioVirtualKeyBoard1.BringToFront();
+            ssmVirtualKeyBoard1.Location = new Point(3, 400);
+            ssmVirtualKeyBoard1.BringToFront();
 
-            if (!this.caldavioVirtualKeyBoard1.Visible)
+            if (!this.ssmVirtualKeyBoard1.Visible)
             {
-                this.caldavioVirtualKeyBoard1.Visible = true;
+                this.ssmVirtualKeyBoard1.Visible = true;
             }
             this.txtFM_WEDIT_EditPanQty.Focus();
         }
 
         private void txtFM_WEDIT_EditQty_MouseDown(object sender, MouseEventArgs e)
         {
-            caldavioVirtualKeyBoard1.Location = new Point(3, 400);
-            caldavioVirtualKeyBoard1.BringToFront();
+            ssmVirtualKeyBoard1.Location = new Point(3, 400);
+            ssmVirtualKeyBoard1.BringToFront();
 
-            if (!this.caldavioVirtualKeyBoard1.Visible)
+            if (!this.ssmVirtualKeyBoard1.Visible)
             {
-                this.caldavioVirtualKeyBoard1.Visible = true;
+                this.ssmVirtualKeyBoard1.Visible = true;
             }
             this.txtFM_WEDIT_EditQty.Focus();
         }

@@ -19,7 +19,6 @@ namespace BRANEFEN
     public partial class JALVIZA : Form
     {
         #region Window 黸胅ꘔ공
-        private System.ComponentModel.IContainer components = null;
 
         private System.Data.DataTable dtData1 = new System.Data.DataTable();            //杠긦陋洤軫㪠覤咐걑③잊볖쎨鉦쨔挎꼥廹慿
         private System.Data.DataTable dtData2 = new System.Data.DataTable();            //杠긦陋洤軫㪠覤咐걑③잊볖쎨昆쨔挎꼥廹慿

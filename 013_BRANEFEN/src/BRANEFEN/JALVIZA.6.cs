@@ -8,6 +8,7 @@ using nsGlobal;
 using nsUsrFunction;
 using BranoVia;
 using WinControl;
+using UsrFunction = nsUsrFunction.UsrFunction;
 
 namespace BRANEFEN
 {

@@ -16,6 +16,7 @@ using nsDataUtil;
 using System.Drawing.Printing;
 using C1.Win.C1FlexGrid;
 using System.Collections;
+using UsrFunction = nsUsrFunction.UsrFunction;
 #endregion
 
 namespace BRANEFEN

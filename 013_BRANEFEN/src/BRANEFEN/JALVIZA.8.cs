@@ -6,10 +6,6 @@ namespace BRANEFEN
 {
 	public partial class JALVIZA : System.Windows.Forms.Form
 	{
-		private const int MAX_CHECK_ROW = 10;
-		private WinControl.SSMFlexGrid gridWPDW12;
-		private System.Windows.Forms.Label lblWROrderCount;
-		private WinControl.SSMFlexGrid gridWRDW11;
 #region "기존 WORK_ORDER_RetriveData 작업영역" 
 
         /// <summary>
@@ -345,14 +341,6 @@ namespace BRANEFEN
 #endregion
 
 
-		private WinControl.SSMFlexGrid gridFMDW41;
-		private WinControl.SSMFlexGrid gridFMDW42;
-		private WinControl.SSMLabelTable lblFMTotalPanQty;
-		private WinControl.SSMLabelTable lblFMTotalWorkQty;
-		private System.Windows.Forms.DataGridViewTextBoxColumn CAST_CD;
-		private System.Windows.Forms.DataGridViewTextBoxColumn CAVITY;
-		private WinControl.SSMGrid dgFormingWorkOrder;
-		private System.Data.DataTable dtData1;
 
 	}
 }

@@ -90,6 +90,9 @@ namespace nsGlobal
 		/// 전역 Char 변수 선언
 		/// </summary>
 		public const char  cDivChar		= '~';
+		// 서버 전문 필드 구분자(0x04), 레코드 구분자(0x06)
+		public const char  gbDELIMITER	= (char)0x04;
+		public const char  gbFILE_SPLIT	= (char)0x06;
 		
 		/// <summary>
 		/// Database에 전송 시 변수 Type 선언

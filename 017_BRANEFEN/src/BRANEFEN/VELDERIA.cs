@@ -548,7 +548,7 @@ namespace BRANEFEN
                 szSql = "WS45";
                 szSql = szSql + szFACTORY_CD + Convert.ToChar(FieldDelimeter);
                 szSql = szSql + szPROCESS_CD + Convert.ToChar(FieldDelimeter);
-                szSql = szSql + szFACTORY_CD + Convert.ToChar(FieldDelimeter);
+                szSql = szSql + szFACILITY_CD + Convert.ToChar(FieldDelimeter);
                 szSql = szSql + szOPERATOR_CD + Convert.ToChar(FieldDelimeter);				// 작업자코드			
                 szSql = szSql + szWORK_ORD_NO + Convert.ToChar(FieldDelimeter);	            // 작업지시번호			
                 szSql = szSql + szRESULT_NO + Convert.ToChar(FieldDelimeter);				// 실적번호			
@@ -613,7 +613,7 @@ namespace BRANEFEN
                 szSql = "WS46";
                 szSql = szSql + szFACTORY_CD + Convert.ToChar(FieldDelimeter);
                 szSql = szSql + szPROCESS_CD + Convert.ToChar(FieldDelimeter);
-                szSql = szSql + szFACTORY_CD + Convert.ToChar(FieldDelimeter);
+                szSql = szSql + szFACILITY_CD + Convert.ToChar(FieldDelimeter);
                 szSql = szSql + szOPERATOR_CD + Convert.ToChar(FieldDelimeter);				// 작업자코드			
                 szSql = szSql + szWORK_ORD_NO + Convert.ToChar(FieldDelimeter);	            // 작업지시번호			
                 szSql = szSql + szRESULT_NO + Convert.ToChar(FieldDelimeter);				// 실적번호			

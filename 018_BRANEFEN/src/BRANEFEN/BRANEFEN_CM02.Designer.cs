@@ -374,7 +374,7 @@ namespace BRANEFEN
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
 			this.Name = "BRANEFEN_CM02";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Text = "비가동등록";
+			this.Text = "불량등록";
 			this.panel1.ResumeLayout(false);
 			this.panel3.ResumeLayout(false);
 			this.pnlBPGrid.ResumeLayout(false);

@@ -281,7 +281,7 @@ namespace BRANEFEN
 					return;
 				}
 
-				if (this.dgBadProcess.Rows.Count == 0)
+				if (this.dgBadProcess.Rows.Count <= this.dgBadProcess.Rows.Fixed)
 				{
 					UsrFunction.MessageBoxErr("저장할 정보가 없습니다.", "불량정보저장");
 					return;

@@ -152,9 +152,7 @@ namespace nsEpParams
                 string[] items = item.Split((char)0x05);
                 for (int j = 0; j < items.Length; j++)
                 {
-				    // Every column of the row is filled from items[1]. A record with fewer than
-				    // two fields throws IndexOutOfRangeException.
-				    string strOrigin = items[1];
+				    string strOrigin = items[j];
                           if (IsDateTypeFields(j))
                           {
 					        // Needs at least 8 characters; "20240131" with delimiter "-" becomes

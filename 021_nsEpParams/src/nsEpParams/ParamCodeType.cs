@@ -84,6 +84,20 @@ namespace nsEpParams
     /// <summary> 
     /// Null
     /// </summary> 
-    NOTHING       
+    NOTHING       ,
+    // VELDERIA(017) 가 읽는 이름 (같은 번호)
+    szHomeDir = HomeDir, szSERVER_IP = ServerIP, szPORT_NO = PortNO, szFACTORY_CD = FactoryCD, szFACTORY_NM = FactoryNM,
+    szPROCESS_CD = ProcessCD, szPROCESS_NM = ProcessNM, szWORKSPACE_CD = WorkSpaceCD, szWORKSPACE_NM = WorkSpaceNM,
+    szFACILITY_CD = FacilityCD, szFACILITY_NM = FacilityNM, szOPERATOR_CD = OperatorCD, szOPERATOR_NM = OperatorNM,
+    szWORK_ORD_NO = WORDK_ORD_NO, szRESULT_NO = RESULT_NO,
+    // BRANEFEN_CM02(018) 가 읽는 이름 (같은 번호)
+    HOMEDIR = HomeDir, SERVER_IP = ServerIP, PORT_NO = PortNO, FACTORY_CD = FactoryCD, FACTORY_NM = FactoryNM,
+    PROCESS_CD = ProcessCD, PROCESS_NM = ProcessNM, WORKSCENTER_CD = WorkSpaceCD, WORKSCENTER_NM = WorkSpaceNM,
+    EQUIPMENT_CD = FacilityCD, EQUIPMENT_NM = FacilityNM, OPERATOR_CD = OperatorCD, OPERATOR_NM = OperatorNM,
+    WORK_ORD_NO = WORDK_ORD_NO,
+    /// <summary> 
+    /// 다중 파라미터 구분자 (MultiParam)
+    /// </summary> 
+    PARAM_DELIM     = 0x06
   } 
 } 

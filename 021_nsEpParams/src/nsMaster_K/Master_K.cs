@@ -67,24 +67,24 @@ namespace nsMaster_K
                 WinSerial.StopBits bytStopBit;
                 switch (szStopBit)
                 {
-                    case "1": bytStopBit = WinSerial.StopBits.ONE; break;
-                    case "2": bytStopBit = WinSerial.StopBits.TWO; break;
+                    case "1": bytStopBit = WinSerial.StopBits.One; break;
+                    case "2": bytStopBit = WinSerial.StopBits.Two; break;
                     // Any text other than "1" or "2", including null or "1.5", selects 1.5 stop
                     // bits.
-                    default: bytStopBit = WinSerial.StopBits.ONE5; break;
+                    default: bytStopBit = WinSerial.StopBits.OnePointFive; break;
                 }
 
                 WinSerial.Parity dwParity;
                 switch (szParityBit)
                 {
-                    case "ODD": dwParity = WinSerial.Parity.ODD; break;
-                    case "EVEN": dwParity = WinSerial.Parity.EVEN; break;
+                    case "ODD": dwParity = WinSerial.Parity.Odd; break;
+                    case "EVEN": dwParity = WinSerial.Parity.Even; break;
                     // Any parity text other than the exact uppercase "ODD" or "EVEN" selects no
                     // parity. The match is case sensitive.
-                    default: dwParity = WinSerial.Parity.NONE; break;
+                    default: dwParity = WinSerial.Parity.None; break;
                 }
 
-                uint dwFlowControl = (uint)WinSerial.FlowControl.NONE;
+                uint dwFlowControl = (uint)WinSerial.FlowControl.None;
 
                 mk.SetPortSettings(dwBaudRate, bytDataBit, bytStopBit, dwParity, (WinSerial.FlowControl)dwFlowControl);
             }

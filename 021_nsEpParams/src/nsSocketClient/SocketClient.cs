@@ -308,10 +308,9 @@ namespace nsSocketClient
 				}
 				else
 				{
-					// The message is rejected only if both the STX start and the ETX end are
-					// wrong, so one matching byte is enough to pass. An empty result makes the
-					// index throw, and the general catch handles that.
-					if(buffer5[0] != (byte)nsSocketClient.SocketClient.STX && buffer5[buffer5.Length-1] != (byte)nsSocketClient.SocketClient.ETX)
+					// The message is rejected if the STX start or the ETX end is wrong. An empty
+					// result makes the index throw, and the general catch handles that.
+					if(buffer5[0] != (byte)nsSocketClient.SocketClient.STX || buffer5[buffer5.Length-1] != (byte)nsSocketClient.SocketClient.ETX)
 					{
 						szSocketMgs = "Socket 수신 오류\n잘못된 수신 데이터입니다.";
 						return false;
@@ -377,8 +376,8 @@ namespace nsSocketClient
 					return false;
 				}
 
-				// The frame check is the same as above: rejection needs both ends to be wrong.
-				if(buffer5[0] != (byte)nsSocketClient.SocketClient.STX && buffer5[buffer5.Length-1] != (byte)nsSocketClient.SocketClient.ETX)
+				// The frame check is the same as above: either wrong end rejects the frame.
+				if(buffer5[0] != (byte)nsSocketClient.SocketClient.STX || buffer5[buffer5.Length-1] != (byte)nsSocketClient.SocketClient.ETX)
 				{
 					szRecvData = "";
 					bRecvData = new Byte[0];

@@ -175,6 +175,7 @@ namespace nsSocketServer
 				
 
 					Thread ServerThd = new Thread(new ThreadStart(ReadingServerSocket));
+					threadStarted.Reset();
 					lock(this)
 					{
 						HTSocketHolder.Add(ConnectedSockedCount, NewConnection);

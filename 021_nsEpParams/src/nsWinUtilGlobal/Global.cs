@@ -22,7 +22,7 @@ namespace nsWinUtilGlobal
 			public const char ETX = (char)0x03;
 			public const char ENQ = (char)0x05;
 			public const char ACK = (char)0x06;
-			public const char NAK = (char)0x21;
+			public const char NAK = (char)0x15;
 			public const char CAN = (char)0x18;
 			public const char ESC = (char)0x1B;
 		}

@@ -1,14 +1,14 @@
 using System;
 using System.Collections;
 
-namespace nsGlobal
+namespace PririRix.nsGlobal
 {
     /// <summary>
     /// Holds the shared config and working-state INI objects and the settings struct; methods are
-    /// instance methods but every field they touch is static, so any Global1 instance reads and
+    /// instance methods but every field they touch is static, so any Global instance reads and
     /// writes the same state.
     /// </summary>
-    internal class Global1
+    public class Global
     {
         /// <summary>
         /// Backs Config10.ini (or its factory-suffixed variant); ConfigFileReadAll sets its file
@@ -56,7 +56,7 @@ namespace nsGlobal
             public string zSysOption_ITEM_GROUP;
         }
 
-        public static Global1.ConfigContent workinfo = new Global1.ConfigContent();
+        public static Global.ConfigContent workinfo = new Global.ConfigContent();
         #endregion
 
         #region Working
@@ -92,14 +92,25 @@ namespace nsGlobal
 
         /// <summary>
         /// Must contain exactly one dot; the read methods split on '.' and insert SUB_CD before the
-        /// extension, e.g. "Config10.ini" with "2" becomes "Config102.ini".
+        /// extension, e.g. "Config.ini" with "10" becomes "Config10.ini".
         /// </summary>
-        public static string szConfigFile = "Config10.ini";
-        public static string szWorkingFile = "Working10.ini";
+        public static string szConfigFile = "Config.ini";
+        public static string szWorkingFile = "Working.ini";
         /// <summary>
-        /// Prefixed as-is to the file name, so it must end with a path separator when not empty.
+        /// 실행 프로그램의 폴더 (끝에 경로 구분자 포함)
         /// </summary>
-        public static string szHomeDir = "";
+        public static string szHomeDir = AppDomain.CurrentDomain.BaseDirectory;
+        // SQL Server 접속 문자열 (서버의 CM97 응답), 로컬 사전(Client.mdb) 접속 문자열
+        public static string szDBConnectStr = "";
+        public static string szDBUserConnectStr = "";
+        public static string LANG_CD = "";
+        public static string USER_ID = "";
+
+        // ERP 세션 값
+        public static class UNIERP
+        {
+            public static string DB_NM = "", AP_IP = "", DB_IP = "", DB_IP3 = "", CO_CD = "", CO_NM = "", CUR_CD = "", USER_ID = "", LOCAL_CD = "";
+        }
         public static string COLUMNS_DIV = "|";
 
         public struct DBVarType
@@ -198,8 +209,8 @@ namespace nsGlobal
         }
 
         /// <summary>
-        /// Fills slots 0 to 5 of PririRix.nsGlobal.Global.alWorking, not this class's alWorking, so
-        /// that list must already hold six Hashtables or the index or cast fails.
+        /// Fills slots 0 to 5 of alWorking, so that list must already hold six Hashtables or the
+        /// index or cast fails.
         /// </summary>
         public void WorkingFileReadAll(string SUB_CD)     //끝에 숫자는 공장번호로 해주세요.
         {
@@ -240,6 +251,13 @@ namespace nsGlobal
             ((Hashtable)PririRix.nsGlobal.Global.alWorking[5])["FACILITYCD"] = working.ConfigReadData("BT6", "FACILITYCD", "");
             ((Hashtable)PririRix.nsGlobal.Global.alWorking[5])["FACILITYNM"] = working.ConfigReadData("BT6", "FACILITYNM", "");
             ((Hashtable)PririRix.nsGlobal.Global.alWorking[5])["OPERATOR"] = working.ConfigReadData("BT6", "OPERATOR", "");
+
+            // 작업대별 작업장
+            for (int i = 0; i < 6; i++)
+            {
+                ((Hashtable)alWorking[i])["WC_CD"] = working.ConfigReadData("BT" + (i + 1), "WC_CD", "");
+                ((Hashtable)alWorking[i])["WC_NM"] = working.ConfigReadData("BT" + (i + 1), "WC_NM", "");
+            }
         }
 
         /// <summary>
@@ -277,6 +295,13 @@ namespace nsGlobal
             working.ConfigWriteData("BT6", "FACILITYCD", ((Hashtable)PririRix.nsGlobal.Global.alWorking[5])["FACILITYCD"].ToString());
             working.ConfigWriteData("BT6", "FACILITYNM", ((Hashtable)PririRix.nsGlobal.Global.alWorking[5])["FACILITYNM"].ToString());
             working.ConfigWriteData("BT6", "OPERATOR", ((Hashtable)PririRix.nsGlobal.Global.alWorking[5])["OPERATOR"].ToString());
+
+            for (int i = 0; i < 6; i++)
+            {
+                Hashtable ht = (Hashtable)alWorking[i];
+                if (ht["WC_CD"] != null) working.ConfigWriteData("BT" + (i + 1), "WC_CD", ht["WC_CD"].ToString());
+                if (ht["WC_NM"] != null) working.ConfigWriteData("BT" + (i + 1), "WC_NM", ht["WC_NM"].ToString());
+            }
 
             // Saves to the path set by the last WorkingFileReadAll; the staged writes above are
             // lost if this is not reached.

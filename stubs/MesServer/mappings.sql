@@ -1,0 +1,9 @@
+[CM97]
+SELECT 'Data Source=127.0.0.1,' || @TDS_PORT || ';Initial Catalog=MES;User ID=mes;Password=mes;' AS DB_CONNECT_STR;
+[XUSP_T_GET]
+SELECT A, B FROM T WHERE A = @A OR @A IS NULL;
+[XUSP_T_SET]
+INSERT INTO T VALUES (@A, @B);
+SELECT 'L' || (SELECT COUNT(*) FROM T) AS "@NEW_LOT_NO";
+[XUSP_T_ERR]
+SELECT '오류입니다' AS "@RTN_MSG";
