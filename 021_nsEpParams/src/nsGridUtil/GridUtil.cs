@@ -346,11 +346,10 @@ namespace nsGridUtil
                                             }
                                         }
 
-                                        // A value in the last grid column is left out of the row
-                                        // text, even when that column is listed.
+                                        // The last grid column ends the row text without a separator.
                                         if (j == grd.Cols.Count - 1)
                                         {
-                                            continue;
+                                            sRowValue += (grd.GetData(i, j)).ToString();
                                         }
                                         else
                                         {

@@ -19,7 +19,7 @@ namespace nsServerLog
             {
                 String szPath = Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName;
 
-                szPath = szPath.Substring( 0, szPath.LastIndexOf( "\\") + 1 );
+                szPath = szPath.Substring( 0, szPath.LastIndexOf( Path.DirectorySeparatorChar) + 1 );
                 String szFile = szPath + "\\Log\\" + System.DateTime.Now.ToShortDateString() + szFlg + ".log";
                 DirectoryInfo o_directoryinfo = new DirectoryInfo( szFile.Substring( 0, szFile.LastIndexOf("\\") + 1 ) );
                 if( !o_directoryinfo.Exists ) o_directoryinfo.Create();
@@ -53,7 +53,7 @@ namespace nsServerLog
             {
                 String szPath = Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName;
 
-                szPath = szPath.Substring(0, szPath.LastIndexOf("\\") + 1);
+                szPath = szPath.Substring(0, szPath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 String szFile = szPath + "\\Log\\" + System.DateTime.Now.ToShortDateString() + szFlg + ".log";
                 DirectoryInfo o_directoryinfo = new DirectoryInfo(szFile.Substring(0, szFile.LastIndexOf("\\") + 1));
                 if (!o_directoryinfo.Exists) o_directoryinfo.Create();
