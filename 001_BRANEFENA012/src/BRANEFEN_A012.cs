@@ -12,7 +12,7 @@ namespace BRANEFEN_A012
 	public class BRANEFEN_A012 : System.Windows.Forms.Form
 	{
 		private BranoVia.WindowsFormMain windowsFormMain1;
-        private MES_APP_P12.APP_P1200M1 apP_P1200M11;
+        private MES_APP_P10.APP_P1000M1 apP_P1200M11;
         private System.Windows.Forms.Timer timer1;
 
         private Global global = new Global();
@@ -355,7 +355,7 @@ namespace BRANEFEN_A012
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BRANEFEN_A012));
             this.windowsFormMain1 = new BranoVia.WindowsFormMain();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
-            this.apP_P1200M11 = new MES_APP_P12.APP_P1200M1();
+            this.apP_P1200M11 = new MES_APP_P10.APP_P1000M1();
             this.SuspendLayout();
             // 
             // windowsFormMain1
@@ -384,7 +384,7 @@ namespace BRANEFEN_A012
             this.apP_P1200M11.Location = new System.Drawing.Point(5, 55);
             this.apP_P1200M11.MainForm = null;
             this.apP_P1200M11.Name = "apP_P1200M11";
-            this.apP_P1200M11.PROGRAM_ID = "MES_APP_P12.APP_P1200M1";
+            this.apP_P1200M11.PROGRAM_ID = "MES_APP_P10.APP_P1000M1";
             this.apP_P1200M11.Size = new System.Drawing.Size(1005, 678);
             this.apP_P1200M11.TabIndex = 3;
             // 

@@ -1552,14 +1552,14 @@ namespace MES_APP_P01
             System.Windows.Forms.DataGridViewColumn cs = new System.Windows.Forms.DataGridViewColumn();
             cs.Name = ColumnName;
             cs.HeaderText = HeaderText;
-            cs.Width = Width;
+            cs.Width = Math.Max(Width, cs.MinimumWidth);    // mono: MinimumWidth 보다 작으면 예외
             cs.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
 
             System.Windows.Forms.DataGridViewCell cl = new System.Windows.Forms.DataGridViewTextBoxCell();
             cs.CellTemplate = cl;
 
             // A width of 0 is how a hidden column is declared.
-            if(cs.Width == 0)
+            if(Width == 0)
                 cs.Visible = false;
             else
                 cs.Visible = true;
@@ -1579,11 +1579,11 @@ namespace MES_APP_P01
             System.Windows.Forms.DataGridViewImageColumn cs = new System.Windows.Forms.DataGridViewImageColumn();
             cs.Name = ColumnName;
             cs.HeaderText = HeaderText;
-            cs.Width = Width;
+            cs.Width = Math.Max(Width, cs.MinimumWidth);    // mono: MinimumWidth 보다 작으면 예외
 
             System.Windows.Forms.DataGridViewCell cl = new System.Windows.Forms.DataGridViewImageCell();
             cs.CellTemplate = cl;
-            if (cs.Width == 0)
+            if (Width == 0)
                 cs.Visible = false;
             else
                 cs.Visible = true;

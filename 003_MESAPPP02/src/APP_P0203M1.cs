@@ -572,10 +572,10 @@ namespace MES_APP_P02
             DataGridViewColumn oColumn = new DataGridViewColumn();
             oColumn.Name = ColumnName;
             oColumn.HeaderText = HeaderText;
-            oColumn.Width = Width;
+            oColumn.Width = Math.Max(Width, oColumn.MinimumWidth);    // mono: MinimumWidth 보다 작으면 예외
             DataGridViewCell t = new DataGridViewTextBoxCell();
             oColumn.CellTemplate = t;
-            if (oColumn.Width == 0)
+            if (Width == 0)
                 oColumn.Visible = false;
             else
                 oColumn.Visible = true;
@@ -595,10 +595,10 @@ namespace MES_APP_P02
             DataGridViewImageColumn oColumn = new DataGridViewImageColumn();
             oColumn.Name = ColumnName;
             oColumn.HeaderText = HeaderText;
-            oColumn.Width = Width;
+            oColumn.Width = Math.Max(Width, oColumn.MinimumWidth);    // mono: MinimumWidth 보다 작으면 예외
             DataGridViewCell t = new DataGridViewImageCell();
             oColumn.CellTemplate = t;
-            if (oColumn.Width == 0)
+            if (Width == 0)
                 oColumn.Visible = false;
             else
                 oColumn.Visible = true;
@@ -919,11 +919,11 @@ namespace MES_APP_P02
                     int BeforeRowIndex = this.Grid2.FirstDisplayedScrollingRowIndex - rowCount;
                     if (BeforeRowIndex <= 0)
                     {
-                        this.Grid2.FirstDisplayedScrollingRowIndex = GetFirstRowIndex(0);
+                        this.Grid2.FirstDisplayedScrollingRowIndex = 0;
                     }
                     else
                     {
-                        this.Grid2.FirstDisplayedScrollingRowIndex = GetFirstRowIndex(this.Grid2.FirstDisplayedScrollingRowIndex - rowCount);
+                        this.Grid2.FirstDisplayedScrollingRowIndex = this.Grid2.FirstDisplayedScrollingRowIndex - rowCount;
                     }
                 }
             }
@@ -957,11 +957,11 @@ namespace MES_APP_P02
                     int NextRowIndex = this.Grid2.FirstDisplayedScrollingRowIndex + rowCount;
                     if (NextRowIndex >= Grid2.Rows.Count)
                     {
-                        this.Grid2.FirstDisplayedScrollingRowIndex = GetFirstRowIndex(Grid2.Rows.Count - 1);
+                        this.Grid2.FirstDisplayedScrollingRowIndex = Grid2.Rows.Count - 1;
                     }
                     else
                     {
-                        this.Grid2.FirstDisplayedScrollingRowIndex = GetFirstRowIndex(NextRowIndex);
+                        this.Grid2.FirstDisplayedScrollingRowIndex = NextRowIndex;
                     }
                 }
             }
@@ -1501,7 +1501,7 @@ namespace MES_APP_P02
                     g.DrawString("유효일", f10, brush, XGab + 2, YGab + 44, new StringFormat());
                 }
             }
-            g.DrawString("자  원", f10, brush, XGab + 2, YGab + 51, new StringFormat());
+            if (!((sWC_MGR == "40" || sWC_MGR == "50") && htTmp[barcode_COLUMN.INV_YN].ToString().ToUpper() == "Y")) g.DrawString("자  원", f10, brush, XGab + 2, YGab + 51, new StringFormat());
 
             g.DrawString(htTmp[barcode_COLUMN.REPRINT_FLAG].ToString(), f14, brush, XGab + 73, YGab + 1, new StringFormat());
 
@@ -1591,7 +1591,7 @@ namespace MES_APP_P02
                     }
                 }
             }
-            g.DrawString(htTmp[barcode_COLUMN.FACILITY_CD].ToString() + "/" + htTmp[barcode_COLUMN.FACILITY_NM].ToString(), f10, brush, XGab + 17, YGab + 51, new StringFormat());
+            if (!((sWC_MGR == "40" || sWC_MGR == "50") && htTmp[barcode_COLUMN.INV_YN].ToString().ToUpper() == "Y")) g.DrawString(htTmp[barcode_COLUMN.FACILITY_CD].ToString() + "/" + htTmp[barcode_COLUMN.FACILITY_NM].ToString(), f10, brush, XGab + 17, YGab + 51, new StringFormat());
             g.DrawString(htTmp["WORKPLACE"].ToString(), f10, brush, XGab + 17 + 30, YGab + 36, new StringFormat());
 
             // Called once per drawn label, so opening the preview also records a print.

@@ -1020,12 +1020,12 @@ namespace MES_APP_P02
             dataGridViewTextBoxColumn.Name = ColumnName;
             dataGridViewTextBoxColumn.HeaderText = HeaderText;
 
-            dataGridViewTextBoxColumn.Width = Width;
+            dataGridViewTextBoxColumn.Width = Math.Max(Width, dataGridViewTextBoxColumn.MinimumWidth);    // mono: MinimumWidth 보다 작으면 예외
 
             DataGridViewCell dataGridViewCell = new DataGridViewTextBoxCell();
             dataGridViewTextBoxColumn.CellTemplate = dataGridViewCell;
 
-            if (dataGridViewTextBoxColumn.Width == 0)
+            if (Width == 0)
             {
                 dataGridViewTextBoxColumn.Visible = false;
             }
@@ -1044,12 +1044,12 @@ namespace MES_APP_P02
             dataGridViewImageColumn.Name = ColumnName;
             dataGridViewImageColumn.HeaderText = HeaderText;
 
-            dataGridViewImageColumn.Width = Width;
+            dataGridViewImageColumn.Width = Math.Max(Width, dataGridViewImageColumn.MinimumWidth);    // mono: MinimumWidth 보다 작으면 예외
 
             DataGridViewImageCell dataGridViewCell = new DataGridViewImageCell();
             dataGridViewImageColumn.CellTemplate = dataGridViewCell;
 
-            if (dataGridViewImageColumn.Width == 0)
+            if (Width == 0)
             {
                 dataGridViewImageColumn.Visible = false;
             }

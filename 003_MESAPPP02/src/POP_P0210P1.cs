@@ -326,13 +326,13 @@ namespace MES_APP_P02
             DataGridViewColumn column = new DataGridViewColumn();
             column.Name = ColumnName;
             column.HeaderText = HeaderText;
-            column.Width = Width;
+            column.Width = Math.Max(Width, column.MinimumWidth);    // mono: MinimumWidth 보다 작으면 예외
             DataGridViewCell cell = new DataGridViewTextBoxCell();
             column.CellTemplate = cell;
 
             // A width of 0 hides the column, and InitSpreadSheet relies on this for the key
             // columns.
-            if (column.Width == 0)
+            if (Width == 0)
             {
                 column.Visible = false;
             }
@@ -349,11 +349,11 @@ namespace MES_APP_P02
             DataGridViewImageColumn column = new DataGridViewImageColumn();
             column.Name = ColumnName;
             column.HeaderText = HeaderText;
-            column.Width = Width;
+            column.Width = Math.Max(Width, column.MinimumWidth);    // mono: MinimumWidth 보다 작으면 예외
             DataGridViewCell cell = new DataGridViewImageCell();
             column.CellTemplate = cell;
 
-            if (column.Width == 0)
+            if (Width == 0)
             {
                 column.Visible = false;
             }

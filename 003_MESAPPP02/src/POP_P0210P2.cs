@@ -200,6 +200,7 @@ namespace MES_APP_P02
         protected void GatheringComboData()
         {
             this.Fnc_crt_combo(this.cbo_LOC_NO, "", "LOC_NO", 0, "창고", "재고창고명", "재고창고 선택");
+            this.cbo_LOC_NO.Value = this.sResultData.Tables["PassData"].Rows[0]["LOC_NO"].ToString();
         }
 
         public void InitData()
@@ -1044,7 +1045,6 @@ namespace MES_APP_P02
             this.sWC_MGR = this.sResultData.Tables["PassData"].Rows[0]["WC_MGR"].ToString();
             this.sWORKER_ID = this.sResultData.Tables["PassData"].Rows[0]["WORKER_ID"].ToString();
             this.lbl_LOT_QTY.Value = this.sResultData.Tables["PassData"].Rows[0]["LOT_QTY"].ToString();
-            this.cbo_LOC_NO.Value = this.sResultData.Tables["PassData"].Rows[0]["LOC_NO"].ToString();
         }
 
         /// <summary>

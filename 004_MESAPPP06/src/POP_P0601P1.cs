@@ -384,13 +384,13 @@ namespace MES_APP_P06
 
             tk.Name = ColumnName;
             tk.HeaderText = HeaderText;
-            tk.Width = Width;
+            tk.Width = Math.Max(Width, tk.MinimumWidth);    // mono: MinimumWidth 보다 작으면 예외
 
             DataGridViewCell c = new DataGridViewTextBoxCell();
             tk.CellTemplate = c;
 
             // A width of 0 is the signal to hide the column.
-            if (tk.Width == 0)
+            if (Width == 0)
             {
                 tk.Visible = false;
             }
@@ -415,12 +415,12 @@ namespace MES_APP_P06
 
             tk.Name = ColumnName;
             tk.HeaderText = HeaderText;
-            tk.Width = Width;
+            tk.Width = Math.Max(Width, tk.MinimumWidth);    // mono: MinimumWidth 보다 작으면 예외
 
             DataGridViewCell c = new DataGridViewImageCell();
             tk.CellTemplate  = c;
 
-            if (tk.Width == 0)
+            if (Width == 0)
             {
                 tk.Visible = false;
             }

@@ -907,8 +907,8 @@ namespace MES_APP_P10
             apP_P3101Q11.SetValue("PLANT_CD", sPLANT_CD);
             apP_P3101Q11.SetValue("WC_MGR", sWC_MGR);
             apP_P3101Q11.SetValue("WC_MGR_NM", sWC_MGR_NM);
-            // This screen receives the worker under the name WORKER_ID.
-            apP_P3101Q11.SetValue("WORKER_ID", sWORKER_CD); 
+            // 실적조회 는 작업자를 WORKER_CD 로 받는다 (탭 전환 때 같은 이름으로 지운다).
+            apP_P3101Q11.SetValue("WORKER_CD", sWORKER_CD); 
             apP_P3101Q11.SetValue("FACILITY_CD", sFACILITY_CD);            
             apP_P3101Q11.Start();
 

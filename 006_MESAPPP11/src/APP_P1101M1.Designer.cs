@@ -155,6 +155,7 @@ namespace MES_APP_P11
             this.btn_Next.Size = new System.Drawing.Size(188, 49);
             this.btn_Next.TabIndex = 179;
             this.btn_Next.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btn_Next.ButtonClick += new System.EventHandler(this.btn_Next_ButtonClick);
             // 
             // btn_Before
             // 
@@ -175,6 +176,7 @@ namespace MES_APP_P11
             this.btn_Before.Size = new System.Drawing.Size(188, 49);
             this.btn_Before.TabIndex = 178;
             this.btn_Before.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btn_Before.ButtonClick += new System.EventHandler(this.btn_Before_ButtonClick);
             // 
             // btnQuery
             // 
@@ -195,6 +197,7 @@ namespace MES_APP_P11
             this.btnQuery.Size = new System.Drawing.Size(188, 49);
             this.btnQuery.TabIndex = 174;
             this.btnQuery.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnQuery.ButtonClick += new System.EventHandler(this.btnQuery_ButtonClick);
             // 
             // btnInsert
             // 
@@ -215,6 +218,7 @@ namespace MES_APP_P11
             this.btnInsert.Size = new System.Drawing.Size(190, 49);
             this.btnInsert.TabIndex = 173;
             this.btnInsert.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnInsert.ButtonClick += new System.EventHandler(this.btnInsert_Click);
             // 
             // btnQuerySub
             // 
@@ -235,6 +239,7 @@ namespace MES_APP_P11
             this.btnQuerySub.Size = new System.Drawing.Size(188, 49);
             this.btnQuerySub.TabIndex = 175;
             this.btnQuerySub.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnQuerySub.ButtonClick += new System.EventHandler(this.btnQuerySub_ButtonClick);
             // 
             // Panel_Condition
             // 

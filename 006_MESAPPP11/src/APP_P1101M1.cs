@@ -8,7 +8,6 @@ using BranoVia;
 using System.Threading;
 
 using nsFuncUtil;
-using nsCommFunction;
 using nsUsrFunction;
 using PririRix;
 using PririRix.nsGlobal;
@@ -626,14 +625,14 @@ namespace MES_APP_P11
      
             dataGridViewColumn1.Name = ColumnName;
             dataGridViewColumn1.HeaderText = HeaderText;
-            dataGridViewColumn1.Width = Width;
+            dataGridViewColumn1.Width = Math.Max(Width, dataGridViewColumn1.MinimumWidth);    // mono: MinimumWidth 보다 작으면 예외
 
             System.Windows.Forms.DataGridViewCell dataGridViewTextBoxCell =
                 new System.Windows.Forms.DataGridViewTextBoxCell();
             dataGridViewColumn1.CellTemplate = dataGridViewTextBoxCell;
 
 
-            if (dataGridViewColumn1.Width == 0)
+            if (Width == 0)
             {
                 dataGridViewColumn1.Visible = false;
             }
@@ -659,13 +658,13 @@ namespace MES_APP_P11
 
             dataGridViewColumn1.Name = ColumnName;
             dataGridViewColumn1.HeaderText = HeaderText;
-            dataGridViewColumn1.Width = Width;
+            dataGridViewColumn1.Width = Math.Max(Width, dataGridViewColumn1.MinimumWidth);    // mono: MinimumWidth 보다 작으면 예외
 
             System.Windows.Forms.DataGridViewCell dataGridViewTextBoxCell =
                 new System.Windows.Forms.DataGridViewImageCell();
             dataGridViewColumn1.CellTemplate = dataGridViewTextBoxCell;
 
-            if (dataGridViewColumn1.Width == 0)
+            if (Width == 0)
             {
                 dataGridViewColumn1.Visible = false;
             }
@@ -857,7 +856,7 @@ namespace MES_APP_P11
                             Grid1.Rows[i].Cells[grid2_COLUMN.ITEM_CD].Value = Dt.Rows[i][grid2_COLUMN.ITEM_CD].ToString();
                             Grid1.Rows[i].Cells[grid2_COLUMN.ITEM_NM].Value = Dt.Rows[i][grid2_COLUMN.ITEM_NM].ToString();
                             Grid1.Rows[i].Cells[grid2_COLUMN.LOT_NO].Value = Dt.Rows[i][grid2_COLUMN.LOT_NO].ToString();
-                            Grid1.Rows[i].Cells[grid2_COLUMN.IO_QTY].Value = Dt.Rows[i][grid2_COLUMN.IO_QTY].ToString();
+                            Grid1.Rows[i].Cells[grid2_COLUMN.IO_QTY].Value = Convert.ToDecimal(Dt.Rows[i][grid2_COLUMN.IO_QTY].ToString());
                             Grid1.Rows[i].Cells[grid2_COLUMN.IO_UNIT].Value = Dt.Rows[i][grid2_COLUMN.IO_UNIT].ToString();
                             Grid1.Rows[i].Cells[grid2_COLUMN.LOC_NO].Value = Dt.Rows[i][grid2_COLUMN.LOC_NO].ToString();
                             Grid1.Rows[i].Cells[grid2_COLUMN.TRNS_LOC_NO].Value = Dt.Rows[i][grid2_COLUMN.TRNS_LOC_NO].ToString();
@@ -935,6 +934,7 @@ namespace MES_APP_P11
         /// <param name="e"></param>
         private void btn_Before_ButtonClick(object sender, EventArgs e)
         {
+            if (Grid1.Rows.Count > 0) Grid1.FirstDisplayedScrollingRowIndex = Math.Max(0, Grid1.FirstDisplayedScrollingRowIndex - Grid1.DisplayedRowCount(false));
         }
 
         /// <summary>
@@ -944,6 +944,15 @@ namespace MES_APP_P11
         /// <param name="e"></param>
         private void btn_Next_ButtonClick(object sender, EventArgs e)
         {
+            if (Grid1.Rows.Count > 0) Grid1.FirstDisplayedScrollingRowIndex = Math.Min(Grid1.Rows.Count - 1, Grid1.FirstDisplayedScrollingRowIndex + Grid1.DisplayedRowCount(false));
+        }
+
+        /// <summary>
+        /// 품목별 조회 버튼 클릭
+        /// </summary>
+        private void btnQuery_ButtonClick(object sender, EventArgs e)
+        {
+            DBQuery();
         }
 
 
@@ -994,9 +1003,8 @@ namespace MES_APP_P11
             pop.MainForm = this.MainForm;
             pop.Caption = "자재 반납등록";
             pop.Start();
-            // The dialog is modal. The grid is not re-queried when it closes, so a new transfer
-            // appears only after the next query.
-            pop.ShowDialog();
+            // 모달 창: 저장(OK)하면 롯트별로 다시 조회해 새 반납을 보여준다.
+            if (pop.ShowDialog() == DialogResult.OK) DBQuery_MovingResultDetail();
         }
 
         /// <summary>

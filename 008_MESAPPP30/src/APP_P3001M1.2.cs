@@ -255,14 +255,14 @@ namespace MES_APP_P30
 
             workCol.Name = ColumnName;
             workCol.HeaderText = HeaderText;
-            workCol.Width = Width;
+            workCol.Width = Math.Max(Width, workCol.MinimumWidth);    // mono: MinimumWidth 보다 작으면 예외
 
             //column cell 의 type 정한다.
             DataGridViewCell workCell = new DataGridViewTextBoxCell();
             workCol.CellTemplate = workCell;
 
             // Width 0 is this screen's convention for a hidden column.
-            if (workCol.Width == 0)
+            if (Width == 0)
                 workCol.Visible = false;
             else
                 workCol.Visible = true;
@@ -278,13 +278,13 @@ namespace MES_APP_P30
 
             workCol.Name = ColumnName;
             workCol.HeaderText = HeaderText;
-            workCol.Width = Width;
+            workCol.Width = Math.Max(Width, workCol.MinimumWidth);    // mono: MinimumWidth 보다 작으면 예외
 
             //column cell 의 type 정한다.
             DataGridViewCell workCell = new DataGridViewImageCell();
             workCol.CellTemplate = workCell;
 
-            if (workCol.Width == 0)
+            if (Width == 0)
                 workCol.Visible = false;
             else
                 workCol.Visible = true;

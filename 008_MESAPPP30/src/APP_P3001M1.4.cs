@@ -445,6 +445,7 @@ namespace MES_APP_P30
 
         private void opnCavity_EnterKeyDown(object sender, EventArgs e)
         {
+            if (!nsUsrFunction.UsrFunction.IsNumeric(opnCavity.Value.Trim().Replace(",", ""))) { nsUsrFunction.UsrFunction.MessageBoxErr("숫자을 입력하세요..", "캐비티"); return; }
             if (Grid1.CurrentRow != null)
             {
                 // The cavity is saved for the selected order only when Enter is pressed. Changing

@@ -352,22 +352,22 @@ namespace MES_APP_P30
         {
             string sPreRUN_ERROR = "";
 
-            if (UsrFunction.IsNumeric(opnDEEP_QTY.Value.Trim().Replace(",", "")) && opnDEEP_QTY.Value.Trim().Replace(",", "").Length == 0)
+            if (!UsrFunction.IsNumeric(opnDEEP_QTY.Value.Trim().Replace(",", "")) || opnDEEP_QTY.Value.Trim().Replace(",", "").Length == 0)
             {
                 this.opnDEEP_QTY.BorderBackColor = Color.Red;
-                sRUN_ERROR = "1";
+                sPreRUN_ERROR = "1";
             }
 
-            if (UsrFunction.IsNumeric(opnCavity.Value.Trim().Replace(",", "")) && opnCavity.Value.Trim().Replace(",", "").Length == 0)
+            if (!UsrFunction.IsNumeric(opnCavity.Value.Trim().Replace(",", "")) || opnCavity.Value.Trim().Replace(",", "").Length == 0)
             {
                 this.opnCavity.BorderBackColor = Color.Red;
-                sRUN_ERROR = "1";
+                sPreRUN_ERROR = "1";
             }
 
             if (lblCAST_CD.Caption.Trim().Replace(",", "").Length == 0)
             {
                 this.lblCAST_CD.BorderBackColor = Color.Red;
-                sRUN_ERROR = "1";
+                sPreRUN_ERROR = "1";
             }
             else
             {
@@ -376,17 +376,17 @@ namespace MES_APP_P30
             
             // The inputs are shown with "N0" thousands separators, so commas are stripped before
             // parsing, for example "1,200" becomes 1200.
-            int iLOTDEEP_QTY = int.Parse(opnDEEP_QTY.Value.Trim().Replace(",", ""));
+            int iLOTDEEP_QTY; int.TryParse(opnDEEP_QTY.Value.Trim().Replace(",", ""), out iLOTDEEP_QTY);
             // A blank cavity becomes "0" so int.Parse does not throw. It then fails the zero check
             // below.
             if (this.opnCavity.Value.ToString() == "")
             { this.opnCavity.Value = "0"; }
-            int iCAVITY = int.Parse(opnCavity.Value.Trim().Replace(",", ""));
+            int iCAVITY; int.TryParse(opnCavity.Value.Trim().Replace(",", ""), out iCAVITY);
 
             if (iLOTDEEP_QTY == 0)
             {
                 this.opnDEEP_QTY.BorderBackColor = Color.Red;
-                sRUN_ERROR = "1";
+                sPreRUN_ERROR = "1";
             }
             else
             {
@@ -396,7 +396,7 @@ namespace MES_APP_P30
             if (iCAVITY == 0)
             {
                 this.opnCavity.BorderBackColor = Color.Red;
-                sRUN_ERROR = "1";
+                sPreRUN_ERROR = "1";
             }
             else
             {
@@ -431,7 +431,7 @@ namespace MES_APP_P30
                     UsrFunction.MessageBoxErr("작업할 지시서가 없습니다.", "AUTO");
                     return;
                 }
-                if (UsrFunction.IsNumeric(opnDEEP_QTY.Value.Trim().Replace(",", "")) && opnDEEP_QTY.Value.Trim().Replace(",", "").Length == 0)
+                if (!UsrFunction.IsNumeric(opnDEEP_QTY.Value.Trim().Replace(",", "")) || opnDEEP_QTY.Value.Trim().Replace(",", "").Length == 0)
                 {
                     tgl_AutoMenual.Value = false;
                     UsrFunction.MessageBoxErr("숫자을 입력하세요..", "AUTO");
@@ -440,7 +440,7 @@ namespace MES_APP_P30
                     CommandRun_Event(1);
                     return;
                 }
-                if (UsrFunction.IsNumeric(opnCavity.Value.Trim().Replace(",", "")) == true && opnCavity.Value.Trim().Replace(",", "").Length == 0)
+                if (UsrFunction.IsNumeric(opnCavity.Value.Trim().Replace(",", "")) == false || opnCavity.Value.Trim().Replace(",", "").Length == 0)
                 {
                     tgl_AutoMenual.Value = false;
                     UsrFunction.MessageBoxErr("숫자을 입력하세요..", "AUTO");

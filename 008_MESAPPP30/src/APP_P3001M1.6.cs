@@ -345,7 +345,7 @@ namespace MES_APP_P30
                 // not stop the print job.
                 DBSave_LabelPrint(yHash["LOT_NO"].ToString(),
                     yHash["ITEM_CD"].ToString(),
-                    PririRix.nsGlobal.Global.workinfo.szOperatorNM,
+                    PririRix.nsGlobal.Global.workinfo.szOperatorCD,
                     sWC_CD);
 
                 // When bSelectedPrinted is true, every label in alBarcode becomes one page. After
@@ -406,6 +406,7 @@ namespace MES_APP_P30
 
         private void opnDEEP_QTY_EnterKeyDown(object sender, EventArgs e)
         {
+            if (!nsUsrFunction.UsrFunction.IsNumeric(opnDEEP_QTY.Value.Trim().Replace(",", ""))) { nsUsrFunction.UsrFunction.MessageBoxErr("숫자을 입력하세요..", "적입량"); return; }
             // With no current row, nothing is saved. After saving, the automatic checks run again
             // so the new depth is taken into account.
             if (Grid1.CurrentRow != null)

@@ -104,11 +104,11 @@ namespace MES_APP_P30
             //Local Combo Box에 기본 값 세팅 (ex-공장, 작업조회일, ....)---------
             SetLocalDefaultValue();
 			
+            //Spread Initialize 부 (설비 콤보를 채우면 SelectedValueChanged 가 조회하므로 먼저)
+            InitSpreadSheet();			
+
             //Combo Box에 DropDownList 를 가져옴---------------------------------			
             GatheringComboData();
-			
-            //Spread Initialize 부
-            InitSpreadSheet();			
         }
         /// <summary>
         /// 시작

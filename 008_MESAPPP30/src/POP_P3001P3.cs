@@ -385,12 +385,12 @@ namespace MES_APP_P30
             DataGridViewColumn oColumn = new DataGridViewColumn();
             oColumn.Name = ColumnName;
             oColumn.HeaderText = HeaderText;
-            oColumn.Width = Width;
+            oColumn.Width = Math.Max(Width, oColumn.MinimumWidth);    // mono: MinimumWidth 보다 작으면 예외
             oColumn.CellTemplate = new DataGridViewTextBoxCell();
 
             // A width of zero is the convention for a hidden column. These columns still carry
             // data that submit copies out.
-            if (oColumn.Width == 0)
+            if (Width == 0)
             {
                 oColumn.Visible = false;
             }
@@ -407,10 +407,10 @@ namespace MES_APP_P30
             DataGridViewImageColumn oColumn = new DataGridViewImageColumn();
             oColumn.Name = ColumnName;
             oColumn.HeaderText = HeaderText;
-            oColumn.Width = Width;
+            oColumn.Width = Math.Max(Width, oColumn.MinimumWidth);    // mono: MinimumWidth 보다 작으면 예외
             oColumn.CellTemplate = new DataGridViewImageCell();
 
-            if (oColumn.Width == 0)
+            if (Width == 0)
             {
                 oColumn.Visible = false;
             }

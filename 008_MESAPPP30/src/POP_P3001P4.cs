@@ -533,11 +533,11 @@ namespace MES_APP_P30
             DataGridViewColumn col = new DataGridViewColumn();
             col.Name = ColumnName;
             col.HeaderText = HeaderText;
-            col.Width = Width;
+            col.Width = Math.Max(Width, col.MinimumWidth);    // mono: MinimumWidth 보다 작으면 예외
             DataGridViewCell cell1 = new DataGridViewTextBoxCell();
             col.CellTemplate = cell1;
 
-            if (col.Width == 0)
+            if (Width == 0)
             {
                 col.Visible = false;
             }
@@ -555,10 +555,10 @@ namespace MES_APP_P30
             DataGridViewImageColumn col = new DataGridViewImageColumn();
             col.Name = ColumnName;
             col.HeaderText = HeaderText;
-            col.Width = Width; 
+            col.Width = Math.Max(Width, col.MinimumWidth);    // mono: MinimumWidth 보다 작으면 예외 
             DataGridViewCell cell1 = new DataGridViewImageCell();
             col.CellTemplate = cell1;
-            if (col.Width == 0)
+            if (Width == 0)
             {
                 col.Visible = false;
             }
@@ -576,10 +576,10 @@ namespace MES_APP_P30
             DataGridViewButtonColumn col = new DataGridViewButtonColumn();
             col.Name = ColumnName;
             col.HeaderText = HeaderText;
-            col.Width = Width;
+            col.Width = Math.Max(Width, col.MinimumWidth);    // mono: MinimumWidth 보다 작으면 예외
             DataGridViewButtonCell cell1 = new DataGridViewButtonCell();
             col.CellTemplate = cell1;
-            if (col.Width == 0)
+            if (Width == 0)
             {
                 col.Visible = false;
             }

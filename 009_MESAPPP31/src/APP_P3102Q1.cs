@@ -484,11 +484,11 @@ namespace MES_APP_P31
             DataGridViewColumn column = new DataGridViewColumn();
             column.Name = ColumnName;
             column.HeaderText = HeaderText;
-            column.Width = Width;
+            column.Width = Math.Max(Width, column.MinimumWidth);    // mono: MinimumWidth 보다 작으면 예외
             column.SortMode = DataGridViewColumnSortMode.Automatic;
             DataGridViewCell cell = new DataGridViewTextBoxCell();
             column.CellTemplate = cell;
-            if (column.Width == 0)
+            if (Width == 0)
             {
                 column.Visible = false;
                 return column;
@@ -502,10 +502,10 @@ namespace MES_APP_P31
             DataGridViewImageColumn column = new DataGridViewImageColumn();
             column.Name = ColumnName;
             column.HeaderText = HeaderText;
-            column.Width = Width;
+            column.Width = Math.Max(Width, column.MinimumWidth);    // mono: MinimumWidth 보다 작으면 예외
             DataGridViewCell cell = new DataGridViewImageCell();
             column.CellTemplate = cell;
-            if (column.Width == 0)
+            if (Width == 0)
             {
                 column.Visible = false;
                 return column;

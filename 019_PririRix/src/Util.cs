@@ -30,7 +30,7 @@ namespace PririRix
             {
                 if (pGrid.Columns[iCol].Visible == true)
                 {
-                    pGrid.Columns[iCol].Width = System.Convert.ToInt32(iWidth * (System.Convert.ToDecimal(pGrid.Columns[iCol].Width) / iColWidth));
+                    pGrid.Columns[iCol].Width = System.Math.Max(pGrid.Columns[iCol].MinimumWidth, System.Convert.ToInt32(iWidth * (System.Convert.ToDecimal(pGrid.Columns[iCol].Width) / iColWidth)));
                 }
             }
         }

@@ -27,7 +27,11 @@ namespace BranoVia
             m_Text.Click += delegate { OpenClick(); };
         }
 
-        public DataTable DataSource { get { return s_DataSource; } set { s_DataSource = value; SetIndex(-1); } }
+        public DataTable DataSource
+        {
+            get { return s_DataSource; }
+            set { SetIndex(-1); s_DataSource = value; }
+        }
         public string ValueMember { get { return s_ValueMember; } set { s_ValueMember = value; m_Text.Text = Cell(s_DisplayMember); } }
         public string DisplayMember { get { return s_DisplayMember; } set { s_DisplayMember = value; m_Text.Text = Cell(s_DisplayMember); } }
         public string ValueCaption { get { return s_ValueCaption; } set { s_ValueCaption = value; } }
@@ -117,6 +121,9 @@ namespace BranoVia
             grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             grid.RowTemplate.Height = 40;
+            grid.DefaultCellStyle.Font = pFont;
+            grid.ColumnHeadersDefaultCellStyle.Font = pFont;
+            grid.ColumnHeadersHeight = 40;
             grid.Columns.Add("VALUE", pValueCaption);
             grid.Columns.Add("NAME", pDisplayCaption);
             foreach (DataRow r in pTable.Rows)

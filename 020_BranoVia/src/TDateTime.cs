@@ -122,6 +122,10 @@ namespace BranoVia
             ok.ButtonClick += delegate { DialogResult = DialogResult.OK; };
 
             Controls.AddRange(new Control[] { m_Cal, m_Hour, m_Minute, ok, frame });
+            // 달력 크기는 글꼴에 따르므로 시/분과 확인 단추를 그 아래에 둡니다.
+            m_Hour.Top = m_Minute.Top = pDay ? m_Cal.Bottom + 10 : 60;
+            ok.Top = m_Hour.Bottom + 10;
+            ClientSize = new Size(Math.Max(320, m_Cal.Right + 20), ok.Bottom + 10);
         }
 
         internal DateTime Value

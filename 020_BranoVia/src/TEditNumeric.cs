@@ -25,8 +25,9 @@ namespace BranoVia
 
         public TEditNumeric()
         {
+            SuspendLayout();
             DoubleBuffered = true;
-            Font = new Font("맑은 고딕", 20F, FontStyle.Bold);
+            Font keyFont = new Font("맑은 고딕", 20F, FontStyle.Bold);
             m_View.ReadOnly = true;
             m_View.BackColor = Color.White;
             m_View.TextAlign = HorizontalAlignment.Right;
@@ -41,12 +42,16 @@ namespace BranoVia
                 m_Btn[i] = new TButton();
                 m_Btn[i].Tag = s_Keys[i];
                 m_Btn[i].Caption = s_Keys[i];
-                m_Btn[i].Font = Font;
+                m_Btn[i].Font = keyFont;
                 m_Btn[i].BackColor = SystemColors.Control;
+                // 빨리 두 번 누른 두 번째 키는 더블클릭으로 오므로 둘 다 키 입력입니다.
                 m_Btn[i].ButtonClick += Key_Click;
+                m_Btn[i].ButtonDoubleClick += Key_Click;
                 Controls.Add(m_Btn[i]);
             }
+            Font = keyFont;
             ShowValue();
+            ResumeLayout(false);
         }
 
         public string Value

@@ -2,7 +2,7 @@
 //  1) MES 데이터 서버 (nsFuncUtil.FuncUtil / nsSocketClient.SocketClient 가 [SERVER] ServerIP/PortNo 로 접속,
 //     STX + 4자리 코드 + 필드(0x04) / 레코드(0x06) + ETX, 응답 STX + "00" + 본문 + ETX)
 //  2) PririRix.DataBase 가 Global.szDBConnectStr 로 접속하는 SQL Server (TDS, Tds.cs)
-// 둘 다 시작할 때 seed.sql 로 만든 SQLite 저장소 하나에서 mappings.sql 의 SQL 로 답한다.
+// 둘 다 시작할 때 seed.sql (+ *.seed.sql) 로 만든 SQLite 저장소 하나에서 mappings.sql (+ *.mappings.sql) 의 SQL 로 답한다.
 // 실행: mono out/MesServer.exe [데이터포트 9010] [TDS포트 14330]   (127.0.0.1 에서만 받음)
 using System;
 using System.Collections.Generic;
@@ -42,15 +42,28 @@ namespace MesServer
             TdsPort = tdsPort;
             db = new SqliteConnection("Data Source=:memory:");
             db.Open();
-            using (SqliteCommand c = new SqliteCommand(File.ReadAllText(Path.Combine(dir, "seed.sql")), db)) c.ExecuteNonQuery();
-            string key = null; StringBuilder sb = new StringBuilder();
-            foreach (string line in File.ReadAllLines(Path.Combine(dir, "mappings.sql")))
+            foreach (string f in Files(dir, "seed.sql"))
+                using (SqliteCommand c = new SqliteCommand(File.ReadAllText(f), db)) c.ExecuteNonQuery();
+            foreach (string f in Files(dir, "mappings.sql"))
             {
-                Match m = Regex.Match(line, @"^\[([A-Za-z0-9_]+)\]\s*$");
-                if (m.Success) { if (key != null) map[key] = sb.ToString(); key = m.Groups[1].Value; sb.Length = 0; }
-                else if (key != null) sb.AppendLine(line);
+                string key = null; StringBuilder sb = new StringBuilder();
+                foreach (string line in File.ReadAllLines(f))
+                {
+                    Match m = Regex.Match(line, @"^\[([A-Za-z0-9_]+)\]\s*$");
+                    if (m.Success) { if (key != null) map[key] = sb.ToString(); key = m.Groups[1].Value; sb.Length = 0; }
+                    else if (key != null) sb.AppendLine(line);
+                }
+                if (key != null) map[key] = sb.ToString();
             }
-            if (key != null) map[key] = sb.ToString();
+        }
+
+        // seed.sql / mappings.sql 다음에 <이름>.seed.sql / <이름>.mappings.sql 을 이름 순으로 (같은 블록은 나중 것)
+        static List<string> Files(string dir, string main)
+        {
+            List<string> l = new List<string>(Directory.GetFiles(dir, "*." + main));
+            l.Sort(StringComparer.Ordinal);
+            l.Insert(0, Path.Combine(dir, main));
+            return l;
         }
 
         public static string Key(string name) { return Regex.Replace(name.Replace("[", "").Replace("]", "").Trim(), @"^dbo\.", "", RegexOptions.IgnoreCase); }
@@ -63,7 +76,7 @@ namespace MesServer
             string body;
             if (!map.TryGetValue(Key(name), out body))
                 throw new MesError(name.Length == 4 ? "등록되지 않은 요청 코드입니다: " + name : "Could not find stored procedure '" + name + "'.");
-            return Run(Regex.Split(body, @";[ \t]*(?:\r?\n|$)"), p);
+            return Run(Regex.Split(body, @";[ \t]*(?:\r?\n|$)"), p, null);
         }
 
         // SQL 문 (CM99, TDS batch): EXEC 는 프로시저 호출, 나머지는 T-SQL 단어를 바꿔 저장소에서 실행
@@ -77,7 +90,7 @@ namespace MesServer
                     p[a.Groups[1].Value] = a.Groups[2].Success ? a.Groups[2].Value.Replace("''", "'") : (a.Groups[3].Value.ToUpper() == "NULL" ? null : a.Groups[3].Value);
                 return Call(m.Groups[1].Value, p);
             }
-            return Run(new string[] { Rewrite(sql) }, p);
+            return Run(new string[] { Rewrite(sql) }, p, null);
         }
 
         public static string Rewrite(string sql)
@@ -95,32 +108,54 @@ namespace MesServer
             return s;
         }
 
-        Table Run(string[] stmts, Dictionary<string, object> p)
+        // tx 가 null 이면 이 호출이 트랜잭션을 열고 닫는다 (블록 안의 EXEC 는 같은 트랜잭션에서 실행)
+        Table Run(string[] stmts, Dictionary<string, object> p, SqliteTransaction tx)
         {
             lock (db)
             {
-                SqliteTransaction tx = db.BeginTransaction();
+                bool own = tx == null;
+                if (own) tx = db.BeginTransaction();
                 try
                 {
                     Table result = null;
                     foreach (string st in stmts)
                     {
-                        if (Regex.Replace(st, @"--[^\n]*", "").Trim().Length == 0) continue;
-                        Table t = Exec(st, p, tx);
+                        string code = Regex.Replace(st, @"--[^\n]*", "").Trim();
+                        if (code.Length == 0) continue;
+                        Table t;
+                        Match ex = Regex.Match(code, @"^EXEC\s+(\w+)(.*)$", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+                        if (ex.Success)
+                        {
+                            string body;
+                            if (!map.TryGetValue(Key(ex.Groups[1].Value), out body)) throw new MesError("Could not find stored procedure '" + ex.Groups[1].Value + "'.");
+                            Dictionary<string, object> q = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+                            foreach (Match a in Regex.Matches(ex.Groups[2].Value, @"(@\w+)\s*=\s*(?:'((?:[^']|'')*)'|(@\w+)|([^,\s]+))"))
+                            {
+                                object v = null;
+                                if (a.Groups[2].Success) v = a.Groups[2].Value.Replace("''", "'");
+                                else if (a.Groups[3].Success) p.TryGetValue(a.Groups[3].Value, out v);
+                                else if (a.Groups[4].Value.ToUpper() != "NULL") v = a.Groups[4].Value;
+                                q[a.Groups[1].Value] = v;
+                            }
+                            t = Run(Regex.Split(body, @";[ \t]*(?:\r?\n|$)"), q, tx);
+                            if (t != null) result = t;
+                            continue;
+                        }
+                        t = Exec(st, p, tx);
                         if (t == null) continue;
                         if (t.Cols.TrueForAll(c => c.StartsWith("@")))
                         {
-                            // @열 SELECT: 출력 값 설정. @RTN_MSG 가 채워지면 오류로 끝낸다.
+                            // @열 SELECT: 값 설정. @RTN_MSG 가 채워지면 오류로 끝낸다.
                             if (t.Rows.Count > 0) for (int i = 0; i < t.Cols.Count; i++) p[t.Cols[i]] = t.Rows[0][i];
-                            object msg; if (p.TryGetValue("@RTN_MSG", out msg) && msg != null && t.Cols.Contains("@RTN_MSG") && msg.ToString() != "") throw new MesError(msg.ToString());
+                            object msg; if (t.Cols.Contains("@RTN_MSG") && p.TryGetValue("@RTN_MSG", out msg) && msg != null && msg.ToString() != "") throw new MesError(msg.ToString());
                         }
                         else result = t;
                     }
-                    tx.Commit();
+                    if (own) tx.Commit();
                     return result;
                 }
-                catch (SqliteException e) { tx.Rollback(); throw new MesError(e.Message.Replace("\r", "").Replace("\n", " ")); }
-                catch { tx.Rollback(); throw; }
+                catch (SqliteException e) { if (own) tx.Rollback(); throw new MesError(e.Message.Replace("\r", "").Replace("\n", " ")); }
+                catch { if (own) tx.Rollback(); throw; }
             }
         }
 
@@ -129,7 +164,7 @@ namespace MesServer
             using (SqliteCommand c = new SqliteCommand(sql, db, tx))
             {
                 HashSet<string> seen = new HashSet<string>();
-                foreach (Match m in Regex.Matches(Regex.Replace(sql, @"'(?:[^']|'')*'", "''"), @"@\w+"))
+                foreach (Match m in Regex.Matches(Regex.Replace(sql, @"'(?:[^']|'')*'|""[^""]*""", "''"), @"@\w+"))
                 {
                     if (!seen.Add(m.Value)) continue;
                     object v; p.TryGetValue(m.Value, out v);

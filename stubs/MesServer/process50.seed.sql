@@ -1,29 +1,8 @@
--- 공정 50 (완성/포장) 화면용 자료: 지시현황, 완성실적, 포장실적, 실적조회, 부품불량, 재고이동 (issue 6)
-CREATE TABLE IF NOT EXISTS P_WORK_CENTER (PLANT_CD TEXT, WC_CD TEXT, WC_NM TEXT, WC_MGR TEXT);
-CREATE TABLE IF NOT EXISTS P_RESOURCE (PLANT_CD TEXT, RESOURCE_CD TEXT, RESOURCE_NM TEXT, EXT2_CD TEXT);
-CREATE TABLE IF NOT EXISTS B_OPERATOR (PLANT_CD TEXT, WC_MGR TEXT, USER_ID TEXT, EMP_DESC TEXT);
-CREATE TABLE IF NOT EXISTS B_ITEM (ITEM_CD TEXT PRIMARY KEY, ITEM_NM TEXT, INV_UNIT TEXT, INV_YN TEXT);
-CREATE TABLE IF NOT EXISTS B_ITEM_PACKING (PLANT_CD TEXT, ITEM_CD TEXT, SEQ INTEGER, BP_CD TEXT, BP_NM TEXT, BOX_NM TEXT, BP_ITEM_CD TEXT, QTY_IN NUMERIC);
-CREATE TABLE IF NOT EXISTS MES_P_WORK_ORDER (PLANT_CD TEXT, WK_ORD_NO TEXT PRIMARY KEY, ITEM_CD TEXT, WC_MGR TEXT, WC_CD TEXT, FACILITY_CD TEXT, WK_ORD_QTY NUMERIC, PLAN_START_DT TEXT, STATUS TEXT);
-CREATE TABLE IF NOT EXISTS MES_P_WORK_RESULT (PLANT_CD TEXT, RESULT_NO TEXT PRIMARY KEY, RESULT_TYPE TEXT, WK_ORD_NO TEXT, WC_CD TEXT, FACILITY_CD TEXT, ITEM_CD TEXT, PROD_QTY NUMERIC, BOX_CNT NUMERIC, WK_DT TEXT, REAL_START_DT TEXT, REAL_END_DT TEXT, WORKER_ID TEXT, INV_YN TEXT, ISSUED_CD TEXT);
-CREATE TABLE IF NOT EXISTS MES_I_LOT (PLANT_CD TEXT, LOT_NO TEXT PRIMARY KEY, ITEM_CD TEXT, WC_CD TEXT, LOC_NM TEXT, LOT_QTY NUMERIC, GOOD_QTY NUMERIC, RESULT_NO TEXT, INV_YN TEXT, ISSUED_CD TEXT, LIMIT_DT TEXT, CREATE_DT TEXT);
-CREATE TABLE IF NOT EXISTS MES_P_PACKING_LOT (SEQ INTEGER PRIMARY KEY AUTOINCREMENT, PLANT_CD TEXT, WC_MGR TEXT, WC_CD TEXT, FACILITY_CD TEXT, WORKER_CD TEXT, LOT_NO TEXT);
-CREATE TABLE IF NOT EXISTS MES_P_PART_BAD (PLANT_CD TEXT, FACILITY_CD TEXT, WK_DT TEXT, LOT_NO TEXT, ITEM_CD TEXT, BAD_QTY NUMERIC, BAD_NM TEXT, WORKER_ID TEXT);
-CREATE TABLE IF NOT EXISTS MES_LABEL_LOG (PLANT_CD TEXT, LOT_NO TEXT, OPERATOR_NM TEXT, ITEM_CD TEXT, WC_CD TEXT, PRINT_DT TEXT);
-
-INSERT INTO P_WORK_CENTER VALUES ('P100', 'W500', '완성1', '50'), ('P100', 'W510', '포장창고', '50');
-INSERT INTO P_RESOURCE VALUES ('P100', 'F501', '완성라인1', 'W500'), ('P100', 'F502', '완성라인2', 'W500');
-INSERT INTO B_OPERATOR VALUES ('P100', '50', 'U501', '김완성'), ('P100', '50', 'U502', '이포장');
-INSERT INTO B_ITEM VALUES ('FG-1001', '완제품A', 'EA', 'Y'), ('FG-1002', '완제품B', 'EA', 'N'), ('SA-2001', '조립부품', 'EA', 'N');
-INSERT INTO B_ITEM_PACKING VALUES ('P100', 'FG-1001', 1, 'C001', '고객사1', 'BOX-L', 'C1-FG1001', 50),
-                                  ('P100', 'FG-1001', 2, 'C002', '고객사2', 'BOX-S', 'C2-FG1001', 30),
-                                  ('P100', 'FG-1002', 1, 'C001', '고객사1', 'BOX-M', 'C1-FG1002', 40);
-INSERT INTO MES_P_WORK_ORDER VALUES ('P100', 'WO50-0001', 'FG-1001', '50', 'W500', 'F501', 300, date('now','localtime'), 'R'),
-                                    ('P100', 'WO50-0002', 'FG-1002', '50', 'W500', 'F501', 120, date('now','localtime'), 'R'),
-                                    ('P100', 'WO50-0003', 'FG-1001', '50', 'W500', 'F502', 200, date('now','localtime','+1 day'), 'R');
-INSERT INTO MES_I_LOT VALUES ('P100', 'LOT-A001', 'FG-1001', 'W500', '공정', 100, 100, '', 'N', '', date('now','+30 days'), date('now')),
-                             ('P100', 'LOT-A002', 'FG-1001', 'W500', '공정', 100, 100, '', 'N', '', date('now','+30 days'), date('now')),
-                             ('P100', 'LOT-A003', 'FG-1001', 'W500', '공정', 100, 40, '', 'N', '', date('now','+30 days'), date('now')),
-                             ('P100', 'LOT-B001', 'FG-1002', 'W500', '공정', 60, 60, '', 'N', '', date('now','+30 days'), date('now'));
-INSERT INTO MES_P_PART_BAD VALUES ('P100', 'F501', date('now','localtime'), 'LOT-S001', 'SA-2001', 3, '찍힘', 'U501'),
-                                  ('P100', 'F501', date('now','localtime'), 'LOT-S002', 'SA-2001', 1, '치수불량', 'U502');
+-- 공정 50 (완성/포장) 화면용 추가 자료 (issue 6): 포장 투입할 공정대기 롯트, 부품불량
+INSERT INTO MES_LOT VALUES
+ ('P100','L2401190002','F5001',50,0,NULL,NULL,'W50-0001','M501','50','W500','U5001',datetime('now','localtime','-50 minutes'),datetime('now','localtime','-15 minutes'),date('now','localtime','+365 days'),'N','',NULL,'N',0,'',''),
+ ('P100','L2401190003','F5001',50,0,NULL,NULL,'W50-0001','M501','50','W500','U5001',datetime('now','localtime','-40 minutes'),datetime('now','localtime','-10 minutes'),date('now','localtime','+365 days'),'N','',NULL,'N',0,'','');
+INSERT INTO MES_STOCK VALUES
+ ('P100','L2401190002','F5001','L500',50,0,datetime('now','localtime','-15 minutes')),
+ ('P100','L2401190003','F5001','L500',20,0,datetime('now','localtime','-10 minutes'));
+INSERT INTO MES_BAD VALUES ('P100','W50-0001','R50-0001','1','E21',1,'폐기',2,'U5001','L2401190001',datetime('now','localtime','-30 minutes'));

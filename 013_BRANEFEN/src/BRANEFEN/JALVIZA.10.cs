@@ -464,8 +464,8 @@ namespace BRANEFEN
                     Double PROD_QTY = Double.Parse(dtData1.Rows[nRow]["PROD_QTY"].ToString().PadLeft(1, '0'));
                     gridLPDW21.SetData(gridLPDW21.Rows.Fixed + nRow, gridLPDW21.Cols.Fixed + (CHECK_COL + 6), WK_ORD_QTY.ToString("###,###,##0"));  // 지시수량
                     gridLPDW21.SetData(gridLPDW21.Rows.Fixed + nRow, gridLPDW21.Cols.Fixed + (CHECK_COL + 7), PROD_QTY.ToString("###,###,##0"));  // 실적수량
-                    gridLPDW21.SetData(gridLPDW21.Rows.Fixed + nRow, gridLPDW21.Cols.Fixed + (CHECK_COL + 8), DateTime.Parse(dtData1.Rows[nRow]["REAL_START_DT"].ToString()).ToString("hh:mm"));  // 시작시간
-                    gridLPDW21.SetData(gridLPDW21.Rows.Fixed + nRow, gridLPDW21.Cols.Fixed + (CHECK_COL + 9), DateTime.Parse(dtData1.Rows[nRow]["REAL_END_DT"].ToString()).ToString("hh:mm"));  // 종료시간
+                    gridLPDW21.SetData(gridLPDW21.Rows.Fixed + nRow, gridLPDW21.Cols.Fixed + (CHECK_COL + 8), DateTime.Parse(dtData1.Rows[nRow]["REAL_START_DT"].ToString()).ToString("HH:mm"));  // 시작시간
+                    gridLPDW21.SetData(gridLPDW21.Rows.Fixed + nRow, gridLPDW21.Cols.Fixed + (CHECK_COL + 9), DateTime.Parse(dtData1.Rows[nRow]["REAL_END_DT"].ToString()).ToString("HH:mm"));  // 종료시간
                 }
             }
             catch (Exception ex)
@@ -579,7 +579,7 @@ namespace BRANEFEN
                         ht.Add("WORKPLACE", Global.workinfo.szWorkSpaceNM); // 공정(사업장) 작업장명
                         // The label date is built from the result end time, not from the current
                         // time.
-                        ht.Add("WORKDATE", wDt.ToString("yy-MM-dd hh:mm"));  // 실적일시
+                        ht.Add("WORKDATE", wDt.ToString("yy-MM-dd HH:mm"));  // 실적일시
                         // 유효일자 추가
                         if (Global.workinfo.szProcessCD == "10")  // 마스크
                         {
@@ -588,14 +588,14 @@ namespace BRANEFEN
                             Double vv3 = 14; // 2주일
                             wDt = wDt.AddDays(vv3);
 
-                            ht.Add("VALIDDATE", wDt.ToString("yy-MM-dd hh:mm"));
+                            ht.Add("VALIDDATE", wDt.ToString("yy-MM-dd HH:mm"));
                         }
                         else   // 필터 
                         {
                             Double vv3 = 14;  // 2주일
                             wDt = wDt.AddDays(vv3);
 
-                            ht.Add("VALIDDATE", wDt.ToString("yy-MM-dd hh:mm"));
+                            ht.Add("VALIDDATE", wDt.ToString("yy-MM-dd HH:mm"));
                         }
 
                         ht.Add("OPERATOR", dtData1.Rows[nRow]["EMP_DESC"].ToString());   // 작업자명

@@ -7,13 +7,11 @@ using System.Collections;
 
 using WinControl;
 using nsFuncUtil;
-using nsUsrControl;
 using nsUsrFunction;
 using nsGlobal;
 using System.Drawing;
 using C1.Win.C1FlexGrid;
 using System.Drawing.Printing;
-using nsLabelPrint;
 using nsCode128;
 using nsGridUtil;
 
@@ -82,8 +80,7 @@ namespace BRANEFEN
                     hstTemp.Add("FACILITY_CD", dtData1.Rows[i]["FACILITY_CD"].ToString());
                     hstTemp.Add("FACILITY_NM", dtData1.Rows[i]["FACILITY_NM"].ToString());
                     hstTemp.Add("WORKPLACE", nsGlobal.Global.workinfo.szWorkSpaceNM);
-                    // "hh" is a 12-hour hour with no AM/PM marker, so a 14:30 end prints as 02:30.
-                    hstTemp.Add("WORKDATE", dtTime.ToString("yy-MM-dd hh:mm"));
+                    hstTemp.Add("WORKDATE", dtTime.ToString("yy-MM-dd HH:mm"));
                     double dflotday;
                     // Both branches add 14 days, so the valid date is always the end time plus 14
                     // days; for example an end of 24-01-10 gives 24-01-24.
@@ -91,13 +88,13 @@ namespace BRANEFEN
                     {
                         dflotday = 14;
                         dtTime = dtTime.AddDays(dflotday);
-                        hstTemp.Add("VALIDDATE", dtTime.ToString("yy-MM-dd hh:mm"));
+                        hstTemp.Add("VALIDDATE", dtTime.ToString("yy-MM-dd HH:mm"));
                     }
                     else
                     {
                         dflotday = 14;
                         dtTime = dtTime.AddDays(dflotday);
-                        hstTemp.Add("VALIDDATE", dtTime.ToString("yy-MM-dd hh:mm"));
+                        hstTemp.Add("VALIDDATE", dtTime.ToString("yy-MM-dd HH:mm"));
                     }
                     hstTemp.Add("OPERATOR", dtData1.Rows[i]["EMP_DESC"].ToString());
                     
@@ -229,7 +226,7 @@ namespace BRANEFEN
 
                 #endregion
                 //저장 DB 시작
-                LabelPrint_Save(htPrintData["LOT_NO"].ToString(), htPrintData["ITEM_CD"].ToString(), nsGlobal.Global.workinfo.szOperatorNM);
+                if (!printDocument1.PrintController.IsPreview) LabelPrint_Save(htPrintData["LOT_NO"].ToString(), htPrintData["ITEM_CD"].ToString(), nsGlobal.Global.workinfo.szOperatorNM);
                 // The index advances only after the label is drawn and its save is requested, so
                 // the save always records the lot that was just drawn on this page.
                 if (bSelectedPrinted) { nCurrentIndex++; }
@@ -659,11 +656,9 @@ namespace BRANEFEN
 
         private void gridFMDW44_MouseDown(object sender, MouseEventArgs e)
         {
-            // The hit row is taken from dgFormingWorkOrder while the images are read from
-            // gridFMDW44, so the two grids have to share row positions.
-            int ROW = this.dgFormingWorkOrder.MouseRow;
-            int COL = this.dgFormingWorkOrder.MouseCol;
-            if (ROW < this.dgFormingWorkOrder.Rows.Fixed || ROW > this.dgFormingWorkOrder.Rows.Count - this.dgFormingWorkOrder.Rows.Fixed)
+            int ROW = this.dgFormingWorkInsert.MouseRow;
+            int COL = this.dgFormingWorkInsert.MouseCol;
+            if (ROW < this.dgFormingWorkInsert.Rows.Fixed || ROW > this.dgFormingWorkInsert.Rows.Count - this.dgFormingWorkInsert.Rows.Fixed)
             {
                 return;
             }
@@ -673,13 +668,13 @@ namespace BRANEFEN
             {
                 Image imgchk = BRANEFEN.Properties.Resources.CheckBoxChecked;
                 imgchk.Tag = "Y";
-                gridFMDW41.SetCellImage(ROW, 0, imgchk);
+                gridFMDW44.SetCellImage(ROW, 0, imgchk);
             }
             else
             {
                 Image imgchk = BRANEFEN.Properties.Resources.CheckBoxUnChecked;
                 imgchk.Tag = "N";
-                gridFMDW41.SetCellImage(ROW, 0, imgchk);
+                gridFMDW44.SetCellImage(ROW, 0, imgchk);
             }
 
             // The select option is checked only when no row shows an unchecked image; rows with no

@@ -36,9 +36,8 @@ namespace BRANEFEN
 
             // LOT_DEEP 확인.
             strTemp = this.dgFormingWorkOrder[nCheckedRow, "LOT_DEEP"].ToString();
-            // A numeric value can never be empty, so this inner check does not fire. The "0" check
-            // below is what rejects a zero count per container.
-            if (UsrFunction.IsNumeric(strTemp.Trim().Replace(",", "")) == true)
+            // An empty value is not numeric; the "0" check below rejects a zero count per container.
+            if (UsrFunction.IsNumeric(strTemp.Trim().Replace(",", "")) == false)
             {
                 if (strTemp.Trim().Replace(",", "").Length == 0)
                 {
@@ -62,7 +61,7 @@ namespace BRANEFEN
             //CAVITY 확인.
         
             strTemp = this.dgFormingWorkOrder[nCheckedRow, "CAVITY"].ToString();
-            if (UsrFunction.IsNumeric(strTemp.Trim().Replace(",", "")) == true)
+            if (UsrFunction.IsNumeric(strTemp.Trim().Replace(",", "")) == false)
             {
                 if (strTemp.Trim().Replace(",", "").Length == 0)
                 {
@@ -224,20 +223,15 @@ namespace BRANEFEN
            
             // 완료 체크
             bool blnCheck = true;
-            // Orders are completed one at a time. After the first success the grid is reloaded and
-            // the handler returns, so clearing the grid and switching tabs runs only when no row
-            // succeeded.
+            // Orders are completed one at a time. The first failure reloads that order and stops.
             for (int i = 1; i < gridFMDW41.Rows.Count; i++)
             {
                 string resultNO = this.dgFormingWorkOrder[i, "RESULT_NO"].ToString();
-                if (this.PO_FM_SET_WORK_END(resultNO))
+                if (!this.PO_FM_SET_WORK_END(resultNO))
                 {
                     this.PO_FM_GET_INFO(resultNO);
                     return;
                 }
-                // A failed row clears blnCheck, so the success message is shown only when the loop
-                // never fails, including when there are no data rows.
-                blnCheck = false;
             }
             if (blnCheck == true)
             {
@@ -522,12 +516,12 @@ namespace BRANEFEN
                 string NowWorkQty = this.dgFormingWorkOrder[i, "NOW_WORK_QTY"].ToString();
                 decimal NowWorkQty_QTY = Convert.ToDecimal(NowWorkQty.Trim().Replace(",", ""));
 
-                // Auto mode records a lot for each row whose current quantity has reached its
-                // count per container. It calls the add-lot button handler with null sender and
-                // args.
+                // Once a row's current quantity reaches its count per container, the add-lot
+                // button handler books the lots of all rows (auto mode), so it runs once per tick.
                 if (NowWorkQty_QTY >= LotDeep_QTY)
                 {
                     this.btnFMLotAdd_Click(null, null);
+                    break;
                 }
 
             }

@@ -2,18 +2,6 @@ using System.Windows.Forms;
 
 using C1.Win.C1FlexGrid;
 
-using WNDW;
-using WNDW001;
-using mes.FlexGrid;
-using mes.FormPopup;
-using mes.InfoSearchHelper;
-
-using CodeFinder = mes.FlexGrid.CodeFinder;
-using CodeComboBox = mes.FlexGrid.CodeComboBox;
-using CodeText = mes.FlexGrid.CodeText;
-using c1GridColDetails = mes.FlexGrid.c1GridColDetails;
-using resdic = Ext.Controls.Define.module.message.resdic; //메시지 처리 관련
-
 namespace BRANEFEN
 {
     public partial class JALVIZA : Form

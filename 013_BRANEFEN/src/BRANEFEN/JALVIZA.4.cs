@@ -4,11 +4,6 @@ using System.Drawing;
 
 using C1.Win.C1FlexGrid;
 
-using WNDW001;
-using WNDW002;
-using nsCast;
-using nsFORM;
-using nsMESCom;
 using nsGridUtil;
 
 namespace BRANEFEN

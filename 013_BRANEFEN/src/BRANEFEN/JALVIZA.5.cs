@@ -595,6 +595,7 @@ namespace BRANEFEN
             catch (Exception ex)
             {
                 UsrFunction.MessageBoxErr(ex.Message, "작업지시서 정보조회");
+                return;
             }
             finally
             {

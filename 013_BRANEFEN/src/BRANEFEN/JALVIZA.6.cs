@@ -354,7 +354,7 @@ namespace BRANEFEN
                 if (iNewValue > iOldValue)
                 {
                     UsrFunction.MessageBoxErr("재고수량보다 많은수를 입력할 수 없습니다.", "출고수량UPDATE");
-                    this.dgScanning.SetData(g_nRow, g_nCol, szNewValue);
+                    Scan_Lot_RetriveData();
                     return;
                 }
 
@@ -501,8 +501,8 @@ namespace BRANEFEN
             }
             else
             {
-                sArgs1[13] = this.dgWorking[WorkindiCation, "WK_ORD_NO"].ToString();
-                sArgs1[14] = this.dgWorking[WorkindiCation, "RESULT_NO"].ToString();
+                sArgs1[13] = this.dgFormingWorkOrder[WorkindiCation, "WK_ORD_NO"].ToString();
+                sArgs1[14] = this.dgFormingWorkOrder[WorkindiCation, "RESULT_NO"].ToString();
                 sArgs1[15] = "";
                 sArgs1[16] = "";
             }

@@ -12,7 +12,6 @@ using nsGlobal;
 using nsFuncUtil;
 using nsGridUtil;
 using nsUsrFunction;
-using nsDataUtil;
 using System.Drawing.Printing;
 using C1.Win.C1FlexGrid;
 using System.Collections;
@@ -189,7 +188,7 @@ namespace BRANEFEN
                 tabLPanel_DWForming3.RowStyles[2].SizeType = System.Windows.Forms.SizeType.Percent;
                 tabLPanel_DWForming3.RowStyles[2].Height = 65;
 
-                this.btnFMWorkResult.Text = "작업창";
+                this.btnFMWorkResult.Text = this.btnFMWorkResult.Caption = "작업창";
                 // Result data is reloaded every time the result pane opens. Switching back to the
                 // work pane does not reload anything.
                 Forming_Information_Display();
@@ -203,7 +202,7 @@ namespace BRANEFEN
                 tabLPanel_DWForming3.RowStyles[2].SizeType = System.Windows.Forms.SizeType.Percent;
                 tabLPanel_DWForming3.RowStyles[2].Height = 0;
 
-                this.btnFMWorkResult.Text = "실적현황";
+                this.btnFMWorkResult.Text = this.btnFMWorkResult.Caption = "실적현황";
 
             }
             tabLPanel_MainForming.ResumeLayout();
@@ -374,9 +373,7 @@ namespace BRANEFEN
                         // REAL_END_TM must parse as a date. An empty or null value throws, and the
                         // whole print is then abandoned with an error message.
                         DateTime work_date = DateTime.Parse(dgLabelPrintLot[i, "REAL_END_TM"].ToString());
-                        // "hh" is the 12-hour clock and no AM/PM is shown, so 14:30 prints as
-                        // 02:30.
-                        BarcodeData.Add("WORKDATE", work_date.ToString("yy-MM-dd hh:mm"));
+                        BarcodeData.Add("WORKDATE", work_date.ToString("yy-MM-dd HH:mm"));
                         
                         // Both branches add 14 days, so process "10" currently gets the same valid
                         // date as other processes. For example, an end time of 2024-03-01 10:00
@@ -385,13 +382,13 @@ namespace BRANEFEN
                         {
                             double dValidDate = 14;
                             work_date = work_date.AddDays(dValidDate);
-                            BarcodeData.Add("VALIDDATE", work_date.ToString("yy-MM-dd hh:mm"));
+                            BarcodeData.Add("VALIDDATE", work_date.ToString("yy-MM-dd HH:mm"));
                         }
                         else
                         {
                             double dValidDate = 14;
                             work_date = work_date.AddDays(dValidDate);
-                            BarcodeData.Add("VALIDDATE", work_date.ToString("yy-MM-dd hh:mm"));
+                            BarcodeData.Add("VALIDDATE", work_date.ToString("yy-MM-dd HH:mm"));
                         }
                         BarcodeData.Add("OPERATOR", dgLabelPrintLot[i, "EMP_DESC"].ToString());
 

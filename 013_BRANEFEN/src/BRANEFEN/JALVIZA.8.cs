@@ -118,14 +118,14 @@ namespace BRANEFEN
                         gridWPDW12.SetData(gridWPDW12.Rows.Fixed + WaitCount, gridWPDW12.Cols.Fixed + 9, dtData1.Rows[i]["EMP_DESC"] );
 
                         if (dtData1.Rows[i]["REAL_START_TM"].ToString().Length > 0)
-                            gridWPDW12.SetData(gridWPDW12.Rows.Fixed + WaitCount, gridWPDW12.Cols.Fixed + MAX_CHECK_ROW, DateTime.Parse(dtData1.Rows[i]["REAL_START_TM"].ToString()).ToString("hh:mm") );
+                            gridWPDW12.SetData(gridWPDW12.Rows.Fixed + WaitCount, gridWPDW12.Cols.Fixed + MAX_CHECK_ROW, DateTime.Parse(dtData1.Rows[i]["REAL_START_TM"].ToString()).ToString("HH:mm") );
                         else
                             gridWPDW12.SetData(gridWPDW12.Rows.Fixed + WaitCount, gridWPDW12.Cols.Fixed + MAX_CHECK_ROW, "" );
 
                         // Rows reach this block only when REAL_END_TM is empty, so this test
                         // always takes the else branch and column 11 is always blank.
                         if (dtData1.Rows[i]["REAL_END_TM"].ToString().Length > 0)
-                            gridWPDW12.SetData(gridWPDW12.Rows.Fixed + WaitCount, gridWPDW12.Cols.Fixed + 11, DateTime.Parse(dtData1.Rows[i]["REAL_END_TM"].ToString()).ToString("hh:mm") );
+                            gridWPDW12.SetData(gridWPDW12.Rows.Fixed + WaitCount, gridWPDW12.Cols.Fixed + 11, DateTime.Parse(dtData1.Rows[i]["REAL_END_TM"].ToString()).ToString("HH:mm") );
                         else
                             gridWPDW12.SetData(gridWPDW12.Rows.Fixed + WaitCount, gridWPDW12.Cols.Fixed + 11, "" );
 
@@ -301,7 +301,7 @@ namespace BRANEFEN
                     // list stays partly filled with the totals not updated.
                     DateTime realStartDt = DateTime.Parse(dtData1.Rows[i]["REAL_START_DT"].ToString());
 
-                    gridFMDW42.SetData(gridFMDW42.Rows.Fixed + i, gridFMDW42.Cols.Fixed + 1, realStartDt.ToString("yyyy-MM-dd hh:mm") );
+                    gridFMDW42.SetData(gridFMDW42.Rows.Fixed + i, gridFMDW42.Cols.Fixed + 1, realStartDt.ToString("yyyy-MM-dd HH:mm") );
                     gridFMDW42.SetData(gridFMDW42.Rows.Fixed + i, gridFMDW42.Cols.Fixed + 2, dtData1.Rows[i]["LOT_NO"] );
                     gridFMDW42.SetData(gridFMDW42.Rows.Fixed + i, gridFMDW42.Cols.Fixed + 3, dtData1.Rows[i]["ITEM_CD"] );
                     gridFMDW42.SetData(gridFMDW42.Rows.Fixed + i, gridFMDW42.Cols.Fixed + 4, dtData1.Rows[i]["EMP_DESC"] );

@@ -407,7 +407,7 @@ namespace BRANEFEN
             {
                 LoadingForm(false);
             }
-            return dtData1.Rows[0][0].ToString();
+            return (dtData1 != null && dtData1.Rows.Count > 0) ? dtData1.Rows[0][0].ToString() : "0";
         }
         /// <summary>
         /// Shows stock either for the whole workplace and facility, when "all" is ticked, or for
@@ -580,7 +580,7 @@ namespace BRANEFEN
             // Row 2 of the layout gets a 0% height, which hides it, while row 1 takes 65%.
             tabLPanel_DWForming3.RowStyles[2].Height   = 0;
 
-            this.btnFMWorkResult.Text = "실적현황";
+            this.btnFMWorkResult.Text = this.btnFMWorkResult.Caption = "실적현황";
         }
     }
 }

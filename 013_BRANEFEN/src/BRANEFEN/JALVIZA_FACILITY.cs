@@ -5,9 +5,6 @@ using System.Windows.Forms;
 
 using System.Resources;
 
-using nsCommConst;
-using nsCommInc;
-using nsCommFunc;
 using nsFuncUtil;
 using nsUsrFunction;
 

@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using nsEpParams;
 using nsFuncUtil;
 using nsGridUtil;	
-using nsComboUtil;
-using nsUIUtil;
-using nsGlobalComCode;
 
 using nsIFormInterface;
 using nsUsrFunction;

@@ -353,7 +353,7 @@ namespace BRANEFEN
 			}
 			finally
 			{
-				this.LoadingForm(false);
+				if (!this.IsDisposed) this.LoadingForm(false);	// 닫혀 Dispose 된 폼에서 DoEvents 를 부르면 mono 의 ShowDialog 가 돌아오지 않는다
 			}
 		}
 

@@ -88,7 +88,7 @@ namespace MES_APP_P04
             string sUNWORK_CD = pCMD_FLAG == "START" ? Grid1.SelectedRows[0].Cells["UNWORK_CD"].Value.ToString() : "";
             DataTable dt = new DataTable();
             int nCnt = 0;
-            string sRtn = PririRix.DataBase.GetDataSqlProcedur(sMainForm, Packet("XUSP_MES_P0401P1_SET", "N", "@CMD_FLAG", "V(10)", pCMD_FLAG, "@PLANT_CD", "V(4)", sPLANT_CD,
+            string sRtn = PririRix.DataBase.GetDataSqlProcedur(sMainForm, Packet("XUSP_MES_P0401P1_SET", "N", "@CMD_FLAG", "V(10)", pCMD_FLAG, "@PLANT_CD", "V(4)", sPLANT_CD, "@WC_MGR", "V(10)", sWC_MGR,
                 "@WC_CD", "V(7)", sWC_CD, "@FACILITY_CD", "V(18)", sFACILITY_CD, "@UNWORK_CD", "V(10)", sUNWORK_CD, "@USER_ID", "V(10)", sWORKER_CD), ref dt, ref nCnt);
             if (!sRtn.Equals("OK"))
             {
