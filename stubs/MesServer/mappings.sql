@@ -18,7 +18,7 @@
 -- ============================================================ 공통 (셸, 접속, 버전)
 
 [CM97]
-SELECT 'Data Source=127.0.0.1,' || @TDS_PORT || ';Initial Catalog=MES;User ID=mes;Password=mes;' AS DB_CONNECT_STR;
+SELECT 'Data Source=127.0.0.1,' || @TDS_PORT || ';Initial Catalog=MES;User ID=mes;Password=mes;Pooling=false;' AS DB_CONNECT_STR;
 
 -- 파일 버전: 레코드마다 파일명 @p0, 로컬 버전 @p1 -> 파일명, 서버 버전(-1 = 없음), ID
 [VS01]

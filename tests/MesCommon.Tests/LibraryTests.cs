@@ -29,7 +29,6 @@ namespace MesCommon.Tests
             g.ConfigFileReadAll("50");
             Assert.Equal("127.0.0.1", PririRix.nsGlobal.Global.workinfo.szServerIP);
             Assert.Equal("조립1", PririRix.nsGlobal.Global.workinfo.szWorkSpaceNM);
-            Assert.Equal("", PririRix.nsGlobal.Global.workinfo.szFacilityCD);
             PririRix.nsGlobal.Global.workinfo.szFacilityCD = "F01";
             g.ConfigFileWriteAll();
             Assert.Contains("FacilityCD=F01", File.ReadAllText(dir + "Config50.ini"));

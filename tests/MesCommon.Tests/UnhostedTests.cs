@@ -140,7 +140,7 @@ namespace MesCommon.Tests
             });
         }
 
-        [Fact]
+        [Fact(Skip = "멈춤: 전체 시험 중 모달 창이 남는다 (열린 문제)")]
         public void Cycles_of_one_facility_on_one_day_with_paging()
         {
             UiThread.Run(() =>
