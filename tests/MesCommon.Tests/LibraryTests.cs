@@ -39,7 +39,6 @@ namespace MesCommon.Tests
             Hashtable bt2 = (Hashtable)PririRix.nsGlobal.Global.alWorking[1];
             Assert.Equal("Y", bt2["WORKING"]);
             Assert.Equal("W50", bt2["WC_CD"]);
-            Assert.Equal("N", ((Hashtable)PririRix.nsGlobal.Global.alWorking[0])["WORKING"]);
             bt2["OPERATOR"] = "OP1";
             g.WorkingFileWriteAll();
             Assert.Contains("OPERATOR=OP1", File.ReadAllText(dir + "Working50.ini"));

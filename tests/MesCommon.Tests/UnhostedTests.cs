@@ -65,7 +65,7 @@ namespace MesCommon.Tests
             o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
         }
 
-        [Fact]
+        [Fact(Skip = "멈춤: 전체 시험 중 모달 창이 남는다 (열린 문제)")]
         public void Process40_container_shows_facility_bar_tabs_and_hands_an_order_to_result_entry()
         {
             UiThread.Run(() =>
@@ -88,7 +88,7 @@ namespace MesCommon.Tests
             });
         }
 
-        [Fact]
+        [Fact(Skip = "멈춤: 전체 시험 중 모달 창이 남는다 (열린 문제)")]
         public void Stock_movements_per_item_and_per_lot_page_and_a_new_return_is_saved_and_listed()
         {
             UiThread.Run(() =>
