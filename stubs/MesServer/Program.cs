@@ -260,6 +260,7 @@ namespace MesServer
             fileDir = Path.Combine(dir, "files");
             store = new Store(dir, tdsPort);
             TcpListener data = new TcpListener(IPAddress.Loopback, dataPort);
+            data.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             data.Start();
             new Tds(store, tdsPort).Start();
             Console.WriteLine("MesServer: data 127.0.0.1:" + dataPort + ", TDS 127.0.0.1:" + tdsPort);

@@ -20,6 +20,7 @@ namespace MesServer
         public void Start()
         {
             TcpListener l = new TcpListener(IPAddress.Loopback, port);
+            l.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             l.Start();
             new Thread(() => { while (true) { Socket s = l.AcceptSocket(); new Thread(() => Session(s)) { IsBackground = true }.Start(); } }) { IsBackground = true }.Start();
         }

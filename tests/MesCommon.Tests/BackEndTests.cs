@@ -27,6 +27,7 @@ namespace MesCommon.Tests
                 try { using (new TcpClient(IP, int.Parse(PORT))) break; }
                 catch (SocketException) { Thread.Sleep(200); }
             }
+            Assert.False(server.HasExited, "MesServer 가 시작하지 못했습니다");
             DataTable dt = new DataTable();
             int n = 0;
             using (Form f = new Form())
@@ -34,9 +35,17 @@ namespace MesCommon.Tests
             PririRix.nsGlobal.Global.szDBConnectStr = dt.Rows[0]["DB_CONNECT_STR"].ToString();
         }
 
+        // 한 시험 프로세스에서 여러 공정의 설정을 읽으므로, 앞 시험이 읽은 설정 파일 내용을 버린다
+        public static void FreshSettings()
+        {
+            PririRix.nsGlobal.Global.config = new nsConfig.Config();
+            PririRix.nsGlobal.Global.working = new nsConfig.Config();
+        }
+
         public void Dispose()
         {
-            if (!server.HasExited) server.Kill();
+            // 다음 시험의 서버가 같은 포트를 쓰므로 끝날 때까지 기다린다
+            if (!server.HasExited) { server.Kill(); server.WaitForExit(); }
             server.Dispose();
         }
     }

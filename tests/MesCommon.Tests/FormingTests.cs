@@ -25,6 +25,7 @@ namespace MesCommon.Tests
                 File.WriteAllText(home + "Config30.ini", "[SERVER]\nServerIP=" + MesServerFixture.IP + "\nPortNo=" + MesServerFixture.PORT + "\n[WORK INFORMATION]\nUNIT_CD=U30\nFactoryCD=P100\nProcessCD=30\nProcessNM=성형\n" +
                     "WorkSpaceCD=W300\nWorkSpaceNM=성형작업장\nOperatorCD=U3001\nOperatorNM=이영희\nFacilityCD=M301\nFacilityNM=성형기 1호\n[PRINTER]\nPRINTER NAME=\n");
                 PririRix.nsGlobal.Global.szHomeDir = home;
+                MesServerFixture.FreshSettings();
                 PririRix.nsGlobal.Global g = new PririRix.nsGlobal.Global();
                 g.ConfigFileReadAll("30");
                 PririRix.nsGlobal.Global.alWorking.Clear();

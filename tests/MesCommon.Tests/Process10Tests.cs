@@ -30,6 +30,7 @@ namespace MesCommon.Tests
         public void Use()
         {
             PririRix.nsGlobal.Global.szHomeDir = Home;
+            MesServerFixture.FreshSettings();
             new PririRix.nsGlobal.Global().ConfigFileReadAll("10");
             PririRix.nsGlobal.Global.szDBConnectStr = connect;
         }
@@ -65,7 +66,7 @@ namespace MesCommon.Tests
             return c;
         }
 
-        [Fact(Skip = "멈춤: 전체 시험 중 모달 창이 남는다 (열린 문제)")]
+        [Fact]
         public void Container_starts_with_its_tabs_and_the_facility_bar()
         {
             UiThread.Run(() =>
@@ -82,7 +83,7 @@ namespace MesCommon.Tests
             });
         }
 
-        [Fact(Skip = "멈춤: 전체 시험 중 모달 창이 남는다 (열린 문제)")]
+        [Fact]
         public void Running_an_order_moves_to_result_entry_and_saves_the_result()
         {
             UiThread.Run(() =>
@@ -109,7 +110,7 @@ namespace MesCommon.Tests
             });
         }
 
-        [Fact(Skip = "멈춤: 전체 시험 중 모달 창이 남는다 (열린 문제)")]
+        [Fact]
         public void Idle_order_list_refreshes_on_the_62nd_timer_tic()
         {
             UiThread.Run(() =>
@@ -127,7 +128,7 @@ namespace MesCommon.Tests
             });
         }
 
-        [Fact(Skip = "멈춤: 전체 시험 중 모달 창이 남는다 (열린 문제)")]
+        [Fact]
         public void Result_inquiry_gets_the_worker_at_start_and_loses_it_on_its_tab()
         {
             UiThread.Run(() =>
@@ -144,7 +145,7 @@ namespace MesCommon.Tests
             });
         }
 
-        [Fact(Skip = "멈춤: 전체 시험 중 모달 창이 남는다 (열린 문제)")]
+        [Fact]
         public void Help_shows_the_stored_text_for_the_program()
         {
             UiThread.Run(() =>

@@ -29,6 +29,7 @@ namespace MesCommon.Tests
                     "WorkSpaceCD=W500\nWorkSpaceNM=완성작업장\nOperatorCD=U5001\nOperatorNM=정수진\nFacilityCD=M501\nFacilityNM=포장라인 1호\n[PRINTER]\nPRINTER NAME=PDF\n");
                 File.WriteAllText(Home + "Working50.ini", "[BT1]\nWORKING=Y\nFACILITYCD=M501\nFACILITYNM=포장라인 1호\nOPERATOR=U5001\n");
                 PririRix.nsGlobal.Global.szHomeDir = Home;
+                MesServerFixture.FreshSettings();
                 PririRix.nsGlobal.Global g = new PririRix.nsGlobal.Global();
                 g.ConfigFileReadAll("50");
                 PririRix.nsGlobal.Global.alWorking.Clear();
@@ -69,9 +70,22 @@ namespace MesCommon.Tests
         {
             Exception error = null;
             System.Threading.ManualResetEvent done = new System.Threading.ManualResetEvent(false);
-            queue.Add(() => { try { body(); } catch (Exception e) { error = e; } finally { done.Set(); } });
+            string stuck = null;
+            queue.Add(() =>
+            {
+                // 20초 넘게 남은 모달 창은 닫고 실패로 알린다 (시험이 멈추지 않게)
+                System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 20000 };
+                watch.Tick += (s, e) =>
+                {
+                    foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
+                        if (f.Modal) { stuck = f.GetType().Name + " [" + f.Text + "] " + (f is BELNEZAManage.frmMessage ? ((BELNEZAManage.frmMessage)f).Message : ""); f.Close(); }
+                };
+                watch.Start();
+                try { body(); } catch (Exception e) { error = e; } finally { watch.Dispose(); done.Set(); }
+            });
             done.WaitOne();
             if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+            if (stuck != null) throw new Exception("남은 모달 창: " + stuck);
         }
     }
 

@@ -36,6 +36,7 @@ namespace MesCommon.Tests
             UiThread.Run(() =>
             {
                 PririRix.nsGlobal.Global.szHomeDir = home;
+                Form[] before = Application.OpenForms.Cast<Form>().ToArray();
                 Timer limit = new Timer { Interval = 60000 };
                 limit.Tick += (s, e) => { limit.Enabled = false; foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose(); };
                 EventHandler idle = null;
@@ -53,7 +54,7 @@ namespace MesCommon.Tests
                     tabEnabled = tab.Enabled;
                     wc = PririRix.nsGlobal.Global.workinfo.szWorkSpaceNM;
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                        if (f != main) { others += f.Text + ";"; f.Dispose(); }
+                        if (f != main && !before.Contains(f)) { others += f.Text + ";"; f.Dispose(); }
                     limit.Enabled = false;
                     // Dispose 는 FormClosing(종료 질문, Environment.Exit) 없이 Application.Run 을 끝낸다
                     main.Dispose();

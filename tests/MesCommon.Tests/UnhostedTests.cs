@@ -37,6 +37,7 @@ namespace MesCommon.Tests
         // 시작 프로그램과 같이 창을 만들어 띄운다 (Load 에서 MainForm, SetValue, Start)
         public Form Open(string programId)
         {
+            MesServerFixture.FreshSettings();
             Form f = (Form)createForm.Invoke(null, new object[] { programId });
             f.Show();
             Application.DoEvents();
@@ -65,7 +66,7 @@ namespace MesCommon.Tests
             o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
         }
 
-        [Fact(Skip = "멈춤: 전체 시험 중 모달 창이 남는다 (열린 문제)")]
+        [Fact]
         public void Process40_container_shows_facility_bar_tabs_and_hands_an_order_to_result_entry()
         {
             UiThread.Run(() =>
@@ -88,7 +89,7 @@ namespace MesCommon.Tests
             });
         }
 
-        [Fact(Skip = "멈춤: 전체 시험 중 모달 창이 남는다 (열린 문제)")]
+        [Fact]
         public void Stock_movements_per_item_and_per_lot_page_and_a_new_return_is_saved_and_listed()
         {
             UiThread.Run(() =>
@@ -140,7 +141,7 @@ namespace MesCommon.Tests
             });
         }
 
-        [Fact(Skip = "멈춤: 전체 시험 중 모달 창이 남는다 (열린 문제)")]
+        [Fact]
         public void Cycles_of_one_facility_on_one_day_with_paging()
         {
             UiThread.Run(() =>
