@@ -12,7 +12,9 @@ namespace MesCommon.Tests
     // 시험용 서버(out/MesServer.exe)를 mono 로 띄우고 끝나면 내린다. 연결 문자열은 CM97 로 받는다.
     public class MesServerFixture : IDisposable
     {
-        public const string IP = "127.0.0.1", PORT = "29010", TDS_PORT = "24330";
+        public const string IP = "127.0.0.1";
+        // 여러 시험 실행이 함께 돌 때는 MES_TEST_PORT / MES_TEST_TDS_PORT 로 포트를 나눈다
+        public static readonly string PORT = Environment.GetEnvironmentVariable("MES_TEST_PORT") ?? "29010", TDS_PORT = Environment.GetEnvironmentVariable("MES_TEST_TDS_PORT") ?? "24330";
         Process server;
 
         public MesServerFixture()
@@ -53,7 +55,7 @@ namespace MesCommon.Tests
     // 데이터 서버(FuncUtil)와 SQL Server(DataBase) 경로를 시험용 서버에 대해 실행
     public class BackEndTests : IClassFixture<MesServerFixture>
     {
-        const string IP = MesServerFixture.IP, PORT = MesServerFixture.PORT, SEP = "\u0004";
+        static readonly string IP = MesServerFixture.IP, PORT = MesServerFixture.PORT, SEP = "\u0004";
 
         [Fact]
         public void FuncUtil_GetDataSql_runs_CM99_sql_and_request_codes()
