@@ -137,5 +137,59 @@ namespace MesCommon.Tests
                 Assert.Contains("XUSP_NO_SUCH_PROC", r.Substring(2));
             }
         }
+    
+        [Fact]
+        public void FuncUtil_GetDataSql_reports_a_server_that_is_down_or_answers_nothing()
+        {
+            using (Form f = new Form())
+            {
+                DataTable dt = null;
+                int n = -1;
+                TcpListener l = new TcpListener(System.Net.IPAddress.Loopback, 0);
+                l.Start();
+                string port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port.ToString();
+                l.Stop();
+                Assert.StartsWith("NO", nsFuncUtil.FuncUtil.GetDataSql(f, "CM04P100", ref dt, ref n, IP, port));
+                Assert.Null(dt);
+
+                // "00" 에 본문이 없으면 "" 이고 표와 건수는 그대로
+                l.Start();
+                port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port.ToString();
+                Thread t = new Thread(() => { using (Socket s = l.AcceptSocket()) { s.Receive(new byte[256]); s.Send(new byte[] { 2, (byte)'0', (byte)'0', 3 }); s.Shutdown(SocketShutdown.Both); } });
+                t.Start();
+                dt = new DataTable("KEEP");
+                n = -1;
+                Assert.Equal("", nsFuncUtil.FuncUtil.GetDataSql(f, "CM04P100", ref dt, ref n, IP, port));
+                Assert.Equal("KEEP", dt.TableName);
+                Assert.Equal(-1, n);
+                t.Join();
+                l.Stop();
+            }
+        }
+
+        [Fact]
+        public void FormVersionCheck_downloads_a_newer_file_and_records_its_version()
+        {
+            string home = Path.Combine(Path.GetTempPath(), "dl_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(home);
+            UiThread.Run(() => new nsFormVersionCheck.FormVersionCheck().FormDownload(home, "MesNotice.txt", IP, PORT));
+            Assert.True(File.Exists(home + "MesNotice.txt"));
+            Assert.Contains("MesNotice.txt=1.0.0", File.ReadAllText(home + "JaltetorFiles.ini"));
+        }
+    
+        [Fact]
+        public void Screen_open_log_reaches_the_server()
+        {
+            string user = Guid.NewGuid().ToString("N").Substring(0, 10);
+            TORDETOR.MES.MOP.WinUtil.Log.CreateScreenOpenLog("APP_P5000M1", "완성", user, TORDETOR.MES.MOP.WinUtil.DeviceType.TM, IP, PORT);
+            using (Form f = new Form())
+            {
+                DataTable dt = new DataTable();
+                int n = 0;
+                Assert.Equal("OK", nsFuncUtil.FuncUtil.GetDataSql(f, "CM99SELECT * FROM MES_SCREEN_LOG WHERE USER_ID = '" + user + "'", ref dt, ref n, IP, PORT));
+                Assert.Equal(1, n);
+                Assert.Equal("TM", dt.Rows[0][3].ToString());
+            }
+        }
     }
 }

@@ -278,6 +278,12 @@ namespace BRANEFEN
                 this.lblSRWorkSpace.Caption = Global.workinfo.szWorkSpaceNM;
                 this.lblSRWorkPlaceCD.Text = Global.workinfo.szWorkSpaceCD;
 
+                // 재고이동 화면은 PririRix 의 전역값(작업정보, DB 접속문자열)을 쓴다
+                PririRix.nsGlobal.Global.szHomeDir = Global.szHomeDir;
+                new PririRix.nsGlobal.Global().ConfigFileReadAll("30");
+                DataTable dtDB = new DataTable(); int nDB = 0;
+                if (FuncUtil.GetDataSql(this, "CM97" + Global.workinfo.szServerIP, ref dtDB, ref nDB, Global.workinfo.szServerIP, Global.workinfo.szPortNo) == "OK")
+                    PririRix.nsGlobal.Global.szDBConnectStr = dtDB.Rows[0]["DB_CONNECT_STR"].ToString();
                 this.cP10_Move1.Start();
             }
         }

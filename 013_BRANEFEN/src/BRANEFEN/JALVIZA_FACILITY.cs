@@ -66,7 +66,7 @@ namespace BRANEFEN
             {
             // This closes without writing anything to Global.alWorking, so the earlier picks stay
             // as they were.
-            this.Dispose();
+            this.Close();
             }
 
         private void btnSave_MouseDown(object sender, MouseEventArgs e)
