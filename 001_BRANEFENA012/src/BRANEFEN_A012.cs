@@ -52,7 +52,7 @@ namespace BRANEFEN_A012
 
         private void Form_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Application.Exit from CloseClick also raises this event, so both close paths go
+            // Close from CloseClick also raises this event, so both close paths go
             // through the Yes/No prompt.
             if (nsUsrFunction.UsrFunction.MessageBoxYesNo("종료하시겠습니까?", "프로그램 종료") == System.Windows.Forms.DialogResult.Yes)
             {
@@ -133,7 +133,8 @@ namespace BRANEFEN_A012
 
         private void windowsFormMain1_CloseClick(object sender, System.EventArgs e)
         {
-            Application.Exit();
+            // mono 의 Application.Exit 는 폼 목록을 잠근 채 FormClosing 을 불러 Environment.Exit 가 멈춘다.
+            this.Close();
         }
 
         

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace WinControl
 {
-    // 화면 틀: 위쪽 제목줄에 메뉴(왼쪽), 제목 이미지, 닫기(오른쪽)
+    // 화면 틀: 위쪽 제목줄에 제목 이미지, 메뉴(닫기 왼쪽: 왼쪽 끝은 화면의 제목 글자가 가린다), 닫기(오른쪽)
     public class SSMTPCTempleate : SSMBase
     {
         const int TitleHeight = 50;
@@ -20,7 +20,7 @@ namespace WinControl
             using (Brush b = new SolidBrush(Color.FromArgb(30, 60, 110))) g.FillRectangle(b, 0, 0, Width, TitleHeight);
             using (Pen p = new Pen(Color.White, 4))
             {
-                for (int i = 0; i < 3; i++) g.DrawLine(p, 12, 15 + i * 10, 38, 15 + i * 10);
+                for (int i = 0; i < 3; i++) g.DrawLine(p, Width - 88, 15 + i * 10, Width - 62, 15 + i * 10);
                 g.DrawLine(p, Width - 37, 13, Width - 13, 37);
                 g.DrawLine(p, Width - 37, 37, Width - 13, 13);
             }
@@ -32,7 +32,7 @@ namespace WinControl
         {
             base.OnMouseDown(e);
             if (e.Y >= TitleHeight) return;
-            if (e.X < TitleHeight && MenuOpen != null) MenuOpen(this, e);
+            if (e.X >= Width - 2 * TitleHeight && e.X < Width - TitleHeight && MenuOpen != null) MenuOpen(this, e);
             else if (e.X >= Width - TitleHeight && Close != null) Close(this, e);
         }
     }

@@ -158,5 +158,225 @@ namespace MesCommon.Tests
             });
             Assert.Equal("2026-01-02 03:04:05", srv.Query("SELECT INSRT_DT FROM MES_BAD WHERE RESULT_NO = 'R30-0001' ORDER BY ERROR_SEQ DESC LIMIT 1").Rows[0][0].ToString());
         }
+            // 팝업의 TButton 처리기를 부른다
+        static void Press(Form f, string handler) { Call(f, handler); }
+
+        static string One(FormingServer srv, string sql) { return srv.Query(sql).Rows[0][0].ToString(); }
+
+        const string Reset = "UPDATE MES_P_WORK_RESULT SET AUTO_FLAG = 'N', NOW_WORK_QTY = 100, NOW_SHOT_CNT = 25, LOT_DEEP = 100, CAVITY = 4, CAST_CD = 'C301', REAL_END_DT = NULL, RESULT_FLAG = NULL WHERE RESULT_NO = 'R30-0001'";
+
+        [Fact]
+        public void Auto_toggle_is_saved_and_auto_mode_books_the_full_lot()
+        {
+            srv.Query(Reset);
+            string lots = One(srv, "SELECT COUNT(*) FROM MES_LOT WHERE RESULT_NO = 'R30-0001'");
+            List<string> msgs = new List<string>();
+            UiThread.Run(() =>
+            {
+                Form main; var s = Screen(out main);
+                Timer t = OnModal(f => false, msgs);
+                var tgl = Field<BranoVia.TToggleButton>(s, "tgl_AutoMenual");
+                tgl.Value = true;
+                Call(s, "tgl_AutoMenual_ButtonClick");
+                Assert.Equal("Y", One(srv, "SELECT AUTO_FLAG FROM MES_P_WORK_RESULT WHERE RESULT_NO = 'R30-0001'"));
+                Call(s, "tmAutoWorking_Tick");
+                Field<Timer>(s, "tmAutoWorking").Enabled = false;
+                tgl.Value = false;
+                Call(s, "tgl_AutoMenual_ButtonClick");
+                t.Stop();
+                main.Close();
+            });
+            Assert.Empty(msgs);
+            Assert.Equal("N", One(srv, "SELECT AUTO_FLAG FROM MES_P_WORK_RESULT WHERE RESULT_NO = 'R30-0001'"));
+            Assert.Equal(int.Parse(lots) + 1, int.Parse(One(srv, "SELECT COUNT(*) FROM MES_LOT WHERE RESULT_NO = 'R30-0001'")));
+            Assert.Equal("0", One(srv, "SELECT NOW_WORK_QTY FROM MES_P_WORK_RESULT WHERE RESULT_NO = 'R30-0001'"));
+        }
+
+        [Fact]
+        public void Mould_choice_saves_the_facility_mould_and_cavity()
+        {
+            srv.Query(Reset);
+            List<string> msgs = new List<string>();
+            UiThread.Run(() =>
+            {
+                Form main; var s = Screen(out main);
+                Timer t = OnModal(f =>
+                {
+                    if (!(f is MES_APP_P30.POP_P3001P1)) return false;
+                    var g = (DataGridView)f.Controls.Find("Grid1", true)[0];
+                    foreach (DataGridViewRow r in g.Rows) r.Selected = r.Cells["CAST_CD"].Value.ToString() == "C302";
+                    ((Button)f.Controls.Find("btn_Submit", true)[0]).PerformClick();
+                    return true;
+                }, msgs);
+                Call(s, "btnFMCast_Click");
+                t.Stop();
+                Assert.Equal("C302", Field<BranoVia.TLabel>(s, "lblCAST_CD").Value);
+                main.Close();
+            });
+            Assert.Equal("C302", One(srv, "SELECT CAST_CD FROM P_RESOURCE WHERE RESOURCE_CD = 'M301'"));
+            Assert.Equal("2", One(srv, "SELECT CAVITY FROM MES_P_WORK_RESULT WHERE RESULT_NO = 'R30-0001'"));
+            srv.Query("UPDATE P_RESOURCE SET CAST_CD = 'C301' WHERE RESOURCE_CD = 'M301'");
+            srv.Query(Reset);
+        }
+
+        [Fact]
+        public void Downtime_starts_and_ends_for_the_facility()
+        {
+            List<string> msgs = new List<string>();
+            foreach (string btn in new[] { "btn_Start", "btn_End" })
+            {
+                UiThread.Run(() =>
+                {
+                    Form main; var s = Screen(out main);
+                    Timer t = OnModal(f =>
+                    {
+                        if (!(f is MES_APP_P04.POP_P0401P1)) return false;
+                        ((Button)f.Controls.Find(btn, true)[0]).PerformClick();
+                        return true;
+                    }, msgs);
+                    Call(s, "btnFMWorkStop_ButtonClick");
+                    t.Stop();
+                    main.Close();
+                });
+                Assert.Equal(btn == "btn_Start" ? "1" : "0", One(srv, "SELECT COUNT(*) FROM MES_UNWORK WHERE FACILITY_CD = 'M301' AND UNWORK_END_DT IS NULL"));
+            }
+            Assert.Empty(msgs);
+        }
+
+        [Fact]
+        public void Counter_edit_saves_cycles_and_quantity()
+        {
+            srv.Query(Reset);
+            List<string> msgs = new List<string>();
+            UiThread.Run(() =>
+            {
+                Form main; var s = Screen(out main);
+                Timer t = OnModal(f =>
+                {
+                    if (!(f is MES_APP_P30.POP_P3001P2)) return false;
+                    Press(f, "btn_PanQty_Add_ButtonClick");
+                    Press(f, "btn_Submit_ButtonClick");
+                    return true;
+                }, msgs);
+                Call(s, "btnFMWorkEdit_Click");
+                t.Stop();
+                Assert.Equal("104", Field<DataGridView>(s, "Grid1").CurrentRow.Cells["NOW_WORK_QTY"].Value.ToString());
+                main.Close();
+            });
+            Assert.Empty(msgs);
+            Assert.Equal("26", One(srv, "SELECT NOW_SHOT_CNT FROM MES_P_WORK_RESULT WHERE RESULT_NO = 'R30-0001'"));
+            Assert.Equal("104", One(srv, "SELECT NOW_WORK_QTY FROM MES_P_WORK_RESULT WHERE RESULT_NO = 'R30-0001'"));
+            srv.Query(Reset);
+        }
+
+        [Fact]
+        public void Manual_lot_result_inserts_the_lot_and_prints_its_label_to_PDF()
+        {
+            srv.Query(Reset);
+            string pdf = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            int pdfs = Directory.Exists(pdf) ? Directory.GetFiles(pdf).Length : 0;
+            List<string> msgs = new List<string>();
+            UiThread.Run(() =>
+            {
+                PririRix.nsGlobal.Global.workinfo.szPrinterName = "PDF";
+                Form main; var s = Screen(out main);
+                Timer t = OnModal(f =>
+                {
+                    if (!(f is MES_APP_P30.POP_P3001P3)) return false;
+                    Press(f, "btn_Submit_ButtonClick");
+                    return true;
+                }, msgs);
+                Call(s, "btnFMLotAdd_ButtonClick");
+                t.Stop();
+                PririRix.nsGlobal.Global.workinfo.szPrinterName = "";
+                main.Close();
+            });
+            Assert.Empty(msgs);
+            string lot = One(srv, "SELECT LOT_NO FROM MES_LOT WHERE RESULT_NO = 'R30-0001' ORDER BY LOT_NO DESC LIMIT 1");
+            Assert.Equal("1", One(srv, "SELECT COUNT(*) FROM MES_LABEL_LOG WHERE LOT_NO = '" + lot + "'"));
+            for (int i = 0; i < 50 && (Directory.Exists(pdf) ? Directory.GetFiles(pdf).Length : 0) == pdfs; i++) System.Threading.Thread.Sleep(200);
+            Assert.True(Directory.GetFiles(pdf).Length > pdfs);
+        }
+
+        [Fact]
+        public void Work_complete_ends_the_result_and_clears_the_scan()
+        {
+            srv.Query(Reset);
+            srv.Query("UPDATE MES_P_WORK_RESULT SET NOW_WORK_QTY = 0 WHERE RESULT_NO = 'R30-0001'");
+            List<string> msgs = new List<string>();
+            UiThread.Run(() =>
+            {
+                Form main; var s = Screen(out main);
+                Timer t = OnModal(f =>
+                {
+                    if (!(f is MES_APP_P30.POP_P3001P5)) return false;
+                    ((Button)f.Controls.Find("btn_Submit", true)[0]).PerformClick();
+                    return true;
+                }, msgs);
+                Call(s, "btnFMWorkEnd_ButtonClick");
+                t.Stop();
+                main.Close();
+            });
+            Assert.Contains(msgs, m => m.Contains("완료처리"));
+            Assert.Equal("Y", One(srv, "SELECT RESULT_FLAG FROM MES_P_WORK_RESULT WHERE RESULT_NO = 'R30-0001'"));
+            Assert.Equal("0", One(srv, "SELECT COUNT(*) FROM MES_MAT_SCAN WHERE WK_ORD_NO = 'W30-0001'"));
+            srv.Query(Reset);
+            srv.Query("UPDATE P_WORK_ORDER SET ORD_STATUS = 'S' WHERE WK_ORD_NO = 'W30-0001'");
+        }
+
+        [Fact]
+        public void Work_standard_and_order_info_show_the_selected_order()
+        {
+            string url = "", ord = "";
+            List<string> msgs = new List<string>();
+            UiThread.Run(() =>
+            {
+                Form main; var s = Screen(out main);
+                Timer t = OnModal(f =>
+                {
+                    if (f is MES_APP_P00.POP_P1005P1) url = f.Controls.Find("txtURL", true)[0].Text;
+                    else if (f is MES_SYS_B00.POP_B0004P1) ord = ((DataGridView)f.Controls.Find("Grid1", true)[0]).Rows[0].Cells[1].Value.ToString();
+                    else return false;
+                    ((Button)f.Controls.Find("btn_Cancel", true)[0]).PerformClick();
+                    return true;
+                }, msgs);
+                Call(s, "btn_StandardSheet_ButtonClick");
+                Call(s, "btn_WorkOrder_Info_ButtonClick");
+                t.Stop();
+                main.Close();
+            });
+            Assert.Empty(msgs);
+            Assert.Contains("doc=MES_P_J", url);
+            Assert.Contains("ITEM_CD|S3001", url);
+            Assert.Equal("W30-0001", ord);
+        }
+
+        [Fact]
+        public void Cycle_correction_marks_a_cycle_as_error()
+        {
+            List<string> msgs = new List<string>();
+            string before = One(srv, "SELECT COUNT(*) FROM MES_PLC_CYCLE WHERE FACILITY_CD = 'M301' AND WORK_FLAG = 'N'");
+            UiThread.Run(() =>
+            {
+                Form main; var s = Screen(out main);
+                Timer t = OnModal(f =>
+                {
+                    if (!(f is MES_APP_P30.POP_P3001P4)) return false;
+                    var g = (DataGridView)f.Controls.Find("Grid1", true)[0];
+                    int r = 0;
+                    while (g.Rows[r].Cells["WORK_FLAG"].Value.ToString() != "정상") r++;
+                    g.CurrentCell = g.Rows[r].Cells["WORK_FLAG"];
+                    f.GetType().GetMethod("Grid1_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { g, new DataGridViewCellEventArgs(g.Columns["WORK_FLAG"].Index, r) });
+                    Press(f, "btn_Submit_ButtonClick");
+                    return true;
+                }, msgs);
+                Call(s, "btn_SHOT_ERR_ButtonClick");
+                t.Stop();
+                main.Close();
+            });
+            Assert.Empty(msgs);
+            Assert.Equal(int.Parse(before) + 1, int.Parse(One(srv, "SELECT COUNT(*) FROM MES_PLC_CYCLE WHERE FACILITY_CD = 'M301' AND WORK_FLAG = 'N'")));
+            srv.Query(Reset);
+        }
     }
 }

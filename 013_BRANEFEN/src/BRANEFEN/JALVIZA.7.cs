@@ -426,7 +426,7 @@ namespace BRANEFEN
             printDialog1.PrinterSettings.PrinterName = nsGlobal.Global.workinfo.szPrinterName;
 
 
-            printPreviewDialog1.ShowDialog();
+            printDocument1.Print();     // 설정의 프린터로 바로 출력 (mono 의 미리보기 창은 인쇄하지 못한다)
 
         }
 
