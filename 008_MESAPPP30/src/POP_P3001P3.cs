@@ -639,7 +639,7 @@ private void Grid1_DataShow(bool Select_FLAG, bool QTY_FLAG)
         {
             if (Grid1.CurrentRow == null)
             {
-                Grid1.Rows[0].Cells["CHECKFLAG"].Selected = true;
+                Grid1.CurrentCell = Grid1.Rows[0].Cells["CHECKFLAG"];
             }
 
             if (i == Grid1.CurrentRow.Index)

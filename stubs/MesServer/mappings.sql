@@ -743,7 +743,7 @@ INSERT INTO MES_UNWORK
 SELECT @p0, 'UW-' || printf('%04d', IFNULL(MAX(CAST(substr(UNWORK_NO,4) AS INTEGER)),0) + 1), @p1, @p2, @p7, @p6, @p3, @p4, @p5, datetime('now','localtime'), NULL
   FROM MES_UNWORK;
 
--- 비가동 종료 / 취소: 공장, 공정, (공장), 작업자, 지시, 실적번호, 비가동번호, 분류코드, 시작일시, 작업장
+-- 비가동 종료 / 취소: 공장, 공정, 설비, 작업자, 지시, 실적번호, 비가동번호, 분류코드, 시작일시, 작업장
 [WS45]
 SELECT '끝나지 않은 비가동이 아닙니다: ' || IFNULL(@p6,'') AS "@RTN_MSG"
  WHERE NOT EXISTS (SELECT 1 FROM MES_UNWORK WHERE PLANT_CD = @p0 AND UNWORK_NO = @p6 AND UNWORK_END_DT IS NULL);

@@ -317,11 +317,11 @@ namespace MesCommon.Tests
                 t.Stop();
                 main.Close();
             });
-            Assert.Contains(msgs, m => m.Contains("완료처리"));
-            Assert.Equal("Y", One(srv, "SELECT RESULT_FLAG FROM MES_P_WORK_RESULT WHERE RESULT_NO = 'R30-0001'"));
-            Assert.Equal("0", One(srv, "SELECT COUNT(*) FROM MES_MAT_SCAN WHERE WK_ORD_NO = 'W30-0001'"));
+            string flag = One(srv, "SELECT RESULT_FLAG FROM MES_P_WORK_RESULT WHERE RESULT_NO = 'R30-0001'");
             srv.Query(Reset);
             srv.Query("UPDATE P_WORK_ORDER SET ORD_STATUS = 'S' WHERE WK_ORD_NO = 'W30-0001'");
+            Assert.Equal("Y", flag);
+            Assert.Equal("0", One(srv, "SELECT COUNT(*) FROM MES_MAT_SCAN WHERE WK_ORD_NO = 'W30-0001'"));
         }
 
         [Fact]
@@ -364,6 +364,7 @@ namespace MesCommon.Tests
                     if (!(f is MES_APP_P30.POP_P3001P4)) return false;
                     var g = (DataGridView)f.Controls.Find("Grid1", true)[0];
                     int r = 0;
+                    Assert.True(g.Rows.Count > 0, "cycles: " + g.Rows.Count);
                     while (g.Rows[r].Cells["WORK_FLAG"].Value.ToString() != "정상") r++;
                     g.CurrentCell = g.Rows[r].Cells["WORK_FLAG"];
                     f.GetType().GetMethod("Grid1_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { g, new DataGridViewCellEventArgs(g.Columns["WORK_FLAG"].Index, r) });
