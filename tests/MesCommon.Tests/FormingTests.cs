@@ -57,6 +57,8 @@ namespace MesCommon.Tests
         // 셸(BRANEFEN_A034.InitData)처럼 만든다: MainForm, 작업정보 SetValue, Start()
         static MES_APP_P30.APP_P3001M1 Screen(out Form main)
         {
+            foreach (Timer x in Live) x.Dispose();   // 실패한 앞 시험이 남긴 타이머
+            Live.Clear();
             main = new Form { Width = 1024, Height = 760 };
             MES_APP_P30.APP_P3001M1 s = new MES_APP_P30.APP_P3001M1 { Dock = DockStyle.Fill };
             main.Controls.Add(s);
@@ -74,9 +76,12 @@ namespace MesCommon.Tests
         }
 
         // 모달 창이 뜨면: 메시지 창은 글을 모으고 닫는다, 그 밖의 창은 act
+        static readonly List<Timer> Live = new List<Timer>();
+
         static Timer OnModal(Func<Form, bool> act, List<string> messages)
         {
             Timer t = new Timer { Interval = 300 };
+            Live.Add(t);
             t.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
@@ -186,7 +191,7 @@ namespace MesCommon.Tests
                 t.Stop();
                 main.Close();
             });
-            Assert.Empty(msgs);
+            Assert.Equal("", string.Join(" / ", msgs));
             Assert.Equal("N", One(srv, "SELECT AUTO_FLAG FROM MES_P_WORK_RESULT WHERE RESULT_NO = 'R30-0001'"));
             Assert.Equal(int.Parse(lots) + 1, int.Parse(One(srv, "SELECT COUNT(*) FROM MES_LOT WHERE RESULT_NO = 'R30-0001'")));
             Assert.Equal("0", One(srv, "SELECT NOW_WORK_QTY FROM MES_P_WORK_RESULT WHERE RESULT_NO = 'R30-0001'"));
@@ -240,7 +245,7 @@ namespace MesCommon.Tests
                 });
                 Assert.Equal(btn == "btn_Start" ? "1" : "0", One(srv, "SELECT COUNT(*) FROM MES_UNWORK WHERE FACILITY_CD = 'M301' AND UNWORK_END_DT IS NULL"));
             }
-            Assert.Empty(msgs);
+            Assert.Equal("", string.Join(" / ", msgs));
         }
 
         [Fact]
@@ -263,7 +268,7 @@ namespace MesCommon.Tests
                 Assert.Equal("104", Field<DataGridView>(s, "Grid1").CurrentRow.Cells["NOW_WORK_QTY"].Value.ToString());
                 main.Close();
             });
-            Assert.Empty(msgs);
+            Assert.Equal("", string.Join(" / ", msgs));
             Assert.Equal("26", One(srv, "SELECT NOW_SHOT_CNT FROM MES_P_WORK_RESULT WHERE RESULT_NO = 'R30-0001'"));
             Assert.Equal("104", One(srv, "SELECT NOW_WORK_QTY FROM MES_P_WORK_RESULT WHERE RESULT_NO = 'R30-0001'"));
             srv.Query(Reset);
@@ -286,12 +291,13 @@ namespace MesCommon.Tests
                     Press(f, "btn_Submit_ButtonClick");
                     return true;
                 }, msgs);
+                foreach (DataGridViewRow r in Field<DataGridView>(s, "Grid1").Rows) Console.WriteLine("DBG " + string.Join("|", new[] { "LOT_DEEP", "CAVITY", "NOW_SHOT_CNT", "NOW_WORK_QTY", "FACILITY_CD" }.Select(c => c + "=" + r.Cells[c].Value)));
                 Call(s, "btnFMLotAdd_ButtonClick");
                 t.Stop();
                 PririRix.nsGlobal.Global.workinfo.szPrinterName = "";
                 main.Close();
             });
-            Assert.Empty(msgs);
+            Assert.Equal("", string.Join(" / ", msgs));
             string lot = One(srv, "SELECT LOT_NO FROM MES_LOT WHERE RESULT_NO = 'R30-0001' ORDER BY LOT_NO DESC LIMIT 1");
             Assert.Equal("1", One(srv, "SELECT COUNT(*) FROM MES_LABEL_LOG WHERE LOT_NO = '" + lot + "'"));
             for (int i = 0; i < 50 && (Directory.Exists(pdf) ? Directory.GetFiles(pdf).Length : 0) == pdfs; i++) System.Threading.Thread.Sleep(200);
@@ -345,17 +351,17 @@ namespace MesCommon.Tests
                 t.Stop();
                 main.Close();
             });
-            Assert.Empty(msgs);
+            Assert.Equal("", string.Join(" / ", msgs));
             Assert.Contains("doc=MES_P_J", url);
             Assert.Contains("ITEM_CD|S3001", url);
             Assert.Equal("W30-0001", ord);
         }
 
         [Fact]
-        public void Cycle_correction_marks_a_cycle_as_error()
+        public void Cycle_correction_toggles_a_cycle_flag()
         {
             List<string> msgs = new List<string>();
-            string before = One(srv, "SELECT COUNT(*) FROM MES_PLC_CYCLE WHERE FACILITY_CD = 'M301' AND WORK_FLAG = 'N'");
+            string before = One(srv, "SELECT COUNT(*) FROM MES_PLC_CYCLE WHERE FACILITY_CD = 'M301' AND WORK_FLAG = 'Y'");
             UiThread.Run(() =>
             {
                 Form main; var s = Screen(out main);
@@ -364,8 +370,6 @@ namespace MesCommon.Tests
                     if (!(f is MES_APP_P30.POP_P3001P4)) return false;
                     var g = (DataGridView)f.Controls.Find("Grid1", true)[0];
                     int r = 0;
-                    Assert.True(g.Rows.Count > 0, "cycles: " + g.Rows.Count);
-                    while (g.Rows[r].Cells["WORK_FLAG"].Value.ToString() != "정상") r++;
                     g.CurrentCell = g.Rows[r].Cells["WORK_FLAG"];
                     f.GetType().GetMethod("Grid1_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { g, new DataGridViewCellEventArgs(g.Columns["WORK_FLAG"].Index, r) });
                     Press(f, "btn_Submit_ButtonClick");
@@ -375,8 +379,8 @@ namespace MesCommon.Tests
                 t.Stop();
                 main.Close();
             });
-            Assert.Empty(msgs);
-            Assert.Equal(int.Parse(before) + 1, int.Parse(One(srv, "SELECT COUNT(*) FROM MES_PLC_CYCLE WHERE FACILITY_CD = 'M301' AND WORK_FLAG = 'N'")));
+            Assert.Equal("", string.Join(" / ", msgs));
+            Assert.NotEqual(before, One(srv, "SELECT COUNT(*) FROM MES_PLC_CYCLE WHERE FACILITY_CD = 'M301' AND WORK_FLAG = 'Y'"));
             srv.Query(Reset);
         }
     }

@@ -49,8 +49,8 @@ namespace MesCommon.Tests
         // 격자 칸을 마우스로 누른다 (C1FlexGrid 대역의 칸 위치)
         static void Click(C1FlexGrid g, int row, int col)
         {
-            int x = (int)typeof(C1FlexGrid).GetMethod("ColsWidth", Any).Invoke(g, new object[] { 0, col }) + 3;
-            int y = (int)typeof(C1FlexGrid).GetMethod("RowsHeight", Any).Invoke(g, new object[] { 0, row }) + 3;
+            int x = (int)typeof(C1FlexGridBase).GetMethod("ColsWidth", Any).Invoke(g, new object[] { 0, col }) + 3;
+            int y = (int)typeof(C1FlexGridBase).GetMethod("RowsHeight", Any).Invoke(g, new object[] { 0, row }) + 3;
             typeof(Control).GetMethod("OnMouseDown", Any).Invoke(g, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
         }
 
@@ -178,7 +178,7 @@ namespace MesCommon.Tests
                 Down(f, "btnWPScanDataDel_MouseDown");
                 Assert.Equal(-1, Row(lots, "LOT_NO", "L2401150002"));
                 Assert.Equal(0, Count("SELECT COUNT(*) FROM MES_MAT_SCAN WHERE WK_ORD_NO = 'W30-0001' AND LOT_NO = 'L2401150002'"));
-                Assert.Empty(said);
+                Assert.Equal(new[] { "자재LOT가 삭제 되었습니다." }, said);
             });
         }
 
@@ -226,10 +226,10 @@ namespace MesCommon.Tests
                 Tab(f, "tabForming");
                 Assert.Equal("W30-0001", Grid(f, "gridFMDW41")[1, "WK_ORD_NO"]);
                 Assert.NotEqual("", F<WinControl.SSMLabelTable>(f, "labFMFacStatus").Caption);
-                Assert.True(F<RadioButton>(f, "rdoFMManual").Checked);
+                Assert.True(F<WinControl.SSMRadioButton>(f, "rdoFMManual").Checked);
                 Call(f, "btnFMLotAdd_Click");
                 Assert.True(F<Panel>(f, "pnlFM41_WORK_INSERT").Visible);
-                if (!F<RadioButton>(f, "rdoFM_WORK_IN_Select").Checked) Call(f, "rdoFM_WORK_IN_Select_MouseDown");
+                if (!F<WinControl.SSMRadioButton>(f, "rdoFM_WORK_IN_Select").Checked) Call(f, "rdoFM_WORK_IN_Select_MouseDown");
                 Call(f, "btnFM_WORK_IN_Submit_Click");
                 Assert.True(Count("SELECT COUNT(*) FROM MES_LOT WHERE RESULT_NO = 'R30-0001'") > lots);
                 Assert.Empty(said);
@@ -285,22 +285,24 @@ namespace MesCommon.Tests
             }, fac: "M302", facNm: "성형기 2호");
         }
 
+        // 성형기 2호가 어제 완료한 실적의 롯트 라벨을 다시 찍는다 (LP04 기록)
         [Fact]
         public void Results_tab_lists_results_and_lots_and_reprints_a_label()
         {
             Run(f =>
             {
-                int logged = Count("SELECT COUNT(*) FROM MES_LABEL_LOG WHERE LOT_NO = 'L2401170001'");
+                int logged = Count("SELECT COUNT(*) FROM MES_LABEL_LOG WHERE LOT_NO = 'L2401160002'");
+                F<WinControl.SSMDatePicker>(f, "dtpkLPDate").SelectedDate = DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd");
                 Tab(f, "tabLabelPrint");
                 C1FlexGrid results = Grid(f, "gridLPDW21"), lots = Grid(f, "gridLPDW22");
-                Click(results, Row(results, "RESULT_NO", "R30-0001"), 0);
-                int r = Row(lots, "LOT_NO", "L2401170001");
+                Click(results, Row(results, "RESULT_NO", "R30-0003"), 0);
+                int r = Row(lots, "LOT_NO", "L2401160002");
                 Assert.True(r > 0);
                 Click(lots, r, 0);
                 Down(f, "btnLPRePrint_MouseDown");
-                Assert.Equal(logged + 1, Count("SELECT COUNT(*) FROM MES_LABEL_LOG WHERE LOT_NO = 'L2401170001'"));
+                Assert.Equal(logged + 1, Count("SELECT COUNT(*) FROM MES_LABEL_LOG WHERE LOT_NO = 'L2401160002'"));
                 Assert.Empty(said);
-            });
+            }, fac: "M302", facNm: "성형기 2호");
         }
 
         [Fact]
@@ -366,7 +368,7 @@ namespace MesCommon.Tests
             {
                 WinControl.SSMTPCTempleate frame = F<WinControl.SSMTPCTempleate>(f, "ssmtpcTempleate1");
                 System.Drawing.Point menu = new System.Drawing.Point(frame.Width - 75, 25);
-                Assert.Same(frame, f.GetChildAtPoint(menu));
+                Assert.Equal("ssmtpcTempleate1", f.GetChildAtPoint(menu, GetChildAtPointSkip.Invisible).Name);
                 Later(() =>
                 {
                     BRANEFEN.JALVIZA_PROCESS p = Application.OpenForms.OfType<BRANEFEN.JALVIZA_PROCESS>().Single();

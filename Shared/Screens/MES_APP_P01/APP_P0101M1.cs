@@ -51,12 +51,12 @@ namespace MES_APP_P01
 
         public void Start()
         {
-            string strSql = "EXEC DBO.XUSP_MES_P0101P1_GET_LOC @PLANT_CD='" + SqlValue(sPLANT_CD) + "',";
-            strSql += "@WC_MGR='" + SqlValue(sWC_MGR) + "'";
+            string strSql = "DBO.XUSP_MES_P0101P1_GET_LOC\bQ\x04@PLANT_CD\b@WC_MGR\x04V(4)\bV(10)\x04"
+                + sPLANT_CD + "\b" + sWC_MGR + "\x04\x04\x04";
             DataTable dt = new DataTable();
             int nCnt = 0;
             cbo_LOC_NO.Clear();
-            PririRix.DataBase.GetDataSql(sMainForm, strSql, ref dt, ref nCnt);
+            PririRix.DataBase.GetDataSqlProcedur(sMainForm, strSql, ref dt, ref nCnt);
             cbo_LOC_NO.DataSource = dt;
             cbo_LOC_NO.ValueMember = "LOC_NO";
             cbo_LOC_NO.DisplayMember = "SL_NM";
@@ -68,11 +68,11 @@ namespace MES_APP_P01
 
         public bool OnFncQuery()
         {
-            string strSql = "EXEC DBO.XUSP_MES_P0101M1_GET @PLANT_CD='" + SqlValue(sPLANT_CD) + "',";
-            strSql += "@LOC_NO='" + SqlValue(cbo_LOC_NO.Value) + "'";
+            string strSql = "DBO.XUSP_MES_P0101M1_GET\bQ\x04@PLANT_CD\b@LOC_NO\x04V(4)\bV(20)\x04"
+                + sPLANT_CD + "\b" + cbo_LOC_NO.Value + "\x04\x04\x04";
             DataTable dt = new DataTable();
             int nCnt = 0;
-            string rtn_msg = PririRix.DataBase.GetDataSql(sMainForm, strSql, ref dt, ref nCnt);
+            string rtn_msg = PririRix.DataBase.GetDataSqlProcedur(sMainForm, strSql, ref dt, ref nCnt);
             if (rtn_msg != "OK")
             {
                 BranoVia.UsrFunction.MessageBoxErr(rtn_msg.Substring(2), "창고재고 조회");
@@ -84,11 +84,6 @@ namespace MES_APP_P01
                 Grid1.Rows.Add(dr["LOT_NO"], dr["ITEM_CD"], dr["ITEM_NM"], Convert.ToDecimal(dr["INV_QTY"]).ToString("N2"), dr["INV_UNIT"]);
             }
             return true;
-        }
-
-        private string SqlValue(string value)
-        {
-            return (value ?? "").Replace("'", "''");
         }
 
         private void btn_Return_ButtonClick(object sender, EventArgs e)

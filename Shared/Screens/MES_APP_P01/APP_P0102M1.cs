@@ -56,13 +56,12 @@ namespace MES_APP_P01
 
         public void Start()
         {
-            string strSql = "EXEC DBO.XUSP_MES_P0102M1_GET_LOC @PLANT_CD='" + SqlValue(sPLANT_CD) + "',";
-            strSql += "@WC_MGR='" + SqlValue(sWC_MGR) + "',";
-            strSql += "@WC_CD='" + SqlValue(sWC_CD) + "'";
+            string strSql = "DBO.XUSP_MES_P0102M1_GET_LOC\bQ\x04@PLANT_CD\b@WC_MGR\b@WC_CD\x04V(4)\bV(10)\bV(10)\x04"
+                + sPLANT_CD + "\b" + sWC_MGR + "\b" + sWC_CD + "\x04\x04\x04";
             DataTable dt = new DataTable();
             int nCnt = 0;
             cbo_LOC_NO.Clear();
-            PririRix.DataBase.GetDataSql(sMainForm, strSql, ref dt, ref nCnt);
+            PririRix.DataBase.GetDataSqlProcedur(sMainForm, strSql, ref dt, ref nCnt);
             cbo_LOC_NO.DataSource = dt;
             cbo_LOC_NO.ValueMember = "LOC_NO";
             cbo_LOC_NO.DisplayMember = "SL_NM";
@@ -74,11 +73,11 @@ namespace MES_APP_P01
 
         public bool OnFncQuery()
         {
-            string strSql = "EXEC DBO.XUSP_MES_P0101M1_GET @PLANT_CD='" + SqlValue(sPLANT_CD) + "',";
-            strSql += "@LOC_NO='" + SqlValue(cbo_LOC_NO.Value) + "'";
+            string strSql = "DBO.XUSP_MES_P0101M1_GET\bQ\x04@PLANT_CD\b@LOC_NO\x04V(4)\bV(20)\x04"
+                + sPLANT_CD + "\b" + cbo_LOC_NO.Value + "\x04\x04\x04";
             DataTable dt = new DataTable();
             int nCnt = 0;
-            string rtn_msg = PririRix.DataBase.GetDataSql(sMainForm, strSql, ref dt, ref nCnt);
+            string rtn_msg = PririRix.DataBase.GetDataSqlProcedur(sMainForm, strSql, ref dt, ref nCnt);
             if (rtn_msg != "OK")
             {
                 BranoVia.UsrFunction.MessageBoxErr(rtn_msg.Substring(2), "불출창고 재고조회");
@@ -92,28 +91,23 @@ namespace MES_APP_P01
             return true;
         }
 
-        private string SqlValue(string value)
-        {
-            return (value ?? "").Replace("'", "''");
-        }
-
         private void opn_LOT_SCAN_EnterKeyDown(object sender, EventArgs e)
         {
             string sLOT_NO = PririRix.Util.ScanLotReplace(opn_LOT_SCAN.Value).ToUpper().Trim();
             opn_LOT_SCAN.Value = "";
             if (sLOT_NO == "") return;
             lbl_Message.ForeColor = Color.Red;
-            string strSql = "EXEC DBO.XUSP_MES_P0101P1_GET @PLANT_CD='" + SqlValue(sPLANT_CD) + "',";
-            strSql += "@LOT_NO='" + SqlValue(sLOT_NO) + "'";
+            string strSql = "DBO.XUSP_MES_P0101P1_GET\bQ\x04@PLANT_CD\b@LOT_NO\x04V(4)\bV(30)\x04"
+                + sPLANT_CD + "\b" + sLOT_NO + "\x04\x04\x04";
             DataTable dt = new DataTable();
             int nCnt = 0;
-            string rtn_msg = PririRix.DataBase.GetDataSql(sMainForm, strSql, ref dt, ref nCnt);
+            string rtn_msg = PririRix.DataBase.GetDataSqlProcedur(sMainForm, strSql, ref dt, ref nCnt);
             if (rtn_msg != "OK")
             {
                 lbl_Message.Value = rtn_msg.Substring(2);
                 return;
             }
-            DataRow[] rows = dt.Select("INV_QTY > 0 AND LOC_NO <> '" + SqlValue(cbo_LOC_NO.Value) + "'");
+            DataRow[] rows = Array.FindAll(dt.Select("INV_QTY > 0"), r => r["LOC_NO"].ToString() != cbo_LOC_NO.Value);
             if (rows.Length == 0)
             {
                 lbl_Message.Value = (dt.Rows.Count == 0) ? "롯트 재고 및 정보가 없습니다." : "이미 불출된 롯트입니다.";

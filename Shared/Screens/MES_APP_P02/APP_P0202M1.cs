@@ -8,6 +8,7 @@ namespace MES_APP_P02
 {
     /// <summary>
     /// 준비공정재고: 준비공정(대공정) 창고에 있는 롯트별 재고
+    /// (숙성실 / 투입 / 재공 / 원료용기 재고 화면은 프로시저와 제목만 바꿔 상속)
     /// </summary>
     public class APP_P0202M1 : UserControl
     {
@@ -17,12 +18,14 @@ namespace MES_APP_P02
         private TButton btnQuery;
         private TButton btn_Before;
         private TButton btn_Next;
-        private DataGridView Grid1;
+        protected DataGridView Grid1;
 
         private Form sMainForm;
         private string sPROGRAM_ID = "";
         private string sPLANT_CD = "";
         private string sWC_MGR = "";
+        private string sPROC_NM;
+        private string sCAPTION;
 
         public Form MainForm
         {
@@ -51,8 +54,14 @@ namespace MES_APP_P02
             set { sPLANT_CD = value; }
         }
 
-        public APP_P0202M1()
+        public APP_P0202M1() : this("XUSP_MES_P0202M1_GET", "준비공정재고")
         {
+        }
+
+        protected APP_P0202M1(string pPROC_NM, string pCAPTION)
+        {
+            sPROC_NM = pPROC_NM;
+            sCAPTION = pCAPTION;
             InitializeComponent();
         }
 
@@ -79,15 +88,14 @@ namespace MES_APP_P02
 
         private bool DBQuery()
         {
-            string strSql = "EXEC DBO.XUSP_MES_P0202M1_GET @PLANT_CD='" + SqlValue(sPLANT_CD) + "',";
-            strSql += "@WC_MGR='" + SqlValue(sWC_MGR) + "',";
-            strSql += "@ITEM_CD='" + SqlValue(opn_ITEM_CD.Value) + "'";
+            string sql = "DBO." + sPROC_NM + "\bQ\x04@PLANT_CD\b@WC_MGR\b@ITEM_CD\x04V(4)\bV(10)\bV(30)\x04"
+                + sPLANT_CD + "\b" + sWC_MGR + "\b" + opn_ITEM_CD.Value + "\x04\x04\x04";
             DataTable dt = new DataTable();
             int nCnt = 0;
-            string rtn_msg = PririRix.DataBase.GetDataSql(sMainForm, strSql, ref dt, ref nCnt);
+            string rtn_msg = PririRix.DataBase.GetDataSqlProcedur(sMainForm, sql, ref dt, ref nCnt);
             if (rtn_msg != "OK")
             {
-                BranoVia.UsrFunction.MessageBoxErr(rtn_msg.Substring(2), "준비공정재고 조회");
+                BranoVia.UsrFunction.MessageBoxErr(rtn_msg.Substring(2), sCAPTION + " 조회");
                 return false;
             }
             Grid1.Rows.Clear();
@@ -98,12 +106,7 @@ namespace MES_APP_P02
             return true;
         }
 
-        private string SqlValue(string value)
-        {
-            return (value ?? "").Replace("'", "''");
-        }
-
-        private void btnQuery_ButtonClick(object sender, EventArgs e)
+        protected void btnQuery_ButtonClick(object sender, EventArgs e)
         {
             DBQuery();
         }
@@ -189,7 +192,7 @@ namespace MES_APP_P02
             Panel_Main.SetColumnSpan(Grid1, 5);
 
             Controls.Add(Panel_Main);
-            Name = "APP_P0202M1";
+            Name = GetType().Name;
             Size = new Size(1000, 600);
             Resize += new EventHandler(APP_P0202M1_Resize);
             Panel_Main.ResumeLayout(false);

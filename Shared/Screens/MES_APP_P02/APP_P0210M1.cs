@@ -61,11 +61,11 @@ namespace MES_APP_P02
 
         private void DBQuery()
         {
-            string strSql = "EXEC DBO.XUSP_MES_P0210P1_GET @PLANT_CD='" + SqlValue(sPLANT_CD) + "',";
-            strSql += "@LOT_NO='" + SqlValue(sLOT_NO) + "'";
+            string strSql = "DBO.XUSP_MES_P0210P1_GET\bQ\x04@PLANT_CD\b@LOT_NO\x04V(4)\bV(30)\x04"
+                + sPLANT_CD + "\b" + sLOT_NO + "\x04\x04\x04";
             DataTable dt = new DataTable();
             int nCnt = 0;
-            string rtn_msg = PririRix.DataBase.GetDataSql(sMainForm, strSql, ref dt, ref nCnt);
+            string rtn_msg = PririRix.DataBase.GetDataSqlProcedur(sMainForm, strSql, ref dt, ref nCnt);
             if (rtn_msg != "OK")
             {
                 BranoVia.UsrFunction.MessageBoxErr(rtn_msg.Substring(2), "스캔롯트 재고현황 조회");
@@ -78,11 +78,6 @@ namespace MES_APP_P02
                     Convert.ToDecimal(dr["BAD_QTY"]).ToString("N2"), dr["INV_UNIT"]);
             }
             lbl_Message.Value = (dt.Rows.Count == 0) ? "롯트 재고 및 정보가 없습니다." : "";
-        }
-
-        private string SqlValue(string value)
-        {
-            return (value ?? "").Replace("'", "''");
         }
 
         private void opn_LOT_SCAN_EnterKeyDown(object sender, EventArgs e)

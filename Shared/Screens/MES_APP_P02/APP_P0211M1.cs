@@ -60,12 +60,11 @@ namespace MES_APP_P02
 
         private void DBQuery()
         {
-            string strSql = "EXEC DBO.XUSP_MES_P0211M1_GET @PLANT_CD='" + SqlValue(sPLANT_CD) + "',";
-            strSql += "@WC_MGR='" + SqlValue(sWC_MGR) + "',";
-            strSql += "@WC_CD='" + SqlValue(sWC_CD) + "'";
+            string strSql = "DBO.XUSP_MES_P0211M1_GET\bQ\x04@PLANT_CD\b@WC_MGR\b@WC_CD\x04V(4)\bV(10)\bV(10)\x04"
+                + sPLANT_CD + "\b" + sWC_MGR + "\b" + sWC_CD + "\x04\x04\x04";
             DataTable dt = new DataTable();
             int nCnt = 0;
-            string rtn_msg = PririRix.DataBase.GetDataSql(sMainForm, strSql, ref dt, ref nCnt);
+            string rtn_msg = PririRix.DataBase.GetDataSqlProcedur(sMainForm, strSql, ref dt, ref nCnt);
             if (rtn_msg != "OK")
             {
                 BranoVia.UsrFunction.MessageBoxErr(rtn_msg.Substring(2), "롯트생성 조회");
@@ -77,11 +76,6 @@ namespace MES_APP_P02
                 Grid1.Rows.Add(dr["CREATE_DT"], dr["LOT_NO"], dr["ITEM_CD"], dr["ITEM_NM"], Convert.ToDecimal(dr["LOT_QTY"]).ToString("N2"),
                     dr["BASIC_UNIT"], dr["SL_NM"], dr["LOC_NO"]);
             }
-        }
-
-        private string SqlValue(string value)
-        {
-            return (value ?? "").Replace("'", "''");
         }
 
         /// <summary>

@@ -53,13 +53,11 @@ namespace MES_APP_P02
 
         private void DBQuery()
         {
-            string strSql = "EXEC DBO.XUSP_MES_P0204P1_GET @PLANT_CD='" + SqlValue(sPLANT_CD) + "',";
-            strSql += "@FACILITY_CD='" + SqlValue(sFACILITY_CD) + "',";
-            strSql += "@WC_MGR='" + SqlValue(sWC_MGR) + "',";
-            strSql += "@WC_CD='" + SqlValue(sWC_CD) + "'";
+            string strSql = "DBO.XUSP_MES_P0204P1_GET\bQ\x04@PLANT_CD\b@FACILITY_CD\b@WC_MGR\b@WC_CD\x04V(4)\bV(20)\bV(10)\bV(10)\x04"
+                + sPLANT_CD + "\b" + sFACILITY_CD + "\b" + sWC_MGR + "\b" + sWC_CD + "\x04\x04\x04";
             DataTable dt = new DataTable();
             int nCnt = 0;
-            string rtn_msg = PririRix.DataBase.GetDataSql(sMainForm, strSql, ref dt, ref nCnt);
+            string rtn_msg = PririRix.DataBase.GetDataSqlProcedur(sMainForm, strSql, ref dt, ref nCnt);
             if (rtn_msg != "OK")
             {
                 BranoVia.UsrFunction.MessageBoxErr(rtn_msg.Substring(2), "작업지시 조회");
@@ -70,11 +68,6 @@ namespace MES_APP_P02
             {
                 Grid1.Rows.Add(dr["WK_ORD_NO"], dr["ITEM_CD"], dr["ITEM_NM"], Convert.ToDecimal(dr["PLAN_QTY"]).ToString("N0"), dr["PLAN_DT"]);
             }
-        }
-
-        private string SqlValue(string value)
-        {
-            return (value ?? "").Replace("'", "''");
         }
 
         private void btn_Submit_ButtonClick(object sender, EventArgs e)

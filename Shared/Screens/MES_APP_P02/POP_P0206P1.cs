@@ -61,13 +61,11 @@ namespace MES_APP_P02
 
         private void DBQuery()
         {
-            string strSql = "EXEC DBO.XUSP_MES_P0206P1_GET @PLANT_CD='" + SqlValue(sPLANT_CD) + "',";
-            strSql += "@WC_MGR='" + SqlValue(sWC_MGR) + "',";
-            strSql += "@WC_CD='" + SqlValue(sWC_CD) + "',";
-            strSql += "@LOT_NO='" + SqlValue(sLOT_NO) + "'";
+            string strSql = "DBO.XUSP_MES_P0206P1_GET\bQ\x04@PLANT_CD\b@WC_MGR\b@WC_CD\b@LOT_NO\x04V(4)\bV(10)\bV(10)\bV(30)\x04"
+                + sPLANT_CD + "\b" + sWC_MGR + "\b" + sWC_CD + "\b" + sLOT_NO + "\x04\x04\x04";
             DataTable dt = new DataTable();
             int nCnt = 0;
-            string rtn_msg = PririRix.DataBase.GetDataSql(sMainForm, strSql, ref dt, ref nCnt);
+            string rtn_msg = PririRix.DataBase.GetDataSqlProcedur(sMainForm, strSql, ref dt, ref nCnt);
             if (rtn_msg != "OK")
             {
                 BranoVia.UsrFunction.MessageBoxErr(rtn_msg.Substring(2), "투입재고 조회");
@@ -79,11 +77,6 @@ namespace MES_APP_P02
                 Grid1.Rows.Add(dr["LOT_NO"], dr["ITEM_CD"], dr["ITEM_NM"], Convert.ToDecimal(dr["INV_QTY"]).ToString("N2"), dr["INV_UNIT"], dr["LOT_SCAN_FLAG"]);
             }
             btn_Release.Enabled = dt.Select("LOT_SCAN_FLAG = 'Y'").Length > 0;
-        }
-
-        private string SqlValue(string value)
-        {
-            return (value ?? "").Replace("'", "''");
         }
 
         private void btn_Release_ButtonClick(object sender, EventArgs e)

@@ -56,11 +56,11 @@ namespace MES_APP_P06
 
         public bool OnFncQuery()
         {
-            string strSql = "EXEC DBO.XUSP_MES_P0601M1_GET @PLANT_CD='" + SqlValue(sPLANT_CD) + "',";
-            strSql += "@WC_MGR='" + SqlValue(sWC_MGR) + "'";
+            string strSql = "DBO.XUSP_MES_P0601M1_GET\bQ\x04@PLANT_CD\b@WC_MGR\x04V(4)\bV(10)\x04"
+                + sPLANT_CD + "\b" + sWC_MGR + "\x04\x04\x04";
             DataTable dt = new DataTable();
             int nCnt = 0;
-            string rtn_msg = PririRix.DataBase.GetDataSql(sMainForm, strSql, ref dt, ref nCnt);
+            string rtn_msg = PririRix.DataBase.GetDataSqlProcedur(sMainForm, strSql, ref dt, ref nCnt);
             if (rtn_msg != "OK")
             {
                 BranoVia.UsrFunction.MessageBoxErr(rtn_msg.Substring(2), "롯트분할 조회");
@@ -72,11 +72,6 @@ namespace MES_APP_P06
                 Grid1.Rows.Add(dr["INSRT_DT"], dr["PRNT_LOT_NO"], dr["LOT_NO"], dr["ITEM_CD"], dr["ITEM_NM"], Convert.ToDecimal(dr["INV_QTY"]).ToString("N2"), dr["INV_UNIT"]);
             }
             return true;
-        }
-
-        private string SqlValue(string value)
-        {
-            return (value ?? "").Replace("'", "''");
         }
 
         private void btn_Split_ButtonClick(object sender, EventArgs e)

@@ -8,6 +8,7 @@ namespace MES_APP_P51
 {
     /// <summary>
     /// 완성(조립)실적조회: 일자 / 설비별로 저장된 실적 롯트 목록
+    /// (포장실적조회 / 부품불량 화면은 프로시저, 제목, 컬럼만 바꿔 상속)
     /// </summary>
     public class APP_P5101M1 : UserControl
     {
@@ -20,7 +21,7 @@ namespace MES_APP_P51
         private BranoVia.TLabel lbl_FacilityCd;
         private BranoVia.TLabel tLabel2;
         private BranoVia.TDateTime tDateTime;
-        private DataGridView Grid1;
+        protected DataGridView Grid1;
         private BranoVia.TButton btn_Before;
         private BranoVia.TButton btn_Next;
         private BranoVia.TButton btn_Query;
@@ -31,11 +32,14 @@ namespace MES_APP_P51
         private string sWC_CD = "";
         private string sFACILITY_CD = "";
         private string sPROGRAM_ID = "";
+        private string sPROC_NM;
+        private string sCAPTION;
+        private string[,] grid1_COLUMN;
 
         /// <summary>
         /// 그리드 컬럼 (조회 결과 컬럼명, 제목, 넓이)
         /// </summary>
-        private static readonly string[,] grid1_COLUMN = {
+        private static readonly string[,] P5101_COLUMN = {
             { "REAL_END_DT", "완료일시", "150" },
             { "WK_ORD_NO", "지시번호", "160" },
             { "LOT_NO", "롯트", "180" },
@@ -63,8 +67,15 @@ namespace MES_APP_P51
         }
         #endregion
 
-        public APP_P5101M1()
+        public APP_P5101M1() : this("XUSP_MES_P5101M1_GET", "실적", P5101_COLUMN)
         {
+        }
+
+        protected APP_P5101M1(string pPROC_NM, string pCAPTION, string[,] pCOLUMN)
+        {
+            sPROC_NM = pPROC_NM;
+            sCAPTION = pCAPTION;
+            grid1_COLUMN = pCOLUMN;
             InitializeComponent();
         }
 
@@ -144,7 +155,7 @@ namespace MES_APP_P51
                 DataTable dt = new DataTable();
                 string F = ((char)8).ToString();
                 string R = ((char)4).ToString();
-                string sql = "dbo.XUSP_MES_P5101M1_GET" + F + "Q" + R
+                string sql = "dbo." + sPROC_NM + F + "Q" + R
                     + "@PLANT_CD" + F + "@WC_MGR" + F + "@WC_CD" + F + "@FACILITY_CD" + F + "@WK_DT" + R
                     + "V(4)" + F + "V(7)" + F + "V(7)" + F + "V(18)" + F + "V(10)" + R
                     + sPLANT_CD + F + sWC_MGR + F + sWC_CD + F + sFACILITY_CD + F + tDateTime.Value + R + R + R;
@@ -152,7 +163,7 @@ namespace MES_APP_P51
                 string sRet = PririRix.DataBase.GetDataSqlProcedur(sMainForm, sql, ref dt, ref iRtn);
                 if (!sRet.Equals("OK"))
                 {
-                    nsUsrFunction.UsrFunction.MessageBoxErr(sRet.Substring(2), "실적 조회");
+                    nsUsrFunction.UsrFunction.MessageBoxErr(sRet.Substring(2), sCAPTION + " 조회");
                     return false;
                 }
                 for (int i = 0; i < dt.Rows.Count; i++)
@@ -171,7 +182,7 @@ namespace MES_APP_P51
             }
             catch (Exception ex)
             {
-                nsUsrFunction.UsrFunction.MessageBoxErr(ex.Message, "실적 조회");
+                nsUsrFunction.UsrFunction.MessageBoxErr(ex.Message, sCAPTION + " 조회");
                 return false;
             }
             return true;
@@ -179,7 +190,7 @@ namespace MES_APP_P51
         #endregion
 
         #region --------------- 이벤트 처리부 ---------------
-        private void btn_Query_ButtonClick(object sender, EventArgs e)
+        protected void btn_Query_ButtonClick(object sender, EventArgs e)
         {
             DBQuery();
         }
@@ -313,10 +324,10 @@ namespace MES_APP_P51
             this.btn_Query.FontSize = 14.25F;
             this.btn_Query.Name = "btn_Query";
             this.btn_Query.ButtonClick += new EventHandler(this.btn_Query_ButtonClick);
-            // APP_P5101M1
+            // APP_P5101M1 (상속 화면은 자기 이름)
             this.AutoScaleMode = AutoScaleMode.None;
             this.Controls.Add(this.Panel_Doc);
-            this.Name = "APP_P5101M1";
+            this.Name = this.GetType().Name;
             this.Size = new Size(1000, 600);
             ((ISupportInitialize)this.Grid1).EndInit();
             this.ResumeLayout(false);

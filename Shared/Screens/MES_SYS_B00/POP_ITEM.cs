@@ -54,12 +54,11 @@ namespace MES_SYS_B00
 
         private void DBQuery()
         {
-            string strSql = "EXEC DBO.XUSP_MES_POP_ITEM_GET @PLANT_CD='" + SqlValue(sPLANT_CD) + "',";
-            strSql += "@ITEM_CD='" + SqlValue(opn_ITEM_CD.Value) + "',";
-            strSql += "@ITEM_NM='" + SqlValue(opn_ITEM_NM.Value) + "'";
+            string strSql = "DBO.XUSP_MES_POP_ITEM_GET\bQ\x04@PLANT_CD\b@ITEM_CD\b@ITEM_NM\x04V(4)\bV(30)\bV(50)\x04"
+                + sPLANT_CD + "\b" + opn_ITEM_CD.Value + "\b" + opn_ITEM_NM.Value + "\x04\x04\x04";
             DataTable dt = new DataTable();
             int nCnt = 0;
-            string rtn_msg = PririRix.DataBase.GetDataSql(sMainForm, strSql, ref dt, ref nCnt);
+            string rtn_msg = PririRix.DataBase.GetDataSqlProcedur(sMainForm, strSql, ref dt, ref nCnt);
             if (rtn_msg != "OK")
             {
                 BranoVia.UsrFunction.MessageBoxErr(rtn_msg.Substring(2), "품목 조회");
@@ -70,11 +69,6 @@ namespace MES_SYS_B00
             {
                 Grid1.Rows.Add(dr["ITEM_CD"], dr["ITEM_NM"], dr["BASIC_UNIT"]);
             }
-        }
-
-        private string SqlValue(string value)
-        {
-            return (value ?? "").Replace("'", "''");
         }
 
         private void btnQuery_ButtonClick(object sender, EventArgs e)
