@@ -90,6 +90,32 @@ namespace MesCommon.Tests
         }
 
         [Fact]
+        public void Process40_refuses_an_empty_facility_with_its_message()
+        {
+            UiThread.Run(() =>
+            {
+                Form f = srv.Open("MES_APP_P40.APP_P4000M1");
+                Control p40 = f.Controls[0];
+                string shown = null;
+                Timer t = new Timer { Interval = 300 };
+                t.Tick += (s, e) =>
+                {
+                    BELNEZAManage.frmMessage m = Application.OpenForms.OfType<BELNEZAManage.frmMessage>().FirstOrDefault();
+                    if (m == null) return;
+                    t.Dispose();
+                    shown = m.Message;
+                    m.Close();
+                };
+                t.Start();
+                object[] args = { "", "", "" };
+                p40.GetType().GetMethod("DBQuery_WC_NM", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p40, args);
+                Assert.Contains("작업장 정보가 없습니다", shown);
+                Assert.Equal("", args[1]);
+                f.Hide();
+            });
+        }
+
+        [Fact]
         public void Stock_movements_per_item_and_per_lot_page_and_a_new_return_is_saved_and_listed()
         {
             UiThread.Run(() =>
