@@ -288,7 +288,9 @@ namespace BRANEFEN
                     printDialog1.PrinterSettings.PrinterName = nsGlobal.Global.workinfo.szPrinterName;
                     // The preview is modal, so the order list refresh and the success message wait
                     // until it is closed.
-                    printDocument1.Print();     // 설정의 프린터로 바로 출력 (mono 의 미리보기 창은 인쇄하지 못한다)
+                    // mono 의 미리보기 창은 인쇄하지 못하므로 mono 에서는 설정의 프린터로 바로 출력
+                    if (Type.GetType("Mono.Runtime") != null) printDocument1.Print();
+                    else printPreviewDialog1.ShowDialog();
                 }
             
                 Work_Order_RetriveData();
