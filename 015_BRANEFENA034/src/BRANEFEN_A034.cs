@@ -226,7 +226,8 @@ namespace BRANEFEN_A034
         //* * * * * 메뉴화면에 의해 재전송된 기본정보 처리방법에 대한 코딩 부분 * * * * *
         private void windowsFormMain1_CloseClick(object sender, System.EventArgs e)
         {
-            Application.Exit();
+            // mono 의 Application.Exit 는 폼 목록을 잠근 채 FormClosing 의 Environment.Exit 와 서로 기다린다: Close 도 같은 질문을 거친다.
+            this.Close();
         }
 
 

@@ -144,6 +144,7 @@ namespace MesCommon.Tests
         [Fact]
         public void Defect_with_back_dated_time_is_stored_with_that_time()
         {
+            srv.Query(Reset);
             List<string> msgs = new List<string>();
             UiThread.Run(() =>
             {
@@ -163,10 +164,7 @@ namespace MesCommon.Tests
             });
             Assert.Equal("2026-01-02 03:04:05", srv.Query("SELECT INSRT_DT FROM MES_BAD WHERE RESULT_NO = 'R30-0001' ORDER BY ERROR_SEQ DESC LIMIT 1").Rows[0][0].ToString());
         }
-            // 팝업의 TButton 처리기를 부른다
-        static void Press(Form f, string handler) { Call(f, handler); }
-
-        static string One(FormingServer srv, string sql) { return srv.Query(sql).Rows[0][0].ToString(); }
+            static string One(FormingServer srv, string sql) { return srv.Query(sql).Rows[0][0].ToString(); }
 
         const string Reset = "UPDATE MES_P_WORK_RESULT SET AUTO_FLAG = 'N', NOW_WORK_QTY = 100, NOW_SHOT_CNT = 25, LOT_DEEP = 100, CAVITY = 4, CAST_CD = 'C301', REAL_END_DT = NULL, RESULT_FLAG = NULL WHERE RESULT_NO = 'R30-0001'";
 
@@ -252,6 +250,7 @@ namespace MesCommon.Tests
         public void Counter_edit_saves_cycles_and_quantity()
         {
             srv.Query(Reset);
+            string qty = "";
             List<string> msgs = new List<string>();
             UiThread.Run(() =>
             {
@@ -259,16 +258,17 @@ namespace MesCommon.Tests
                 Timer t = OnModal(f =>
                 {
                     if (!(f is MES_APP_P30.POP_P3001P2)) return false;
-                    Press(f, "btn_PanQty_Add_ButtonClick");
-                    Press(f, "btn_Submit_ButtonClick");
+                    Call(f, "btn_PanQty_Add_ButtonClick");
+                    Call(f, "btn_Submit_ButtonClick");
                     return true;
                 }, msgs);
                 Call(s, "btnFMWorkEdit_Click");
                 t.Stop();
-                Assert.Equal("104", Field<DataGridView>(s, "Grid1").CurrentRow.Cells["NOW_WORK_QTY"].Value.ToString());
+                qty = Field<DataGridView>(s, "Grid1").CurrentRow.Cells["NOW_WORK_QTY"].Value.ToString();
                 main.Close();
             });
             Assert.Equal("", string.Join(" / ", msgs));
+            Assert.Equal("104", qty);
             Assert.Equal("26", One(srv, "SELECT NOW_SHOT_CNT FROM MES_P_WORK_RESULT WHERE RESULT_NO = 'R30-0001'"));
             Assert.Equal("104", One(srv, "SELECT NOW_WORK_QTY FROM MES_P_WORK_RESULT WHERE RESULT_NO = 'R30-0001'"));
             srv.Query(Reset);
@@ -288,10 +288,9 @@ namespace MesCommon.Tests
                 Timer t = OnModal(f =>
                 {
                     if (!(f is MES_APP_P30.POP_P3001P3)) return false;
-                    Press(f, "btn_Submit_ButtonClick");
+                    Call(f, "btn_Submit_ButtonClick");
                     return true;
                 }, msgs);
-                foreach (DataGridViewRow r in Field<DataGridView>(s, "Grid1").Rows) Console.WriteLine("DBG " + string.Join("|", new[] { "LOT_DEEP", "CAVITY", "NOW_SHOT_CNT", "NOW_WORK_QTY", "FACILITY_CD" }.Select(c => c + "=" + r.Cells[c].Value)));
                 Call(s, "btnFMLotAdd_ButtonClick");
                 t.Stop();
                 PririRix.nsGlobal.Global.workinfo.szPrinterName = "";
@@ -372,7 +371,7 @@ namespace MesCommon.Tests
                     int r = 0;
                     g.CurrentCell = g.Rows[r].Cells["WORK_FLAG"];
                     f.GetType().GetMethod("Grid1_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { g, new DataGridViewCellEventArgs(g.Columns["WORK_FLAG"].Index, r) });
-                    Press(f, "btn_Submit_ButtonClick");
+                    Call(f, "btn_Submit_ButtonClick");
                     return true;
                 }, msgs);
                 Call(s, "btn_SHOT_ERR_ButtonClick");
