@@ -299,6 +299,10 @@ namespace MesServer
                     catch (Exception e) { reply = "99" + e.Message; Console.WriteLine("  -> " + e.Message); }
                     byte[] o = Frame(reply);
                     ns.Write(o, 0, o.Length);
+                    // 응답을 다 보낸 뒤 상대가 닫을 때까지 기다려 RST 로 응답이 버려지지 않게 한다
+                    s.Shutdown(SocketShutdown.Send);
+                    s.ReceiveTimeout = 2000;
+                    try { while (ns.Read(b, 0, b.Length) > 0) { } } catch (IOException) { }
                 }
             }
             catch (Exception e) { Console.WriteLine("data: " + e.Message); }
