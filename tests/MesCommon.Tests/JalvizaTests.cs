@@ -236,6 +236,40 @@ namespace MesCommon.Tests
             });
         }
 
+        // 자동: PLC 가 판수·현생산량을 용기당 수량까지 올려 두면 폴링 타이머가 스스로 롯트를 올리고 현생산량을 되돌린다
+        [Fact]
+        public void Forming_books_a_lot_by_itself_in_auto_mode()
+        {
+            const string R = " FROM MES_P_WORK_RESULT WHERE RESULT_NO = 'R30-0001'", Cols = "NOW_SHOT_CNT, NOW_WORK_QTY, PROD_QTY, GOOD_QTY, NOW_RESULT_QTY, RESULT_QTY";
+            DataRow was = Sql("SELECT " + Cols + R).Rows[0];
+            int seq = Count("SELECT IFNULL(MAX(RESULT_SEQ),0) FROM MES_LOT WHERE RESULT_NO = 'R30-0001'");
+            string mine = "(SELECT LOT_NO FROM MES_LOT WHERE RESULT_NO = 'R30-0001' AND RESULT_SEQ > " + seq + ")";
+            try
+            {
+                Sql("UPDATE MES_P_WORK_RESULT SET NOW_SHOT_CNT = 25, NOW_WORK_QTY = 100 WHERE RESULT_NO = 'R30-0001'");
+                Run(f =>
+                {
+                    Tab(f, "tabForming");
+                    Call(f, "rdoFMAuto_MouseDown");
+                    Assert.True(F<WinControl.SSMRadioButton>(f, "rdoFMAuto").Checked);
+                    DateTime until = DateTime.Now.AddSeconds(10);
+                    while (Count("SELECT COUNT(*) FROM MES_LOT WHERE RESULT_NO = 'R30-0001' AND RESULT_SEQ > " + seq) == 0 && DateTime.Now < until)
+                    { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                    Assert.Equal(100, Count("SELECT SUM(LOT_QTY) FROM MES_LOT WHERE RESULT_NO = 'R30-0001' AND RESULT_SEQ > " + seq));
+                    Assert.Equal("0", Convert.ToString(Grid(f, "gridFMDW41")[1, "NOW_WORK_QTY"]));
+                    Assert.Equal(0, Count("SELECT NOW_WORK_QTY" + R));
+                    Assert.Empty(said);
+                });
+            }
+            finally
+            {
+                Sql("DELETE FROM MES_STOCK WHERE LOT_NO IN " + mine);
+                Sql("DELETE FROM MES_INV_IO WHERE LOT_NO IN " + mine);
+                Sql("DELETE FROM MES_LOT WHERE LOT_NO IN " + mine);
+                Sql("UPDATE MES_P_WORK_RESULT SET " + string.Join(", ", Cols.Split(',').Select((c, i) => c.Trim() + " = " + was[i])) + R.Replace(" FROM MES_P_WORK_RESULT", ""));
+            }
+        }
+
         [Fact]
         public void Forming_chooses_a_mould()
         {
