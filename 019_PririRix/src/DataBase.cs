@@ -74,6 +74,27 @@ namespace PririRix
         }
 
         /// <summary>
+        /// GetDataSqlProcedur 의 프로시저 전문을 만든다. p 는 (이름, 형식, 값) 세 개씩.
+        /// </summary>
+        public static string Packet(string proc, string mode, params string[] p)
+        {
+            string[] n = new string[p.Length / 3], t = new string[n.Length], v = new string[n.Length];
+            for (int i = 0; i < n.Length; i++)
+            {
+                n[i] = p[3 * i];
+                t[i] = p[3 * i + 1];
+                v[i] = p[3 * i + 2];
+            }
+            return Packet(proc, mode, n, t, v);
+        }
+
+        /// <summary>이름, 형식, 값 배열로 프로시저 전문을 만든다.</summary>
+        public static string Packet(string proc, string mode, string[] names, string[] types, string[] values)
+        {
+            return proc + "\b" + mode + "\x04" + string.Join("\b", names) + "\x04" + string.Join("\b", types) + "\x04" + string.Join("\b", values) + "\x04\x04\x04";
+        }
+
+        /// <summary>
         /// 프로시저 전문: 이름 (char)8 모드(Q/N) (char)4 @이름들 (char)4 형식들 (char)4 값들 (char)4 [출력이름들 (char)4 출력형식들 (char)4]
         /// (항목은 (char)8 로 구분, 형식 V(n) / N(p,s) / D, 뒤에 " OUTPUT"). 모드 Q 는 결과 표, 출력 매개변수는 "@이름" 열로 돌려준다.
         /// </summary>

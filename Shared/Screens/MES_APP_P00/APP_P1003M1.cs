@@ -155,11 +155,8 @@ namespace MES_APP_P00
         // 파라메터 프로시저 전문 (이름 0x08 모드 0x04 파라메터명 0x04 형식 0x04 값 0x04 0x04 0x04)
         private string DBProcedure(string p_PROC, string p_MODE, string[] p_NAMES, string[] p_TYPES, string[] p_VALUES, ref DataTable dt)
         {
-            string F = ((char)8).ToString();
-            string R = ((char)4).ToString();
-            string sql = p_PROC + F + p_MODE + R + string.Join(F, p_NAMES) + R + string.Join(F, p_TYPES) + R + string.Join(F, p_VALUES) + R + R + R;
             int iRtn = 0;
-            return PririRix.DataBase.GetDataSqlProcedur(sMainForm, sql, ref dt, ref iRtn);
+            return PririRix.DataBase.GetDataSqlProcedur(sMainForm, PririRix.DataBase.Packet(p_PROC, p_MODE, p_NAMES, p_TYPES, p_VALUES), ref dt, ref iRtn);
         }
 
         // 작업지시 조회 (지시수량, 실적누계, 다음 실적번호)

@@ -52,7 +52,7 @@ namespace MES_APP_P00
                 + "\n지시 " + drPass["WK_ORD_QTY"] + " / 생산 " + drPass["PROD_QTY"] + " / 불량 " + drPass["BAD_QTY"];
             DataTable dt = new DataTable();
             int nCnt = 0;
-            string sRtn = PririRix.DataBase.GetDataSqlProcedur(sMainForm, Packet("XUSP_MES_P0013P1_GET_BAD_CD", "Q", "@PLANT_CD", "V(4)", drPass["PLANT_CD"].ToString(), "@WC_MGR", "V(10)", drPass["WC_MGR"].ToString()), ref dt, ref nCnt);
+            string sRtn = PririRix.DataBase.GetDataSqlProcedur(sMainForm, PririRix.DataBase.Packet("XUSP_MES_P0013P1_GET_BAD_CD", "Q", "@PLANT_CD", "V(4)", drPass["PLANT_CD"].ToString(), "@WC_MGR", "V(10)", drPass["WC_MGR"].ToString(), "@RTN_MSG", "V(200) OUTPUT", ""), ref dt, ref nCnt);
             if (!sRtn.Equals("OK"))
             {
                 UsrFunction.MessageBoxErr(sRtn.Substring(2), "불량유형 조회");
@@ -75,13 +75,13 @@ namespace MES_APP_P00
                 ? drPass["RESULT_USER_DT"].ToString() : DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             DataTable dt = new DataTable();
             int nCnt = 0;
-            string sRtn = PririRix.DataBase.GetDataSqlProcedur(sMainForm, Packet("XUSP_MES_P0013P1_SET", "N",
+            string sRtn = PririRix.DataBase.GetDataSqlProcedur(sMainForm, PririRix.DataBase.Packet("XUSP_MES_P0013P1_SET", "N",
                 "@PLANT_CD", "V(4)", drPass["PLANT_CD"].ToString(), "@RESULT_NO", "V(20)", drPass["RESULT_NO"].ToString(),
                 "@RESULT_SEQ", "V(10)", drPass["RESULT_SEQ"].ToString(), "@WK_ORD_NO", "V(30)", drPass["WK_ORD_NO"].ToString(),
                 "@FACILITY_CD", "V(18)", drPass["FACILITY_CD"].ToString(), "@WC_CD", "V(7)", drPass["WC_CD"].ToString(),
                 "@ITEM_CD", "V(18)", drPass["ITEM_CD"].ToString(), "@BAD_CD", "V(10)", Grid1.SelectedRows[0].Cells["BAD_CD"].Value.ToString(),
                 "@BAD_QTY", "N(18,6)", numBadQty.Value.ToString(), "@USER_ID", "V(10)", drPass["WORKER_ID"].ToString(),
-                "@WORK_END_FLAG", "V(1)", drPass["WORK_END_FLAG"].ToString(), "@BAD_DT", "D", sBAD_DT), ref dt, ref nCnt);
+                "@WORK_END_FLAG", "V(1)", drPass["WORK_END_FLAG"].ToString(), "@BAD_DT", "D", sBAD_DT, "@RTN_MSG", "V(200) OUTPUT", ""), ref dt, ref nCnt);
             if (!sRtn.Equals("OK"))
             {
                 UsrFunction.MessageBoxErr(sRtn.Substring(2), "불량 등록");
@@ -89,14 +89,6 @@ namespace MES_APP_P00
             }
             DialogResult = DialogResult.OK;
             Close();
-        }
-
-        // 프로시저 전문 (이름, 형식, 값 세 개씩) + @RTN_MSG 출력
-        private static string Packet(string proc, string mode, params string[] p)
-        {
-            string n = "", t = "", v = "";
-            for (int i = 0; i < p.Length; i += 3) { n += p[i] + "\b"; t += p[i + 1] + "\b"; v += p[i + 2] + "\b"; }
-            return proc + "\b" + mode + "\x04" + n + "@RTN_MSG\x04" + t + "V(200) OUTPUT\x04" + v + "\x04\x04\x04";
         }
     }
 }

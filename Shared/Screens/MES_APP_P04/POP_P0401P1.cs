@@ -59,7 +59,7 @@ namespace MES_APP_P04
         {
             DataTable dt = new DataTable();
             int nCnt = 0;
-            string sRtn = PririRix.DataBase.GetDataSqlProcedur(sMainForm, Packet("XUSP_MES_P0401P1_GET_CODE", "Q", "@PLANT_CD", "V(4)", sPLANT_CD, "@WC_MGR", "V(10)", sWC_MGR), ref dt, ref nCnt);
+            string sRtn = PririRix.DataBase.GetDataSqlProcedur(sMainForm, PririRix.DataBase.Packet("XUSP_MES_P0401P1_GET_CODE", "Q", "@PLANT_CD", "V(4)", sPLANT_CD, "@WC_MGR", "V(10)", sWC_MGR, "@RTN_MSG", "V(200) OUTPUT", ""), ref dt, ref nCnt);
             if (!sRtn.Equals("OK"))
             {
                 UsrFunction.MessageBoxErr(sRtn.Substring(2), "비가동사유 조회");
@@ -71,7 +71,7 @@ namespace MES_APP_P04
             if (Grid1.Columns.Contains("UNWORK_NM")) Grid1.Columns["UNWORK_NM"].HeaderText = "비가동 사유";
 
             dt = new DataTable();
-            sRtn = PririRix.DataBase.GetDataSqlProcedur(sMainForm, Packet("XUSP_MES_P0401P1_GET_UNWORK", "Q", "@PLANT_CD", "V(4)", sPLANT_CD, "@FACILITY_CD", "V(18)", sFACILITY_CD), ref dt, ref nCnt);
+            sRtn = PririRix.DataBase.GetDataSqlProcedur(sMainForm, PririRix.DataBase.Packet("XUSP_MES_P0401P1_GET_UNWORK", "Q", "@PLANT_CD", "V(4)", sPLANT_CD, "@FACILITY_CD", "V(18)", sFACILITY_CD, "@RTN_MSG", "V(200) OUTPUT", ""), ref dt, ref nCnt);
             if (sRtn.Equals("OK") && dt.Rows.Count > 0 && dt.Rows[0]["UNWORK_NM"].ToString() != "")
                 lblTitle.Text = "[" + sFACILITY_CD + "] 비가동 중: " + dt.Rows[0]["UNWORK_NM"] + " (" + dt.Rows[0]["START_DT"] + " ~)";
             else
@@ -88,8 +88,8 @@ namespace MES_APP_P04
             string sUNWORK_CD = pCMD_FLAG == "START" ? Grid1.SelectedRows[0].Cells["UNWORK_CD"].Value.ToString() : "";
             DataTable dt = new DataTable();
             int nCnt = 0;
-            string sRtn = PririRix.DataBase.GetDataSqlProcedur(sMainForm, Packet("XUSP_MES_P0401P1_SET", "N", "@CMD_FLAG", "V(10)", pCMD_FLAG, "@PLANT_CD", "V(4)", sPLANT_CD, "@WC_MGR", "V(10)", sWC_MGR,
-                "@WC_CD", "V(7)", sWC_CD, "@FACILITY_CD", "V(18)", sFACILITY_CD, "@UNWORK_CD", "V(10)", sUNWORK_CD, "@USER_ID", "V(10)", sWORKER_CD), ref dt, ref nCnt);
+            string sRtn = PririRix.DataBase.GetDataSqlProcedur(sMainForm, PririRix.DataBase.Packet("XUSP_MES_P0401P1_SET", "N", "@CMD_FLAG", "V(10)", pCMD_FLAG, "@PLANT_CD", "V(4)", sPLANT_CD, "@WC_MGR", "V(10)", sWC_MGR,
+                "@WC_CD", "V(7)", sWC_CD, "@FACILITY_CD", "V(18)", sFACILITY_CD, "@UNWORK_CD", "V(10)", sUNWORK_CD, "@USER_ID", "V(10)", sWORKER_CD, "@RTN_MSG", "V(200) OUTPUT", ""), ref dt, ref nCnt);
             if (!sRtn.Equals("OK"))
             {
                 UsrFunction.MessageBoxErr(sRtn.Substring(2), "비가동 등록");
@@ -97,14 +97,6 @@ namespace MES_APP_P04
             }
             DialogResult = DialogResult.OK;
             Close();
-        }
-
-        // 프로시저 전문 (이름, 형식, 값 세 개씩) + @RTN_MSG 출력
-        private static string Packet(string proc, string mode, params string[] p)
-        {
-            string n = "", t = "", v = "";
-            for (int i = 0; i < p.Length; i += 3) { n += p[i] + "\b"; t += p[i + 1] + "\b"; v += p[i + 2] + "\b"; }
-            return proc + "\b" + mode + "\x04" + n + "@RTN_MSG\x04" + t + "V(200) OUTPUT\x04" + v + "\x04\x04\x04";
         }
     }
 }

@@ -69,12 +69,10 @@ namespace MES_APP_P11
         // 파라메터 프로시저 호출 (이름 0x08 Q 0x04 파라메터명 0x04 형식 0x04 값 0x04 0x04 0x04)
         private bool DBProcedure(string p_PROC, string[] p_NAMES, string[] p_VALUES, ref DataTable dt, string p_Title)
         {
-            string F = ((char)8).ToString();
-            string R = ((char)4).ToString();
             string[] types = new string[p_NAMES.Length];
             for (int i = 0; i < types.Length; i++) types[i] = "V(50)";
             int nCnt = 0;
-            string rtn_msg = PririRix.DataBase.GetDataSqlProcedur(sMainForm, p_PROC + F + "Q" + R + string.Join(F, p_NAMES) + R + string.Join(F, types) + R + string.Join(F, p_VALUES) + R + R + R, ref dt, ref nCnt);
+            string rtn_msg = PririRix.DataBase.GetDataSqlProcedur(sMainForm, PririRix.DataBase.Packet(p_PROC, "Q", p_NAMES, types, p_VALUES), ref dt, ref nCnt);
             if (rtn_msg != "OK")
             {
                 BranoVia.UsrFunction.MessageBoxErr(rtn_msg.Substring(2), p_Title);

@@ -56,8 +56,8 @@ namespace MES_APP_P30
         {
             DataTable dt = new DataTable();
             int nCnt = 0;
-            string sRtn = PririRix.DataBase.GetDataSqlProcedur(sMainForm, Packet("XUSP_MES_P3001P1_GET_CAST", "Q",
-                "@PLANT_CD", "V(4)", sPLANT_CD, "@ITEM_CD", "V(18)", sITEM_CD, "@FACILITY_CD", "V(18)", sFACILITY_CD), ref dt, ref nCnt);
+            string sRtn = PririRix.DataBase.GetDataSqlProcedur(sMainForm, PririRix.DataBase.Packet("XUSP_MES_P3001P1_GET_CAST", "Q",
+                "@PLANT_CD", "V(4)", sPLANT_CD, "@ITEM_CD", "V(18)", sITEM_CD, "@FACILITY_CD", "V(18)", sFACILITY_CD, "@RTN_MSG", "V(200) OUTPUT", ""), ref dt, ref nCnt);
             if (!sRtn.Equals("OK"))
             {
                 UsrFunction.MessageBoxErr(sRtn.Substring(2), "금형 조회");
@@ -87,14 +87,6 @@ namespace MES_APP_P30
             sResultData.Tables.Add(rt);
             DialogResult = DialogResult.OK;
             Close();
-        }
-
-        // 프로시저 전문 (이름, 형식, 값 세 개씩) + @RTN_MSG 출력
-        private static string Packet(string proc, string mode, params string[] p)
-        {
-            string n = "", t = "", v = "";
-            for (int i = 0; i < p.Length; i += 3) { n += p[i] + "\b"; t += p[i + 1] + "\b"; v += p[i + 2] + "\b"; }
-            return proc + "\b" + mode + "\x04" + n + "@RTN_MSG\x04" + t + "V(200) OUTPUT\x04" + v + "\x04\x04\x04";
         }
     }
 }

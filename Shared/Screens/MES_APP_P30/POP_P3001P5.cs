@@ -54,8 +54,8 @@ namespace MES_APP_P30
         {
             DataTable dt = new DataTable();
             int nCnt = 0;
-            string sRtn = PririRix.DataBase.GetDataSqlProcedur(sMainForm, Packet("XUSP_MES_P3001P5_GET_SCAN", "Q", "@PLANT_CD", "V(4)", sPLANT_CD,
-                "@FACILITY_CD", "V(18)", sFACILITY_CD, "@WK_ORD_NO1", "V(30)", sWK_ORD_NO1, "@WK_ORD_NO2", "V(30)", sWK_ORD_NO2), ref dt, ref nCnt);
+            string sRtn = PririRix.DataBase.GetDataSqlProcedur(sMainForm, PririRix.DataBase.Packet("XUSP_MES_P3001P5_GET_SCAN", "Q", "@PLANT_CD", "V(4)", sPLANT_CD,
+                "@FACILITY_CD", "V(18)", sFACILITY_CD, "@WK_ORD_NO1", "V(30)", sWK_ORD_NO1, "@WK_ORD_NO2", "V(30)", sWK_ORD_NO2, "@RTN_MSG", "V(200) OUTPUT", ""), ref dt, ref nCnt);
             if (!sRtn.Equals("OK"))
             {
                 UsrFunction.MessageBoxErr(sRtn.Substring(2), "스캔내역 조회");
@@ -70,8 +70,8 @@ namespace MES_APP_P30
         {
             DataTable dt = new DataTable();
             int nCnt = 0;
-            string sRtn = PririRix.DataBase.GetDataSqlProcedur(sMainForm, Packet("XUSP_MES_P3001P5_SET_CLEAR", "N", "@PLANT_CD", "V(4)", sPLANT_CD,
-                "@FACILITY_CD", "V(18)", sFACILITY_CD, "@WK_ORD_NO1", "V(30)", sWK_ORD_NO1, "@WK_ORD_NO2", "V(30)", sWK_ORD_NO2, "@USER_ID", "V(10)", sWORKER_CD), ref dt, ref nCnt);
+            string sRtn = PririRix.DataBase.GetDataSqlProcedur(sMainForm, PririRix.DataBase.Packet("XUSP_MES_P3001P5_SET_CLEAR", "N", "@PLANT_CD", "V(4)", sPLANT_CD,
+                "@FACILITY_CD", "V(18)", sFACILITY_CD, "@WK_ORD_NO1", "V(30)", sWK_ORD_NO1, "@WK_ORD_NO2", "V(30)", sWK_ORD_NO2, "@USER_ID", "V(10)", sWORKER_CD, "@RTN_MSG", "V(200) OUTPUT", ""), ref dt, ref nCnt);
             if (!sRtn.Equals("OK"))
             {
                 UsrFunction.MessageBoxErr(sRtn.Substring(2), "스캔 해제");
@@ -79,14 +79,6 @@ namespace MES_APP_P30
             }
             DialogResult = DialogResult.OK;
             Close();
-        }
-
-        // 프로시저 전문 (이름, 형식, 값 세 개씩) + @RTN_MSG 출력
-        private static string Packet(string proc, string mode, params string[] p)
-        {
-            string n = "", t = "", v = "";
-            for (int i = 0; i < p.Length; i += 3) { n += p[i] + "\b"; t += p[i + 1] + "\b"; v += p[i + 2] + "\b"; }
-            return proc + "\b" + mode + "\x04" + n + "@RTN_MSG\x04" + t + "V(200) OUTPUT\x04" + v + "\x04\x04\x04";
         }
     }
 }

@@ -144,12 +144,8 @@ namespace MES_APP_P31
                 Grid1.Rows.Clear();
                 InitData();
                 DataTable dt = new DataTable();
-                string F = ((char)8).ToString();
-                string R = ((char)4).ToString();
-                string sql = "dbo.XUSP_MES_P3101Q1_GET" + F + "Q" + R
-                    + "@PLANT_CD" + F + "@WC_MGR" + F + "@FACILITY_CD" + F + "@WORKER_CD" + F + "@WK_DT" + R
-                    + "V(4)" + F + "V(7)" + F + "V(18)" + F + "V(10)" + F + "V(10)" + R
-                    + sPLANT_CD + F + sWC_MGR + F + sFACILITY_CD + F + sWORKER_CD + F + tDateTime.Value + R + R + R;
+                string sql = PririRix.DataBase.Packet("dbo.XUSP_MES_P3101Q1_GET", "Q", "@PLANT_CD", "V(4)", sPLANT_CD, "@WC_MGR", "V(7)", sWC_MGR,
+                    "@FACILITY_CD", "V(18)", sFACILITY_CD, "@WORKER_CD", "V(10)", sWORKER_CD, "@WK_DT", "V(10)", tDateTime.Value);
                 int iRtn = 0;
                 string sRet = PririRix.DataBase.GetDataSqlProcedur(sMainForm, sql, ref dt, ref iRtn);
                 if (!sRet.Equals("OK"))

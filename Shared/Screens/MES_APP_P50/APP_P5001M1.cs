@@ -160,12 +160,8 @@ namespace MES_APP_P50
             try
             {
                 DataTable dt = new DataTable();
-                string F = ((char)8).ToString();
-                string R = ((char)4).ToString();
-                string sql = "dbo.XUSP_MES_P5001M1_GET" + F + "Q" + R
-                    + "@PLANT_CD" + F + "@FACILITY_CD" + F + "@WK_ORD_NO" + R
-                    + "V(4)" + F + "V(18)" + F + "V(30)" + R
-                    + sPLANT_CD + F + sFACILITY_CD + F + sWK_ORD_NO + R + R + R;
+                string sql = PririRix.DataBase.Packet("dbo.XUSP_MES_P5001M1_GET", "Q", "@PLANT_CD", "V(4)", sPLANT_CD,
+                    "@FACILITY_CD", "V(18)", sFACILITY_CD, "@WK_ORD_NO", "V(30)", sWK_ORD_NO);
                 int iRtn = 0;
                 string sRet = PririRix.DataBase.GetDataSqlProcedur(sMainForm, sql, ref dt, ref iRtn);
                 if (!sRet.Equals("OK"))

@@ -90,13 +90,10 @@ namespace MES_APP_P50
         // 파라메터 프로시저 호출 (이름 0x08 Q 0x04 파라메터명 0x04 형식 0x04 값 0x04 0x04 0x04)
         private string DBProcedure(string p_PROC, string[] p_NAMES, string[] p_VALUES, ref DataTable dt)
         {
-            string F = ((char)8).ToString();
-            string R = ((char)4).ToString();
             string[] types = new string[p_NAMES.Length];
             for (int i = 0; i < types.Length; i++) types[i] = "V(50)";
-            string sql = p_PROC + F + "Q" + R + string.Join(F, p_NAMES) + R + string.Join(F, types) + R + string.Join(F, p_VALUES) + R + R + R;
             int iRtn = 0;
-            return PririRix.DataBase.GetDataSqlProcedur(sMainForm, sql, ref dt, ref iRtn);
+            return PririRix.DataBase.GetDataSqlProcedur(sMainForm, PririRix.DataBase.Packet(p_PROC, "Q", p_NAMES, types, p_VALUES), ref dt, ref iRtn);
         }
 
         private void DBQuery()

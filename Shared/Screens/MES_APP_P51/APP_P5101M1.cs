@@ -153,12 +153,8 @@ namespace MES_APP_P51
                 Grid1.Rows.Clear();
                 lbl_FacilityCd.Caption = sFACILITY_CD;
                 DataTable dt = new DataTable();
-                string F = ((char)8).ToString();
-                string R = ((char)4).ToString();
-                string sql = "dbo." + sPROC_NM + F + "Q" + R
-                    + "@PLANT_CD" + F + "@WC_MGR" + F + "@WC_CD" + F + "@FACILITY_CD" + F + "@WK_DT" + R
-                    + "V(4)" + F + "V(7)" + F + "V(7)" + F + "V(18)" + F + "V(10)" + R
-                    + sPLANT_CD + F + sWC_MGR + F + sWC_CD + F + sFACILITY_CD + F + tDateTime.Value + R + R + R;
+                string sql = PririRix.DataBase.Packet("dbo." + sPROC_NM, "Q", "@PLANT_CD", "V(4)", sPLANT_CD, "@WC_MGR", "V(7)", sWC_MGR,
+                    "@WC_CD", "V(7)", sWC_CD, "@FACILITY_CD", "V(18)", sFACILITY_CD, "@WK_DT", "V(10)", tDateTime.Value);
                 int iRtn = 0;
                 string sRet = PririRix.DataBase.GetDataSqlProcedur(sMainForm, sql, ref dt, ref iRtn);
                 if (!sRet.Equals("OK"))
