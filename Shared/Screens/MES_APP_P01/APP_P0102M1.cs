@@ -56,8 +56,7 @@ namespace MES_APP_P01
 
         public void Start()
         {
-            string strSql = "DBO.XUSP_MES_P0102M1_GET_LOC\bQ\x04@PLANT_CD\b@WC_MGR\b@WC_CD\x04V(4)\bV(10)\bV(10)\x04"
-                + sPLANT_CD + "\b" + sWC_MGR + "\b" + sWC_CD + "\x04\x04\x04";
+            string strSql = PririRix.DataBase.Packet("DBO.XUSP_MES_P0102M1_GET_LOC", "Q", "@PLANT_CD", "V(4)", sPLANT_CD, "@WC_MGR", "V(10)", sWC_MGR, "@WC_CD", "V(10)", sWC_CD);
             DataTable dt = new DataTable();
             int nCnt = 0;
             cbo_LOC_NO.Clear();
@@ -73,8 +72,7 @@ namespace MES_APP_P01
 
         public bool OnFncQuery()
         {
-            string strSql = "DBO.XUSP_MES_P0101M1_GET\bQ\x04@PLANT_CD\b@LOC_NO\x04V(4)\bV(20)\x04"
-                + sPLANT_CD + "\b" + cbo_LOC_NO.Value + "\x04\x04\x04";
+            string strSql = PririRix.DataBase.Packet("DBO.XUSP_MES_P0101M1_GET", "Q", "@PLANT_CD", "V(4)", sPLANT_CD, "@LOC_NO", "V(20)", cbo_LOC_NO.Value);
             DataTable dt = new DataTable();
             int nCnt = 0;
             string rtn_msg = PririRix.DataBase.GetDataSqlProcedur(sMainForm, strSql, ref dt, ref nCnt);
@@ -97,8 +95,7 @@ namespace MES_APP_P01
             opn_LOT_SCAN.Value = "";
             if (sLOT_NO == "") return;
             lbl_Message.ForeColor = Color.Red;
-            string strSql = "DBO.XUSP_MES_P0101P1_GET\bQ\x04@PLANT_CD\b@LOT_NO\x04V(4)\bV(30)\x04"
-                + sPLANT_CD + "\b" + sLOT_NO + "\x04\x04\x04";
+            string strSql = PririRix.DataBase.Packet("DBO.XUSP_MES_P0101P1_GET", "Q", "@PLANT_CD", "V(4)", sPLANT_CD, "@LOT_NO", "V(30)", sLOT_NO);
             DataTable dt = new DataTable();
             int nCnt = 0;
             string rtn_msg = PririRix.DataBase.GetDataSqlProcedur(sMainForm, strSql, ref dt, ref nCnt);

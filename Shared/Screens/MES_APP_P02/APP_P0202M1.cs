@@ -88,8 +88,7 @@ namespace MES_APP_P02
 
         private bool DBQuery()
         {
-            string sql = "DBO." + sPROC_NM + "\bQ\x04@PLANT_CD\b@WC_MGR\b@ITEM_CD\x04V(4)\bV(10)\bV(30)\x04"
-                + sPLANT_CD + "\b" + sWC_MGR + "\b" + opn_ITEM_CD.Value + "\x04\x04\x04";
+            string sql = PririRix.DataBase.Packet("DBO." + sPROC_NM, "Q", "@PLANT_CD", "V(4)", sPLANT_CD, "@WC_MGR", "V(10)", sWC_MGR, "@ITEM_CD", "V(30)", opn_ITEM_CD.Value);
             DataTable dt = new DataTable();
             int nCnt = 0;
             string rtn_msg = PririRix.DataBase.GetDataSqlProcedur(sMainForm, sql, ref dt, ref nCnt);

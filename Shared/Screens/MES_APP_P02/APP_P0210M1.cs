@@ -61,8 +61,7 @@ namespace MES_APP_P02
 
         private void DBQuery()
         {
-            string strSql = "DBO.XUSP_MES_P0210P1_GET\bQ\x04@PLANT_CD\b@LOT_NO\x04V(4)\bV(30)\x04"
-                + sPLANT_CD + "\b" + sLOT_NO + "\x04\x04\x04";
+            string strSql = PririRix.DataBase.Packet("DBO.XUSP_MES_P0210P1_GET", "Q", "@PLANT_CD", "V(4)", sPLANT_CD, "@LOT_NO", "V(30)", sLOT_NO);
             DataTable dt = new DataTable();
             int nCnt = 0;
             string rtn_msg = PririRix.DataBase.GetDataSqlProcedur(sMainForm, strSql, ref dt, ref nCnt);

@@ -53,8 +53,7 @@ namespace MES_APP_P02
 
         private void DBQuery()
         {
-            string strSql = "DBO.XUSP_MES_P0204P1_GET\bQ\x04@PLANT_CD\b@FACILITY_CD\b@WC_MGR\b@WC_CD\x04V(4)\bV(20)\bV(10)\bV(10)\x04"
-                + sPLANT_CD + "\b" + sFACILITY_CD + "\b" + sWC_MGR + "\b" + sWC_CD + "\x04\x04\x04";
+            string strSql = PririRix.DataBase.Packet("DBO.XUSP_MES_P0204P1_GET", "Q", "@PLANT_CD", "V(4)", sPLANT_CD, "@FACILITY_CD", "V(20)", sFACILITY_CD, "@WC_MGR", "V(10)", sWC_MGR, "@WC_CD", "V(10)", sWC_CD);
             DataTable dt = new DataTable();
             int nCnt = 0;
             string rtn_msg = PririRix.DataBase.GetDataSqlProcedur(sMainForm, strSql, ref dt, ref nCnt);

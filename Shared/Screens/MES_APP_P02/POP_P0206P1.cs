@@ -61,8 +61,7 @@ namespace MES_APP_P02
 
         private void DBQuery()
         {
-            string strSql = "DBO.XUSP_MES_P0206P1_GET\bQ\x04@PLANT_CD\b@WC_MGR\b@WC_CD\b@LOT_NO\x04V(4)\bV(10)\bV(10)\bV(30)\x04"
-                + sPLANT_CD + "\b" + sWC_MGR + "\b" + sWC_CD + "\b" + sLOT_NO + "\x04\x04\x04";
+            string strSql = PririRix.DataBase.Packet("DBO.XUSP_MES_P0206P1_GET", "Q", "@PLANT_CD", "V(4)", sPLANT_CD, "@WC_MGR", "V(10)", sWC_MGR, "@WC_CD", "V(10)", sWC_CD, "@LOT_NO", "V(30)", sLOT_NO);
             DataTable dt = new DataTable();
             int nCnt = 0;
             string rtn_msg = PririRix.DataBase.GetDataSqlProcedur(sMainForm, strSql, ref dt, ref nCnt);

@@ -46,7 +46,7 @@ namespace MES_APP_P04
             }
             DataTable dt = new DataTable();
             int nCnt = 0;
-            string sPacket = "XUSP_MES_P0401C1_GET\bQ\x04@PLANT_CD\b@FACILITY_CD\b@WC_MGR\x04V(4)\bV(18)\bV(10)\x04" + sPLANT_CD + "\b" + sFACILITY_CD + "\b" + sWC_MGR + "\x04\x04\x04";
+            string sPacket = PririRix.DataBase.Packet("XUSP_MES_P0401C1_GET", "Q", "@PLANT_CD", "V(4)", sPLANT_CD, "@FACILITY_CD", "V(18)", sFACILITY_CD, "@WC_MGR", "V(10)", sWC_MGR);
             string sRtn = PririRix.DataBase.GetDataSqlProcedur(sMainForm, sPacket, ref dt, ref nCnt);
             if (!sRtn.Equals("OK"))
             {

@@ -56,8 +56,7 @@ namespace MES_APP_P06
 
         public bool OnFncQuery()
         {
-            string strSql = "DBO.XUSP_MES_P0601M1_GET\bQ\x04@PLANT_CD\b@WC_MGR\x04V(4)\bV(10)\x04"
-                + sPLANT_CD + "\b" + sWC_MGR + "\x04\x04\x04";
+            string strSql = PririRix.DataBase.Packet("DBO.XUSP_MES_P0601M1_GET", "Q", "@PLANT_CD", "V(4)", sPLANT_CD, "@WC_MGR", "V(10)", sWC_MGR);
             DataTable dt = new DataTable();
             int nCnt = 0;
             string rtn_msg = PririRix.DataBase.GetDataSqlProcedur(sMainForm, strSql, ref dt, ref nCnt);

@@ -38,7 +38,7 @@ namespace MES_SYS_B00
         public void Start()
         {
             DataRow dr = sResultData.Tables["PassData"].Rows[0];
-            string packet = "XUSP_MES_B0004P1_GET\bQ\x04@PLANT_CD\b@WK_ORD_NO\b@RTN_MSG\x04V(4)\bV(30)\bV(200) OUTPUT\x04" + dr["PLANT_CD"] + "\b" + dr["WK_ORD_NO"] + "\b\x04\x04\x04";
+            string packet = PririRix.DataBase.Packet("XUSP_MES_B0004P1_GET", "Q", "@PLANT_CD", "V(4)", dr["PLANT_CD"].ToString(), "@WK_ORD_NO", "V(30)", dr["WK_ORD_NO"].ToString(), "@RTN_MSG", "V(200) OUTPUT", "");
             DataTable dt = new DataTable();
             int nCnt = 0;
             string sRtn = PririRix.DataBase.GetDataSqlProcedur(sMainForm, packet, ref dt, ref nCnt);

@@ -39,8 +39,7 @@ namespace MES_SYS_B00
         {
             DataRow dr = sResultData.Tables["PassData"].Rows[0];
             lbl_HELP_PRG_CD.Text = dr["HELP_PRG_CD"].ToString();
-            string packet = "XUSP_MES_B0006P1_GET\bQ\x04@PLANT_CD\b@WC_MGR\b@HELP_PRG_GRP_CD\b@HELP_PRG_CD\b@HELP_PRG_DIV_CD\x04V(4)\bV(7)\bV(100)\bV(200)\bV(20)\x04"
-                + dr["PLANT_CD"] + "\b" + dr["WC_MGR"] + "\b" + dr["HELP_PRG_GRP_CD"] + "\b" + dr["HELP_PRG_CD"] + "\b" + dr["HELP_PRG_DIV_CD"] + "\x04\x04\x04";
+            string packet = PririRix.DataBase.Packet("XUSP_MES_B0006P1_GET", "Q", "@PLANT_CD", "V(4)", dr["PLANT_CD"].ToString(), "@WC_MGR", "V(7)", dr["WC_MGR"].ToString(), "@HELP_PRG_GRP_CD", "V(100)", dr["HELP_PRG_GRP_CD"].ToString(), "@HELP_PRG_CD", "V(200)", dr["HELP_PRG_CD"].ToString(), "@HELP_PRG_DIV_CD", "V(20)", dr["HELP_PRG_DIV_CD"].ToString());
             DataTable dt = new DataTable();
             int nCnt = 0;
             string sRtn = PririRix.DataBase.GetDataSqlProcedur(sMainForm, packet, ref dt, ref nCnt);

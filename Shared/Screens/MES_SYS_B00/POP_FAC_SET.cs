@@ -73,8 +73,7 @@ namespace MES_SYS_B00
         {
             dtFacility = new DataTable();
             int nCnt = 0;
-            string sPacket = "XUSP_MES_POP_FAC_SET_GET\bQ\x04@PLANT_CD\b@WC_MGR\b@WC_CD\b@JOB_CD\x04V(4)\bV(10)\bV(7)\bV(10)\x04"
-                           + sPLANT_CD + "\b" + sWC_MGR + "\b" + sWC_CD + "\b" + sJOB_CD + "\x04\x04\x04";
+            string sPacket = PririRix.DataBase.Packet("XUSP_MES_POP_FAC_SET_GET", "Q", "@PLANT_CD", "V(4)", sPLANT_CD, "@WC_MGR", "V(10)", sWC_MGR, "@WC_CD", "V(7)", sWC_CD, "@JOB_CD", "V(10)", sJOB_CD);
             string sRtn = PririRix.DataBase.GetDataSqlProcedur(sMainForm, sPacket, ref dtFacility, ref nCnt);
             if (!sRtn.Equals("OK"))
             {

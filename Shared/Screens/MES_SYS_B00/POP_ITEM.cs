@@ -54,8 +54,7 @@ namespace MES_SYS_B00
 
         private void DBQuery()
         {
-            string strSql = "DBO.XUSP_MES_POP_ITEM_GET\bQ\x04@PLANT_CD\b@ITEM_CD\b@ITEM_NM\x04V(4)\bV(30)\bV(50)\x04"
-                + sPLANT_CD + "\b" + opn_ITEM_CD.Value + "\b" + opn_ITEM_NM.Value + "\x04\x04\x04";
+            string strSql = PririRix.DataBase.Packet("DBO.XUSP_MES_POP_ITEM_GET", "Q", "@PLANT_CD", "V(4)", sPLANT_CD, "@ITEM_CD", "V(30)", opn_ITEM_CD.Value, "@ITEM_NM", "V(50)", opn_ITEM_NM.Value);
             DataTable dt = new DataTable();
             int nCnt = 0;
             string rtn_msg = PririRix.DataBase.GetDataSqlProcedur(sMainForm, strSql, ref dt, ref nCnt);

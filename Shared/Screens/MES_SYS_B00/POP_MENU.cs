@@ -79,8 +79,7 @@ namespace MES_SYS_B00
         {
             DataTable dt = new DataTable();
             int nCnt = 0;
-            string sPacket = "XUSP_MES_POP_MENU_GET\bQ\x04@CMD_FLAG\b@PLANT_CD\b@WC_MGR\b@WC_CD\x04V(10)\bV(4)\bV(10)\bV(7)\x04"
-                           + pCMD_FLAG + "\b" + Code(cboPLANT) + "\b" + Code(cboWC_MGR) + "\b" + Code(cboWC) + "\x04\x04\x04";
+            string sPacket = PririRix.DataBase.Packet("XUSP_MES_POP_MENU_GET", "Q", "@CMD_FLAG", "V(10)", pCMD_FLAG, "@PLANT_CD", "V(4)", Code(cboPLANT), "@WC_MGR", "V(10)", Code(cboWC_MGR), "@WC_CD", "V(7)", Code(cboWC));
             string sRtn = PririRix.DataBase.GetDataSqlProcedur(sMainForm, sPacket, ref dt, ref nCnt);
             if (!sRtn.Equals("OK"))
             {
