@@ -2053,11 +2053,7 @@ namespace MES_APP_P01
             // With the Korean IME active, scanner keystrokes arrive as Hangul jamo on the same
             // keys. These are mapped back: ㅔ and ㅖ are the P key, ㅁ is A, ㅠ is B, ㅡ is M. Other
             // letters pass through unchanged.
-            szLOT_NO = szLOT_NO.Replace("ㅔ", "P");
-            szLOT_NO = szLOT_NO.Replace("ㅖ", "P");
-            szLOT_NO = szLOT_NO.Replace("ㅁ", "A");
-            szLOT_NO = szLOT_NO.Replace("ㅠ", "B");
-            szLOT_NO = szLOT_NO.Replace("ㅡ", "M");
+            szLOT_NO = PririRix.Util.ScanLotReplace(szLOT_NO);
             // Uppercase so the duplicate check and the lookup use one spelling.
             opn_LOT_SCAN.Value = szLOT_NO.ToUpper();       
             DBQuery();

@@ -356,7 +356,7 @@ namespace MES_APP_P06
                 // panel can show it.
                 Grid1.Columns["LOC_NO"].Visible = false;
 
-                Grid_Resize(Grid1);
+                PririRix.Util.Grid_Resize(Grid1);
 
             }
             
@@ -950,11 +950,7 @@ namespace MES_APP_P06
         {
             string sVal = opn_LOT_SCAN.Value;
             // Only these five letters are mapped back; any other Hangul passes through unchanged.
-            sVal = sVal.Replace("ㅔ", "P"); // 바코드에서 P가 ㅔ로 바뀜
-            sVal = sVal.Replace("ㅖ", "P"); // 바코드에서 P가 ㅖ로 바뀜
-            sVal = sVal.Replace("ㅁ", "A"); // 바코드에서 A가 ㅁ로 바뀜
-            sVal = sVal.Replace("ㅠ", "B"); // 바코드에서 B가 ㅠ로 바뀜
-            sVal = sVal.Replace("ㅡ", "M"); // 바코드에서 M가 ㅡ로 바뀜
+            sVal = PririRix.Util.ScanLotReplace(sVal);
             
             // Upper-casing here is what lets the duplicate check in DBQuery_LOT_SCAN_STOCK compare
             // against upper-cased grid values.
@@ -1063,43 +1059,6 @@ namespace MES_APP_P06
             opn_LOT_SCAN.Focus();
         }
 
-        /// <summary>
-        /// 그리드 리사이징
-        /// </summary>
-        /// <param name="pGrid">그리드</param>
-        private void Grid_Resize(DataGridView pGrid)
-        {
-            // Stretches the visible columns in proportion to fill the grid width minus 20.
-            // Example: 985 wide gives 965; the visible widths sum to 960, so LOT_NO 200 becomes
-            // 965*200/960, which is about 201.
-            if (pGrid.Columns.Count == 0) return;
-
-            int iWidth = pGrid.Width - 20;
-
-            int iColWidth = 0;
-            if (pGrid.RowHeadersVisible == true)
-            {
-                iWidth = iWidth - pGrid.RowHeadersWidth;
-            }
-
-            // Hidden columns such as LOC_NO (width 0) are left out of the sum. The division needs
-            // at least one visible column with a non-zero width.
-            for (int iCol = 0; iCol < pGrid.Columns.Count; iCol++)
-            {
-                if (pGrid.Columns[iCol].Visible == true)
-                {
-                    iColWidth += pGrid.Columns[iCol].Width;
-                }
-            }
-            for (int iCol = 0; iCol < pGrid.Columns.Count; iCol++)
-            {
-                if (pGrid.Columns[iCol].Visible == true)
-                {
-                    pGrid.Columns[iCol].Width = System.Convert.ToInt32(iWidth * (System.Convert.ToDecimal(pGrid.Columns[iCol].Width) / iColWidth));
-                }
-            }
-
-        }
 
 
 
