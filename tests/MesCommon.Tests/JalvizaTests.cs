@@ -270,6 +270,44 @@ namespace MesCommon.Tests
             }
         }
 
+        // 두 지시가 진행 중일 때 W30-0002 를 체크하고 "전체"·실제수량으로 LOT실적: 지시마다 제 현생산량을 제 실적·제 줄에 올린다
+        [Fact]
+        public void Forming_books_all_orders_each_into_its_own_row()
+        {
+            const string R = " FROM MES_P_WORK_RESULT WHERE RESULT_NO = 'R30-0001'", Cols = "NOW_SHOT_CNT, NOW_WORK_QTY, PROD_QTY, GOOD_QTY, NOW_RESULT_QTY, RESULT_QTY";
+            DataRow was = Sql("SELECT " + Cols + R).Rows[0];
+            string mine = "(SELECT LOT_NO FROM MES_LOT WHERE LOT_NO > '" + Sql("SELECT MAX(LOT_NO) FROM MES_LOT").Rows[0][0] + "')";
+            try
+            {
+                Run(f =>
+                {
+                    Start(f, "W30-0002");
+                    Sql("UPDATE MES_P_WORK_RESULT SET NOW_WORK_QTY = CASE WK_ORD_NO WHEN 'W30-0001' THEN 100 ELSE 13 END WHERE WK_ORD_NO LIKE 'W30-000_' AND REAL_END_DT IS NULL");
+                    Tab(f, "tabForming");
+                    C1FlexGrid g = Grid(f, "gridFMDW41");
+                    int r = Row(g, "WK_ORD_NO", "W30-0002");
+                    Click(g, r, 0);
+                    Call(f, "btnFMLotAdd_Click");
+                    Call(f, "rdoFM_WORK_IN_qty_MouseDown");
+                    if (F<WinControl.SSMRadioButton>(f, "rdoFM_WORK_IN_Select").Checked) Call(f, "rdoFM_WORK_IN_Select_MouseDown");
+                    Call(f, "btnFM_WORK_IN_Submit_Click");
+                    Assert.Equal(100, Count("SELECT SUM(LOT_QTY) FROM MES_LOT WHERE WK_ORD_NO = 'W30-0001' AND LOT_NO IN " + mine));
+                    Assert.Equal(13, Count("SELECT TOTAL(LOT_QTY) FROM MES_LOT WHERE WK_ORD_NO = 'W30-0002' AND LOT_NO IN " + mine));
+                    Assert.Equal(new[] { (Convert.ToDouble(was["PROD_QTY"]) + 100).ToString("###,###,##0"), "13" }, new[] { Row(g, "WK_ORD_NO", "W30-0001"), r }.Select(i => Convert.ToString(g[i, "PROD_QTY"])));
+                    Assert.Empty(said);
+                });
+            }
+            finally
+            {
+                Sql("DELETE FROM MES_STOCK WHERE LOT_NO IN " + mine);
+                Sql("DELETE FROM MES_INV_IO WHERE LOT_NO IN " + mine);
+                Sql("DELETE FROM MES_LOT WHERE LOT_NO IN " + mine);
+                Sql("DELETE FROM MES_P_WORK_RESULT WHERE WK_ORD_NO = 'W30-0002' AND REAL_END_DT IS NULL");
+                Sql("UPDATE P_WORK_ORDER SET ORD_STATUS = 'R', FACILITY_CD = 'M301' WHERE WK_ORD_NO = 'W30-0002'");
+                Sql("UPDATE MES_P_WORK_RESULT SET " + string.Join(", ", Cols.Split(',').Select((c, i) => c.Trim() + " = " + was[i])) + R.Replace(" FROM MES_P_WORK_RESULT", ""));
+            }
+        }
+
         [Fact]
         public void Forming_chooses_a_mould()
         {

@@ -461,7 +461,7 @@ namespace BRANEFEN
 
         /// <summary>
         /// Every PO request uses the layout code + result no + factory + value, and each field ends
-        /// with the separator. A successful reply copies counters into the checked grid row and
+        /// with the separator. A successful reply copies counters into that result's grid row and
         /// refreshes the display. Returns false on a server error or an exception.
         /// </summary>
         private bool PO_FM_SET_VALUE(String WORK_CD, String RESULT_NO, String SET_VALUE)
@@ -488,9 +488,10 @@ namespace BRANEFEN
                 }
                 for (int i = 0; i < dtData1.Rows.Count; i++)
                 {
-                    // Every reply row is written into the same checked grid row, so if several
-                    // rows come back the last one wins.
+                    // The reply is written into the grid row of the result number that was sent.
                     int rowIndex = CheckedRow(gridFMDW41, 0);
+                    for (int r = 1; r < gridFMDW41.Rows.Count; r++)
+                        if (dgFormingWorkOrder[r, "RESULT_NO"].ToString() == RESULT_NO) rowIndex = r;
                     gridFMDW41.SetData(rowIndex, 15, dtData1.Rows[i]["CAVITY"].ToString());
                     gridFMDW41.SetData(rowIndex, 20, dtData1.Rows[i]["NOW_SHOT_CNT"].ToString());
                     gridFMDW41.SetData(rowIndex, 21, dtData1.Rows[i]["NOW_SHOT_REV_CNT"].ToString());
