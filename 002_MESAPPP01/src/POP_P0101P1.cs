@@ -273,7 +273,7 @@ namespace MES_APP_P01
             this.tableLayoutPanel1.ColumnCount = 2;
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 90F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
-            this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel2, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel2, 1, 0);
             this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel3, 0, 0);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Location = new System.Drawing.Point(3, 108);
@@ -781,7 +781,7 @@ namespace MES_APP_P01
             this.Panel_Doc_S11.ColumnCount = 2;
             this.Panel_Doc_S11.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 90F));
             this.Panel_Doc_S11.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
-            this.Panel_Doc_S11.Controls.Add(this.Panel_Doc_S112, 0, 0);
+            this.Panel_Doc_S11.Controls.Add(this.Panel_Doc_S112, 1, 0);
             this.Panel_Doc_S11.Controls.Add(this.Panel_Doc_S111, 0, 0);
             this.Panel_Doc_S11.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Panel_Doc_S11.Location = new System.Drawing.Point(3, 3);

@@ -120,7 +120,7 @@ namespace MES_APP_P02
             this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10.0012F));
             this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 9.999202F));
             this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 9.999202F));
-            this.tableLayoutPanel4.Controls.Add(this.lbl_T_GOOD_QTY2, 6, 0);
+            this.tableLayoutPanel4.Controls.Add(this.lbl_T_GOOD_QTY2, 7, 0);
             this.tableLayoutPanel4.Controls.Add(this.lbl_T_EDIT_QTY, 5, 0);
             this.tableLayoutPanel4.Controls.Add(this.tLabel20, 6, 0);
             this.tableLayoutPanel4.Controls.Add(this.tLabel19, 4, 0);
@@ -717,7 +717,7 @@ namespace MES_APP_P02
             this.tableLayoutPanel3.SetColumnSpan(this.tableLayoutPanel5, 2);
             this.tableLayoutPanel5.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 40F));
             this.tableLayoutPanel5.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 60F));
-            this.tableLayoutPanel5.Controls.Add(this.lbl_ITEM_NM, 0, 0);
+            this.tableLayoutPanel5.Controls.Add(this.lbl_ITEM_NM, 1, 0);
             this.tableLayoutPanel5.Controls.Add(this.lbl_ITEM_CD, 0, 0);
             this.tableLayoutPanel5.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel5.Location = new System.Drawing.Point(529, 2);

@@ -736,7 +736,7 @@ namespace MES_APP_P02
             this.tableLayoutPanel3.SetColumnSpan(this.tableLayoutPanel5, 2);
             this.tableLayoutPanel5.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 40f));
             this.tableLayoutPanel5.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 60f));
-            this.tableLayoutPanel5.Controls.Add(this.lbl_ITEM_NM, 0, 0);
+            this.tableLayoutPanel5.Controls.Add(this.lbl_ITEM_NM, 1, 0);
             this.tableLayoutPanel5.Controls.Add(this.lbl_ITEM_CD, 0, 0);
             this.tableLayoutPanel5.Dock = DockStyle.Fill;
             this.tableLayoutPanel5.Location = new Point(150, 0x2d);

@@ -526,7 +526,7 @@ namespace MES_APP_P02
             this.Panel_Cmd.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 30F));
             this.Panel_Cmd.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 18F));
             this.Panel_Cmd.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 15F));
-            this.Panel_Cmd.Controls.Add(this.btn_Print, 0, 0);
+            this.Panel_Cmd.Controls.Add(this.btn_Print, 1, 0);
             this.Panel_Cmd.Controls.Add(this.btn_Delete, 3, 0);
             this.Panel_Cmd.Controls.Add(this.btn_Submit, 2, 0);
             this.Panel_Cmd.Controls.Add(this.btn_Cencel, 4, 0);

@@ -122,7 +122,7 @@ namespace MES_APP_P11
             this.Panel_Cmd.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
             this.Panel_Cmd.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
             this.Panel_Cmd.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
-            this.Panel_Cmd.Controls.Add(this.btn_Next, 0, 0);
+            this.Panel_Cmd.Controls.Add(this.btn_Next, 1, 0);
             this.Panel_Cmd.Controls.Add(this.btn_Before, 0, 0);
             this.Panel_Cmd.Controls.Add(this.btnQuery, 3, 0);
             this.Panel_Cmd.Controls.Add(this.btnInsert, 6, 0);
