@@ -128,24 +128,23 @@ namespace nsMaster_K
 
                 int nRead = 0;
                 int nWrite = 0;
-                // A fixed 64-byte receive buffer. nRcvByteLen goes above 64 once nLen exceeds 15
-                // (4*15+2 = 62, 4*16+2 = 66).
-                byte[] bytSerialReadBuf = new byte[64];
+                // Room for the longest read that ReadCommBlock can return.
+                byte[] bytSerialReadBuf = new byte[WinSerial.MaxReceiveLength + 1];
 
                 // Serial Write-PLC
-                if (mk.Send(WinSerial.ASCII.ENQ.ToString()) == 1)
+                if (mk.Send(((char)WinSerial.ASCII.ENQ).ToString()) == 1)
                 {
                     // Handshake step. The request frame is sent only after the device answers the
                     // lone ENQ with exactly one ACK byte.
                     nRead = mk.ReadChar(bytSerialReadBuf);
 
-                    if (nRead == 1 && bytSerialReadBuf[0].Equals(WinSerial.ASCII.ACK))
+                    if (nRead == 1 && bytSerialReadBuf[0] == (byte)WinSerial.ASCII.ACK)
                     {
                         string sCMD =
-                            ((WinSerial.ASCII)'I') +
+                            'I' +
                             sAbsoluteAddress +
                             sByteLen +
-                            WinSerial.ASCII.EOT;
+                            (char)WinSerial.ASCII.EOT;
 
                         nWrite = mk.Send(sCMD);
 
@@ -153,7 +152,7 @@ namespace nsMaster_K
 
                         // A second ACK must confirm the 'I' frame before the data block is read.
                         // Anything else ends with -1.
-                        if (nRead == 1 && bytSerialReadBuf[0].Equals(WinSerial.ASCII.ACK))
+                        if (nRead == 1 && bytSerialReadBuf[0] == (byte)WinSerial.ASCII.ACK)
                         {
                             nRead = mk.ReadCommBlock(ref bytSerialReadBuf, nRcvByteLen);
 
@@ -205,24 +204,24 @@ namespace nsMaster_K
                 byte[] bytSerialReadBuf = new byte[64];
 
                 // Serial Write-PLC
-                if (mk.Send(WinSerial.ASCII.ENQ.ToString()) == 1)
+                if (mk.Send(((char)WinSerial.ASCII.ENQ).ToString()) == 1)
                 {
                     nRead = mk.ReadChar(bytSerialReadBuf);
 
-                    if (nRead == 1 && bytSerialReadBuf[0].Equals(WinSerial.ASCII.ACK))
+                    if (nRead == 1 && bytSerialReadBuf[0] == (byte)WinSerial.ASCII.ACK)
                     {
                         string sCMD =
-                                    ((WinSerial.ASCII)'Y') +
+                                    'Y' +
                                     sAbsoluteAddress +
                                     sByteLen +
                                     sWriteData +
-                                    WinSerial.ASCII.EOT;
+                                    (char)WinSerial.ASCII.EOT;
 
                         nWrite = mk.Send(sCMD);
 
                         nRead = mk.ReadChar(bytSerialReadBuf);
 
-                        if (nRead == 1 && bytSerialReadBuf[0].Equals(WinSerial.ASCII.ACK))
+                        if (nRead == 1 && bytSerialReadBuf[0] == (byte)WinSerial.ASCII.ACK)
                         {
                             // Reads up to 3 bytes of reply after the ACK. The reply text is
                             // decoded but not checked, and any non-empty reply counts as success.
@@ -399,18 +398,17 @@ namespace nsMaster_K
 
                 int nRead = 0;
                 int nWrite = 0;
-                byte[] bytSerialReadBuf = new byte[64];
+                byte[] bytSerialReadBuf = new byte[WinSerial.MaxReceiveLength + 1];
 
-                // ENQ + station + command + address + count + EOT. READCMD_G is cast to byte
-                // before concatenation, so its decimal value is appended as text, and nRcvByteLen
-                // is appended as decimal text too.
+                // ENQ + station + command + address + count + EOT. nRcvByteLen is appended as
+                // decimal text.
                 string sCMD =
-                        WinSerial.ASCII.ENQ +
+                        (char)WinSerial.ASCII.ENQ +
                         sStationNo +
-                        (byte)READCMD_G +
+                        (char)READCMD_G +
                         sAddress +
                         nRcvByteLen +
-                        WinSerial.ASCII.EOT;
+                        (char)WinSerial.ASCII.EOT;
 
                 if (mk.Send(sCMD) > 0)
                 {
@@ -419,7 +417,7 @@ namespace nsMaster_K
                     nRead = mk.ReadCommBlock(ref bytSerialReadBuf, nRcvByteLen);
                     if (nRead < 1) return -2;
 
-                    if (bytSerialReadBuf[0].Equals(WinSerial.ASCII.ACK))
+                    if (bytSerialReadBuf[0] == (byte)WinSerial.ASCII.ACK)
                     {
                         // Skips the 5-byte header and returns the remaining characters.
                         sReadBits = System.Text.Encoding.Default.GetString(bytSerialReadBuf, 5, nRead - 5);
@@ -464,16 +462,15 @@ namespace nsMaster_K
 
                 int nRead = 0;
                 int nWrite = 0;
-                byte[] bytSerialReadBuf = new byte[64];
+                byte[] bytSerialReadBuf = new byte[WinSerial.MaxReceiveLength + 1];
 
-                // No length field is sent in this frame, and READCMD_R is appended as its decimal
-                // value.
+                // No length field is sent in this frame.
                 string sCMD =
-                        WinSerial.ASCII.ENQ +
+                        (char)WinSerial.ASCII.ENQ +
                         sStationNo +
-                        (byte)READCMD_R +
+                        (char)READCMD_R +
                         sAddress +
-                        WinSerial.ASCII.EOT;
+                        (char)WinSerial.ASCII.EOT;
 
                 if (mk.Send(sCMD) > 0)
                 {
@@ -481,11 +478,10 @@ namespace nsMaster_K
 
                     if (nRead < 1) return -2;
 
-                    if (bytSerialReadBuf[0].Equals(WinSerial.ASCII.ACK))
+                    if (bytSerialReadBuf[0] == (byte)WinSerial.ASCII.ACK)
                     {
-                        // The slice length uses nByteLen - 5, not nRead - 5. This throws once nLen
-                        // is below 5, and the catch turns that into -1.
-                        sReadData = System.Text.Encoding.Default.GetString(bytSerialReadBuf, 5, nByteLen - 5);
+                        // Skips the 5-byte header and returns the received words.
+                        sReadData = System.Text.Encoding.Default.GetString(bytSerialReadBuf, 5, nRead - 5);
 
                         return nRead;
                     }
@@ -524,13 +520,13 @@ namespace nsMaster_K
                 string sReadString = "";
 
                 string sCMD =
-                        WinSerial.ASCII.ENQ +
+                        (char)WinSerial.ASCII.ENQ +
                         sStationNo +
-                        (byte)WRITECMD_H +
+                        (char)WRITECMD_H +
                         sAddress +
                         sByteLen +
                         sWriteData +
-                        WinSerial.ASCII.EOT;
+                        (char)WinSerial.ASCII.EOT;
 
                 if (mk.Send(sCMD) > 0)
                 {
@@ -545,7 +541,7 @@ namespace nsMaster_K
 
                     sReadString = "";
 
-                    if (bytSerialReadBuf[0].Equals(WinSerial.ASCII.ACK))
+                    if (bytSerialReadBuf[0] == (byte)WinSerial.ASCII.ACK)
                     {
                         sReadString = System.Text.Encoding.Default.GetString(bytSerialReadBuf, 0, nRead);
                         // Returns 0 on ACK rather than the byte count, unlike the read methods.
@@ -586,13 +582,13 @@ namespace nsMaster_K
 
                 string sCMD = "";
 
-                sCMD = WinSerial.ASCII.ENQ +
+                sCMD = (char)WinSerial.ASCII.ENQ +
                         sStationNo +
-                        (byte)WRITECMD_W +
+                        (char)WRITECMD_W +
                         sAddress +
                         sByteLen +
                         sWriteData +
-                        WinSerial.ASCII.EOT;
+                        (char)WinSerial.ASCII.EOT;
 
                 if (mk.Send(sCMD) > 0)
                 {
@@ -602,7 +598,7 @@ namespace nsMaster_K
 
                     string sRxCode = "";
 
-                    if (bytSerialReadBuf[0].Equals(WinSerial.ASCII.ACK))
+                    if (bytSerialReadBuf[0] == (byte)WinSerial.ASCII.ACK)
                     {
                         sRxCode = System.Text.Encoding.Default.GetString(bytSerialReadBuf, 0, nRead);
                         return 0;
@@ -649,26 +645,26 @@ namespace nsMaster_K
 
                 int nRead = 0;
                 int nWrite = 0;
-                byte[] bytSerialReadBuf = new byte[64];
+                byte[] bytSerialReadBuf = new byte[WinSerial.MaxReceiveLength + 1];
 
                 // Serial Write-PLC
-                if (mk.Send(WinSerial.ASCII.ENQ.ToString()) == 1)
+                if (mk.Send(((char)WinSerial.ASCII.ENQ).ToString()) == 1)
                 {
                     nRead = mk.ReadChar(bytSerialReadBuf);
 
-                    if (nRead == 1 && bytSerialReadBuf[0].Equals(WinSerial.ASCII.ACK))
+                    if (nRead == 1 && bytSerialReadBuf[0] == (byte)WinSerial.ASCII.ACK)
                     {
                         string sCMD =
-                            ((WinSerial.ASCII)'I') +
+                            'I' +
                             sAbsoluteAddress +
                             sByteLen +
-                            WinSerial.ASCII.EOT;
+                            (char)WinSerial.ASCII.EOT;
 
                         nWrite = mk.Send(sCMD);
 
                         nRead = mk.ReadChar(bytSerialReadBuf);
 
-                        if (nRead == 1 && bytSerialReadBuf[0].Equals(WinSerial.ASCII.ACK))
+                        if (nRead == 1 && bytSerialReadBuf[0] == (byte)WinSerial.ASCII.ACK)
                         {
                             nRead = mk.ReadCommBlock(ref bytSerialReadBuf, nRcvByteLen);
 
@@ -711,24 +707,24 @@ namespace nsMaster_K
                 byte[] bytSerialReadBuf = new byte[64];
 
                 // Serial Write-PLC
-                if (mk.Send(WinSerial.ASCII.ENQ.ToString()) == 1)
+                if (mk.Send(((char)WinSerial.ASCII.ENQ).ToString()) == 1)
                 {
                     nRead = mk.ReadChar(bytSerialReadBuf);
 
-                    if (nRead == 1 && bytSerialReadBuf[0].Equals(WinSerial.ASCII.ACK))
+                    if (nRead == 1 && bytSerialReadBuf[0] == (byte)WinSerial.ASCII.ACK)
                     {
                         string sCMD =
-                                    ((WinSerial.ASCII)'Y') +
+                                    'Y' +
                                     sAbsoluteAddress +
                                     sByteLen +
                                     sWriteData +
-                                    WinSerial.ASCII.EOT;
+                                    (char)WinSerial.ASCII.EOT;
 
                         nWrite = mk.Send(sCMD);
 
                         nRead = mk.ReadChar(bytSerialReadBuf);
 
-                        if (nRead == 1 && bytSerialReadBuf[0].Equals(WinSerial.ASCII.ACK))
+                        if (nRead == 1 && bytSerialReadBuf[0] == (byte)WinSerial.ASCII.ACK)
                         {
                             nRead = mk.ReadCommBlock(ref bytSerialReadBuf, 3);
 
@@ -765,64 +761,63 @@ namespace nsMaster_K
                 // Uppercases the address so lowercase letters match the range tests.
                 string sAddress = sIdentifierAddress.Substring(0, 4).ToUpper();
 
-                // Both bounds are strict ordinal comparisons, so this range does not include
-                // "M000" or "M015" themselves. Addresses equal to a bound fall through to -2.
-                if (sAddress.CompareTo("M000") > 0 && sAddress.CompareTo("M015") < 0)
+                // Both bounds are inclusive ordinal comparisons, e.g. "M000" to "M015".
+                if (sAddress.CompareTo("M000") >= 0 && sAddress.CompareTo("M015") <= 0)
                 {
                     // M0000~M0015
                     sAbsoluteAddress = string.Format("{0:X2} ", 0x9000 + uData);
                 }
-                else if (sAddress.CompareTo("M016") > 0 && sAddress.CompareTo("M031") < 0)
+                else if (sAddress.CompareTo("M016") >= 0 && sAddress.CompareTo("M031") <= 0)
                 {
                     // M0016~M0031
                     sAbsoluteAddress = string.Format("{0:X2} ", 0x9100 + uData);
                 }
-                else if (sAddress.CompareTo("M032") > 0 && sAddress.CompareTo("M047") < 0)
+                else if (sAddress.CompareTo("M032") >= 0 && sAddress.CompareTo("M047") <= 0)
                 {
                     // M0032~M0047
                     sAbsoluteAddress = string.Format("{0:X2} ", 0x9200 + uData);
                 }
-                else if (sAddress.CompareTo("M048") > 0 && sAddress.CompareTo("M063") < 0)
+                else if (sAddress.CompareTo("M048") >= 0 && sAddress.CompareTo("M063") <= 0)
                 {
                     // M0048~M0063
                     sAbsoluteAddress = string.Format("{0:X2} ", 0x9300 + uData);
                 }
-                else if (sAddress.CompareTo("P000") > 0 && sAddress.CompareTo("P005") < 0)
+                else if (sAddress.CompareTo("P000") >= 0 && sAddress.CompareTo("P005") <= 0)
                 {
                     // P0000~P0005
                     sAbsoluteAddress = string.Format("{0:X2} ", 0x9900 + uData);
                 }
-                else if (sAddress.CompareTo("K000") > 0 && sAddress.CompareTo("K015") < 0)
+                else if (sAddress.CompareTo("K000") >= 0 && sAddress.CompareTo("K015") <= 0)
                 {
                     // K0000~K0015
                     sAbsoluteAddress = string.Format("{0:X2} ", 0x9400 + uData);
                 }
-                else if (sAddress.CompareTo("K016") > 0 && sAddress.CompareTo("K031") < 0)
+                else if (sAddress.CompareTo("K016") >= 0 && sAddress.CompareTo("K031") <= 0)
                 {
                     // K0016~K0031
                     sAbsoluteAddress = string.Format("{0:X2} ", 0x9500 + uData);
                 }
-                else if (sAddress.CompareTo("F000") > 0 && sAddress.CompareTo("F015") < 0)
+                else if (sAddress.CompareTo("F000") >= 0 && sAddress.CompareTo("F015") <= 0)
                 {
                     // F0000~F0015
                     sAbsoluteAddress = string.Format("{0:X2} ", 0x9800 + uData);
                 }
-                else if (sAddress.CompareTo("S000") > 0 && sAddress.CompareTo("S031") < 0)
+                else if (sAddress.CompareTo("S000") >= 0 && sAddress.CompareTo("S031") <= 0)
                 {
                     // S0000~S0031
                     sAbsoluteAddress = string.Format("{0:X2} ", 0x9D00 + uData);
                 }
-                else if (sAddress.CompareTo("T000") > 0 && sAddress.CompareTo("T127") < 0)
+                else if (sAddress.CompareTo("T000") >= 0 && sAddress.CompareTo("T127") <= 0)
                 {
                     // T0000~T0127
                     sAbsoluteAddress = string.Format("{0:X2} ", 0x9b00 + uData);
                 }
-                else if (sAddress.CompareTo("C000") > 0 && sAddress.CompareTo("C127") < 0)
+                else if (sAddress.CompareTo("C000") >= 0 && sAddress.CompareTo("C127") <= 0)
                 {
                     // C000~C0127
                     sAbsoluteAddress = string.Format("{0:X2} ", 0x9C00 + uData);
                 }
-                else if (sAddress.CompareTo("D000") > 0 && sAddress.CompareTo("D255") < 0)
+                else if (sAddress.CompareTo("D000") >= 0 && sAddress.CompareTo("D255") <= 0)
                 {
                     // D0000~D0255
                     sAbsoluteAddress = string.Format("{0:X2} ", 0x9a10 + uData);
@@ -864,26 +859,26 @@ namespace nsMaster_K
 
                 int nRead = 0;
                 int nWrite = 0;
-                byte[] bytSerialReadBuf = new byte[64];
+                byte[] bytSerialReadBuf = new byte[WinSerial.MaxReceiveLength + 1];
 
                 // Serial Write-PLC
-                if (mk.Send(WinSerial.ASCII.ENQ.ToString()) == 1)
+                if (mk.Send(((char)WinSerial.ASCII.ENQ).ToString()) == 1)
                 {
                     nRead = mk.ReadChar(bytSerialReadBuf);
 
-                    if (nRead == 1 && bytSerialReadBuf[0].Equals(WinSerial.ASCII.ACK))
+                    if (nRead == 1 && bytSerialReadBuf[0] == (byte)WinSerial.ASCII.ACK)
                     {
                         string sCMD =
-                            ((WinSerial.ASCII)'I') +
+                            'I' +
                             sAbsoluteAddress +
                             sByteLen +
-                            WinSerial.ASCII.EOT;
+                            (char)WinSerial.ASCII.EOT;
 
                         nWrite = mk.Send(sCMD);
 
                         nRead = mk.ReadChar(bytSerialReadBuf);
 
-                        if (nRead == 1 && bytSerialReadBuf[0].Equals(WinSerial.ASCII.ACK))
+                        if (nRead == 1 && bytSerialReadBuf[0] == (byte)WinSerial.ASCII.ACK)
                         {
                             nRead = mk.ReadCommBlock(ref bytSerialReadBuf, nRcvByteLen);
 
@@ -925,24 +920,24 @@ namespace nsMaster_K
                 byte[] bytSerialReadBuf = new byte[64];
 
                 // Serial Write-PLC
-                if (mk.Send(WinSerial.ASCII.ENQ.ToString()) == 1)
+                if (mk.Send(((char)WinSerial.ASCII.ENQ).ToString()) == 1)
                 {
                     nRead = mk.ReadChar(bytSerialReadBuf);
 
-                    if (nRead == 1 && bytSerialReadBuf[0].Equals(WinSerial.ASCII.ACK))
+                    if (nRead == 1 && bytSerialReadBuf[0] == (byte)WinSerial.ASCII.ACK)
                     {
                         string sCMD =
-                                    ((WinSerial.ASCII)'Y') +
+                                    'Y' +
                                     sAbsoluteAddress +
                                     sByteLen +
                                     sWriteData +
-                                    WinSerial.ASCII.EOT;
+                                    (char)WinSerial.ASCII.EOT;
 
                         nWrite = mk.Send(sCMD);
 
                         nRead = mk.ReadChar(bytSerialReadBuf);
 
-                        if (nRead == 1 && bytSerialReadBuf[0].Equals(WinSerial.ASCII.ACK))
+                        if (nRead == 1 && bytSerialReadBuf[0] == (byte)WinSerial.ASCII.ACK)
                         {
                             nRead = mk.ReadCommBlock(ref bytSerialReadBuf, 3);
 

@@ -508,11 +508,11 @@ namespace nsWinSerial
 			}
 			public uint fAbortOnError { // Abort all reads and writes on Error 
 				get {
-					return (Flags >> 13) & 0x0001;
+					return (Flags >> 14) & 0x0001;
 				}
 				set {
-					Flags &= ~0x2000U;
-					Flags |= value << 13;
+					Flags &= ~0x4000U;
+					Flags |= value << 14;
 				}
 			}
 			/// <summary>
@@ -1336,8 +1336,8 @@ namespace nsWinSerial
 		}
 
 		/// <summary>
-		/// Collects one byte per poll into tRxBuf until ReceiveTimeOut (300 ms) passes since the
-		/// call began. pre_time is never updated, so this always returns -1.
+		/// Collects one byte per poll into tRxBuf until CR or LF and returns the line without it
+		/// (empty lines are skipped). Returns -1 once no byte has arrived for ReceiveTimeOut (300 ms).
 		/// </summary>
 		public int ReadCom_Line (ref string szRxBuf)
 		{
@@ -1359,7 +1359,14 @@ namespace nsWinSerial
 
 				if (nBytesRead == 1)
 				{
-					tRxBuf [total++] = RxBuf [0];
+					bFind = RxBuf [0] == (byte)ASCII.CR || RxBuf [0] == (byte)ASCII.LF;
+					if (bFind && total > 0)
+					{
+						szRxBuf = System.Text.Encoding.Default.GetString (tRxBuf, 0, total);
+						return total;
+					}
+					if (!bFind) tRxBuf [total++] = RxBuf [0];
+					pre_time = System.DateTime.Now;
 				}
 
 				cur_time = System.DateTime.Now;
