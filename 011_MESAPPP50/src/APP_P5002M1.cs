@@ -1607,10 +1607,13 @@ namespace MES_APP_P50
 
         /// <summary>
         /// The comparison stops a second work-center lookup when InitData sets the combo to the
-        /// facility already held in the field.
+        /// facility already held in the field. A facility not in the list (another work center)
+        /// clears the combo; that change is ignored and InitData reloads the list.
         /// </summary>
         private void cboFacility_SelectedValueChanged(object sender, EventArgs e)
         {
+            if (cboFacility.SelectedIndex < 0) return;
+
             if (cboFacility.Value != sFACILITY_CD)
                 {
                 sFACILITY_CD = cboFacility.Value;
