@@ -202,6 +202,14 @@ namespace PririRix
                 nCnt = tbl.Rows.Count;
                 return "OK";
             }
+            catch (SqlException e)
+            {
+                // mono 의 SqlException.Message 는 서버 오류 글을 두 번 싣는다: 서버가 보낸 오류만 한 번씩 쓴다
+                string msg = "";
+                foreach (SqlError x in e.Errors)
+                    msg += (msg == "" ? "" : "\n") + x.Message;
+                return "NO" + msg;
+            }
             catch (Exception e)
             {
                 return "NO" + e.Message;

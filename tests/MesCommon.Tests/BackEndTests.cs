@@ -135,6 +135,7 @@ namespace MesCommon.Tests
                 string r = PririRix.DataBase.GetDataSqlProcedur(f, "DBO.XUSP_NO_SUCH_PROC" + (char)8 + "N" + (char)4 + (char)4 + (char)4 + (char)4, ref dt, ref n);
                 Assert.NotEqual("OK", r);
                 Assert.Contains("XUSP_NO_SUCH_PROC", r.Substring(2));
+                Assert.Equal(r.IndexOf("XUSP_NO_SUCH_PROC"), r.LastIndexOf("XUSP_NO_SUCH_PROC"));
             }
         }
     
