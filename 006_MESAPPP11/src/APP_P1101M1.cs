@@ -143,6 +143,7 @@ namespace MES_APP_P11
             // Only the designer controls are built here. The host must call Start to load the
             // workinfo values, build the grid and set the default dates.
             InitializeComponent();
+            opn_ITEM_CD.OpenPopup += new EventHandler(opn_ITEM_CD_OpenPopup);
         }
 
         /// <summary>
@@ -1028,7 +1029,22 @@ namespace MES_APP_P11
         /// <param name="e"></param>
         private void opn_ITEM_CD_OpenPopup(object sender, EventArgs e)
         {
-            
+            POP_ITEM dlg = new POP_ITEM();
+            System.Data.DataTable dt_ValueName = new System.Data.DataTable("PassData");
+            dt_ValueName.Columns.Add("PLANT_CD");
+            dt_ValueName.Columns.Add("ITEM_CD");
+            dt_ValueName.Columns.Add("ITEM_NM");
+            dt_ValueName.Rows.Add(sPLANT_CD, opn_ITEM_CD.Value, opn_ITEM_CD.ValueName);
+            dlg.ResultData.Tables.Add(dt_ValueName);
+            dlg.MainForm = MainForm;
+            dlg.Start();
+            // 고른 품목(OK)만 받아 품목별 / Lot별 조회의 @ITEM_CD 로 쓴다
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                this.opn_ITEM_CD.Value = dlg.ResultData.Tables["Result"].Rows[0]["ITEM_CD"].ToString();
+                this.opn_ITEM_CD.ValueName = dlg.ResultData.Tables["Result"].Rows[0]["ITEM_NM"].ToString();
+            }
+            dlg.Dispose();
         }
 
     }

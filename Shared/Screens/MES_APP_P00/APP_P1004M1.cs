@@ -111,6 +111,7 @@ namespace MES_APP_P00
             chk.Name = "CHK";
             chk.HeaderText = "선택";
             chk.Width = 60;
+            chk.ReadOnly = true;    // 선택은 Grid1_CellClick 만 바꾼다 (셀이 스스로도 바꾸면 두 번 바뀐다)
             Grid1.Columns.Add(chk);
             for (int i = 0; i < grid1_COLUMN.GetLength(0); i++)
             {

@@ -36,6 +36,7 @@ namespace MES_APP_P00
             lblTitle = new Label { Location = new Point(10, 10), Size = new Size(600, 60) };
             Grid1 = new DataGridView { Name = "Grid1", Location = new Point(10, 75), Size = new Size(600, 300), ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
             Grid1.RowTemplate.Height = 35;
+            Grid1.DataBindingComplete += Grid1_DataBindingComplete;
             Label lblQty = new Label { Text = "불량수량", Location = new Point(10, 395), Size = new Size(90, 30) };
             numBadQty = new NumericUpDown { Name = "numBadQty", Location = new Point(105, 390), Size = new Size(120, 30), Maximum = 999999 };
             btn_Submit = new Button { Name = "btn_Submit", Text = "저 장", Location = new Point(330, 435), Size = new Size(135, 55) };
@@ -59,6 +60,11 @@ namespace MES_APP_P00
                 return;
             }
             Grid1.DataSource = dt;
+        }
+
+        // mono 는 창을 보일 때에야 열을 만든다: 제목과 숨김(출력 매개변수 열)은 바인딩이 끝난 뒤에
+        private void Grid1_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
             foreach (DataGridViewColumn c in Grid1.Columns) if (c.Name.StartsWith("@")) c.Visible = false;
             if (Grid1.Columns.Contains("BAD_CD")) Grid1.Columns["BAD_CD"].HeaderText = "코드";
             if (Grid1.Columns.Contains("BAD_NM")) Grid1.Columns["BAD_NM"].HeaderText = "불량 유형";

@@ -34,6 +34,7 @@ namespace MES_APP_P04
             lblTitle = new Label { Name = "lblTitle", Location = new Point(10, 10), Size = new Size(600, 30) };
             Grid1 = new DataGridView { Name = "Grid1", Location = new Point(10, 45), Size = new Size(600, 340), ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
             Grid1.RowTemplate.Height = 35;
+            Grid1.DataBindingComplete += Grid1_DataBindingComplete;
             btn_Start = new Button { Name = "btn_Start", Text = "비가동 시작", Location = new Point(185, 395), Size = new Size(135, 55) };
             btn_End = new Button { Name = "btn_End", Text = "비가동 종료", Location = new Point(330, 395), Size = new Size(135, 55) };
             btn_Cancel = new Button { Name = "btn_Cancel", Text = "닫 기", Location = new Point(475, 395), Size = new Size(135, 55) };
@@ -66,9 +67,6 @@ namespace MES_APP_P04
                 return;
             }
             Grid1.DataSource = dt;
-            foreach (DataGridViewColumn c in Grid1.Columns) if (c.Name.StartsWith("@")) c.Visible = false;
-            if (Grid1.Columns.Contains("UNWORK_CD")) Grid1.Columns["UNWORK_CD"].HeaderText = "코드";
-            if (Grid1.Columns.Contains("UNWORK_NM")) Grid1.Columns["UNWORK_NM"].HeaderText = "비가동 사유";
 
             dt = new DataTable();
             sRtn = PririRix.DataBase.GetDataSqlProcedur(sMainForm, PririRix.DataBase.Packet("XUSP_MES_P0401P1_GET_UNWORK", "Q", "@PLANT_CD", "V(4)", sPLANT_CD, "@FACILITY_CD", "V(18)", sFACILITY_CD, "@RTN_MSG", "V(200) OUTPUT", ""), ref dt, ref nCnt);
@@ -76,6 +74,14 @@ namespace MES_APP_P04
                 lblTitle.Text = "[" + sFACILITY_CD + "] 비가동 중: " + dt.Rows[0]["UNWORK_NM"] + " (" + dt.Rows[0]["START_DT"] + " ~)";
             else
                 lblTitle.Text = "[" + sFACILITY_CD + "] 가동 중";
+        }
+
+        // mono 는 창을 보일 때에야 열을 만든다: 제목과 숨김(출력 매개변수 열)은 바인딩이 끝난 뒤에
+        private void Grid1_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            foreach (DataGridViewColumn c in Grid1.Columns) if (c.Name.StartsWith("@")) c.Visible = false;
+            if (Grid1.Columns.Contains("UNWORK_CD")) Grid1.Columns["UNWORK_CD"].HeaderText = "코드";
+            if (Grid1.Columns.Contains("UNWORK_NM")) Grid1.Columns["UNWORK_NM"].HeaderText = "비가동 사유";
         }
 
         private void DBSave(string pCMD_FLAG)

@@ -33,6 +33,7 @@ namespace MES_APP_P30
             lblTitle = new Label { Location = new Point(10, 10), Size = new Size(600, 30) };
             Grid1 = new DataGridView { Name = "Grid1", Location = new Point(10, 45), Size = new Size(600, 340), ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
             Grid1.RowTemplate.Height = 35;
+            Grid1.DataBindingComplete += Grid1_DataBindingComplete;
             btn_Submit = new Button { Name = "btn_Submit", Text = "선 택", Location = new Point(330, 395), Size = new Size(135, 55) };
             btn_Cancel = new Button { Name = "btn_Cancel", Text = "취 소", Location = new Point(475, 395), Size = new Size(135, 55) };
             btn_Submit.Click += btn_Submit_Click;
@@ -64,6 +65,11 @@ namespace MES_APP_P30
                 return;
             }
             Grid1.DataSource = dt;
+        }
+
+        // mono 는 창을 보일 때에야 열을 만든다: 제목과 숨김(출력 매개변수 열)은 바인딩이 끝난 뒤에
+        private void Grid1_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
             foreach (DataGridViewColumn c in Grid1.Columns) if (c.Name.StartsWith("@")) c.Visible = false;
             if (Grid1.Columns.Contains("CAST_CD")) Grid1.Columns["CAST_CD"].HeaderText = "금형번호";
             if (Grid1.Columns.Contains("CAST_NM")) Grid1.Columns["CAST_NM"].HeaderText = "금형명";

@@ -35,6 +35,7 @@ namespace MES_APP_P30
             btn_Submit = new Button { Name = "btn_Submit", Text = "스캔 해제", Location = new Point(330, 395), Size = new Size(135, 55) };
             btn_Cancel = new Button { Name = "btn_Cancel", Text = "닫 기", Location = new Point(475, 395), Size = new Size(135, 55) };
             btn_Submit.Click += btn_Submit_Click;
+            Grid1.DataBindingComplete += Grid1_DataBindingComplete;
             btn_Cancel.Click += (s, e) => { DialogResult = DialogResult.Cancel; Close(); };
             Controls.AddRange(new Control[] { lblTitle, Grid1, btn_Submit, btn_Cancel });
         }
@@ -62,8 +63,13 @@ namespace MES_APP_P30
                 return false;
             }
             Grid1.DataSource = dt;
-            foreach (DataGridViewColumn c in Grid1.Columns) if (c.Name.StartsWith("@")) c.Visible = false;
             return true;
+        }
+
+        // mono 는 창을 보일 때에야 열을 만든다: 출력 매개변수 열 숨김은 바인딩이 끝난 뒤에
+        private void Grid1_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            foreach (DataGridViewColumn c in Grid1.Columns) if (c.Name.StartsWith("@")) c.Visible = false;
         }
 
         private void btn_Submit_Click(object sender, EventArgs e)

@@ -85,6 +85,14 @@ namespace MES_SYS_B00
 
         private void btn_Submit_Click(object sender, EventArgs e)
         {
+            // 빈 작업대를 뺀 두 작업대에 같은 설비가 있으면 저장하지 않는다
+            for (int i = 0; i < 6; i++)
+                for (int j = 0; j < i; j++)
+                    if (cboSlot[i].SelectedIndex > 0 && cboSlot[j].SelectedIndex > 0 && dtFacility.Rows[cboSlot[i].SelectedIndex - 1]["FACILITY_CD"].ToString() == dtFacility.Rows[cboSlot[j].SelectedIndex - 1]["FACILITY_CD"].ToString())
+                    {
+                        UsrFunction.MessageBoxErr("중복된 설비가 있습니다.", "설비설정");
+                        return;
+                    }
             for (int i = 0; i < 6 && i < Global.alWorking.Count; i++)
             {
                 Hashtable ht = (Hashtable)Global.alWorking[i];
