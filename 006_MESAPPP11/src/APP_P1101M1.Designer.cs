@@ -303,6 +303,7 @@ namespace MES_APP_P11
             this.opn_ITEM_CD.Value = "";
             this.opn_ITEM_CD.ValueName = "";
             this.opn_ITEM_CD.ValueName_Visuble = true;
+            this.opn_ITEM_CD.OpenPopup += new System.EventHandler(this.opn_ITEM_CD_OpenPopup);
             // 
             // lblitem
             // 

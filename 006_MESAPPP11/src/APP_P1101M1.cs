@@ -143,7 +143,6 @@ namespace MES_APP_P11
             // Only the designer controls are built here. The host must call Start to load the
             // workinfo values, build the grid and set the default dates.
             InitializeComponent();
-            opn_ITEM_CD.OpenPopup += new EventHandler(opn_ITEM_CD_OpenPopup);
         }
 
         /// <summary>

@@ -25,8 +25,13 @@ namespace MesCommon.Tests
                 dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
             Assert.True(dir != null, "out/VELDERIA.dll 이 없습니다");
             string outDir = Path.Combine(dir, "out") + Path.DirectorySeparatorChar;
+            // 이미 열린 라이브러리를 덮어쓰면 시험 프로세스가 죽으므로 지우고 새로 둔다
             foreach (string so in new[] { "libuser32.so", "libUser32.so" })
-                File.Copy(outDir + so, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, so), true);
+            {
+                string dst = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, so);
+                File.Delete(dst);
+                File.Copy(outDir + so, dst);
+            }
             return outDir;
         }
 
