@@ -109,6 +109,8 @@ namespace BranoVia
                     v = v.Remove(c, n).Insert(c, key);
                     c += key.Length;
                     n = 0;
+                    // 앞자리 "0" 은 뗍니다: 칸을 눌러 "0" 뒤에 커서를 두고 1, 2, 0 을 쳐도 "0120" 이 아닌 쓸 값 "120".
+                    if (v.Length > 1 && v[0] == '0' && char.IsDigit(v[1])) { v = v.Substring(1); c = Math.Max(0, c - 1); }
                     break;
             }
             // 빈 값은 "0" 으로 두고 전체 선택 (다음 키가 바꿉니다).

@@ -135,5 +135,26 @@ namespace MesCommon.Tests
                 f.Hide();
             });
         }
+
+        [Fact]
+        public void Keypad_box_after_a_tap_behind_the_zero_shows_the_value_used()
+        {
+            UiThread.Run(() =>
+            {
+                BranoVia.frmEditNumeric f = new BranoVia.frmEditNumeric { Value = "50" };
+                f.Show();
+                BranoVia.TEditNumeric pad = f.Controls.OfType<BranoVia.TEditNumeric>().Single();
+                Action<string> key = k => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(pad.Controls.OfType<BranoVia.TButton>().Single(b => (string)b.Tag == k), new object[] { EventArgs.Empty });
+                key("C");
+                TextBox box = Field<TextBox>(pad, "m_View");
+                box.Select(1, 0);   // "0" 의 오른쪽을 누름
+                typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                key("1"); key("2"); key("0");
+                Assert.Equal("120", box.Text);
+                Assert.Equal("120", f.Value);
+                f.Close();
+            });
+        }
     }
 }
