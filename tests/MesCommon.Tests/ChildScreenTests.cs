@@ -14,10 +14,10 @@ namespace MesCommon.Tests
     public class ChildScreenTests : IClassFixture<MesServerFixture>
     {
         static readonly string IP = MesServerFixture.IP, PORT = MesServerFixture.PORT;
-        static readonly string Home = FindOut();
+        internal static readonly string Home = FindOut();
         static Exception fault;
 
-        // out/ (VELDERIA.dll, libuser32.so 가 있는 곳). mono 는 user32 를 부르는 MesCommon.dll 옆에서 찾으므로 시험 폴더에도 둔다
+        // out/ (VELDERIA.dll, libuser32.so 가 있는 곳). mono 는 user32 / wininet 을 부르는 MesCommon.dll 옆에서 찾으므로 시험 폴더에도 둔다
         static string FindOut()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
@@ -26,7 +26,7 @@ namespace MesCommon.Tests
             Assert.True(dir != null, "out/VELDERIA.dll 이 없습니다");
             string outDir = Path.Combine(dir, "out") + Path.DirectorySeparatorChar;
             // 이미 열린 라이브러리를 덮어쓰면 시험 프로세스가 죽으므로 지우고 새로 둔다
-            foreach (string so in new[] { "libuser32.so", "libUser32.so" })
+            foreach (string so in new[] { "libuser32.so", "libUser32.so", "libwininet.so" })
             {
                 string dst = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, so);
                 File.Delete(dst);

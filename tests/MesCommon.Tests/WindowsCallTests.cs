@@ -14,19 +14,11 @@ namespace MesCommon.Tests
     {
         static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
 
-        // mono 는 DllImport 를 부르는 MesCommon.dll 옆에서 찾으므로 out/ 의 stand-in 을 시험 폴더에 둔다.
-        // 시험 메서드가 JIT 될 때 벌써 라이브러리를 열므로 생성자에서 두고, 열린 파일은 덮어쓰지 않는다
+        // mono 는 DllImport 를 부르는 MesCommon.dll 옆에서 찾는다: out/ 의 stand-in 은 ChildScreenTests.Home 이 시험 폴더에 둔다.
+        // 시험 메서드가 JIT 될 때 벌써 라이브러리를 열므로 생성자에서 부른다
         public WindowsCallTests()
         {
-            string dir = Bin;
-            while (!File.Exists(Path.Combine(dir, "out", "MesCommon.dll"))) dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-            foreach (string so in new[] { "libwininet.so", "libuser32.so" })
-            {
-                string src = Path.Combine(dir, "out", so), dst = Path.Combine(Bin, so);
-                if (!File.Exists(src) || File.Exists(dst) && File.ReadAllBytes(dst).SequenceEqual(File.ReadAllBytes(src))) continue;
-                File.Delete(dst);
-                File.Copy(src, dst);
-            }
+            Assert.NotNull(ChildScreenTests.Home);
         }
 
         static string TempDir(string name)
