@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static MesCommon.Tests.StockTests;
 
 namespace MesCommon.Tests
 {
@@ -14,21 +15,6 @@ namespace MesCommon.Tests
     {
         readonly UnhostedServer srv;
         public ScreenFaultTests(UnhostedServer s) { srv = s; }
-
-        static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o); }
-
-        // 뜨는 메시지 창은 닫고 글을 모은다
-        static Timer CloseMessages(List<string> messages)
-        {
-            Timer t = new Timer { Interval = 300 };
-            t.Tick += (s, e) =>
-            {
-                foreach (BELNEZAManage.frmMessage m in Application.OpenForms.OfType<BELNEZAManage.frmMessage>().Where(m => m.Visible).ToArray())
-                { messages.Add(m.Message); m.DialogResult = DialogResult.OK; }
-            };
-            t.Start();
-            return t;
-        }
 
         [Fact]
         public void Facility_setup_refuses_the_same_facility_in_two_slots()
@@ -41,7 +27,7 @@ namespace MesCommon.Tests
                 p.Show();
                 ComboBox[] cbo = Field<ComboBox[]>(p, "cboSlot");
                 cbo[2].SelectedIndex = cbo[0].SelectedIndex;
-                Timer t = CloseMessages(msgs);
+                Timer t = OnPopup<Form>(f => { }, msgs);
                 Field<Button>(p, "btn_Submit").PerformClick();
                 t.Stop();
                 Assert.Equal("", ((System.Collections.Hashtable)PririRix.nsGlobal.Global.alWorking[2])["FACILITYCD"]);

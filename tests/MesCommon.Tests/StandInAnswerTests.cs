@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static MesCommon.Tests.StockTests;
 
 namespace MesCommon.Tests
 {
@@ -13,41 +14,6 @@ namespace MesCommon.Tests
     {
         readonly Process50Server srv;
         public StandInAnswerTests(Process50Server s) { srv = s; }
-
-        internal static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o); }
-
-        internal static void Call(object o, string handler)
-        {
-            MethodInfo m = o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
-            m.Invoke(o, m.GetParameters().Length == 0 ? new object[0] : new object[] { null, EventArgs.Empty });
-        }
-
-        // 모달 창이 뜨면: 메시지 창은 글을 모으고 닫는다, 그 밖의 창은 act 를 한 번
-        internal static Timer OnModal<T>(Action<T> act, List<string> messages) where T : Form
-        {
-            bool done = false;
-            Timer t = new Timer { Interval = 300 };
-            t.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    if (f is BELNEZAManage.frmMessage && f.Visible) { messages.Add(((BELNEZAManage.frmMessage)f).Message); f.DialogResult = DialogResult.OK; }
-                    else if (!done && f is T && f.Visible && f.Modal) { done = true; act((T)f); }
-                }
-            };
-            t.Start();
-            return t;
-        }
-
-        static Form Host(Control c)
-        {
-            Form f = new Form { Width = 1024, Height = 700 };
-            c.Dock = DockStyle.Fill;
-            f.Controls.Add(c);
-            f.Show();
-            Application.DoEvents();
-            return f;
-        }
 
         string One(string sql) { return srv.Query(sql).Rows[0][0].ToString(); }
 
@@ -69,7 +35,7 @@ namespace MesCommon.Tests
                 ds.Tables.Add("PassData").Columns.Add("WK_ORD_NO");
                 ds.Tables["PassData"].Rows.Add("W50-0001");
                 r.CommandRun(ds);
-                Timer t = OnModal<MES_APP_P50.POP_P5001P3>(p =>
+                Timer t = OnPopup<MES_APP_P50.POP_P5001P3>(p =>
                 {
                     Field<BranoVia.TLabel>(p, "lbl_WORK_QTY").Caption = "80";
                     p.GetType().GetMethod("Calc_BOXCnt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p, null);
@@ -100,7 +66,7 @@ namespace MesCommon.Tests
                 Form f = Host(s);
                 s.MainForm = f;
                 s.Start();
-                Timer t = OnModal<MES_APP_P01.POP_P0101P1>(p =>
+                Timer t = OnPopup<MES_APP_P01.POP_P0101P1>(p =>
                 {
                     Field<BranoVia.TCombo>(p, "cboSL_CD_TO").Value = "L100";
                     Field<BranoVia.TOpenCombo>(p, "opn_LOT_SCAN").Value = "L2401200003";
@@ -130,7 +96,7 @@ namespace MesCommon.Tests
                 p.MainForm = f;
                 p.Start();
                 p.OnFncQuery();
-                Timer t = OnModal<Form>(x => { }, msgs);
+                Timer t = OnPopup<Form>(x => { }, msgs);
                 p.SetValue("WC_CD", "W530"); p.SetValue("WC_NM", "검사작업장"); p.SetValue("FACILITY_CD", "M502");
                 p.InitData();
                 Application.DoEvents();
@@ -163,7 +129,7 @@ namespace MesCommon.Tests
             s.SetValue("PLANT_CD", "P100"); s.SetValue("FACILITY_CD", "M301"); s.SetValue("WC_MGR", "30");
             s.SetValue("WC_CD", "W300"); s.SetValue("UNIT_CD", "U30");
             s.Start();
-            StandInAnswerTests.Field<Timer>(s, "tmAutoWorking").Enabled = false;
+            Field<Timer>(s, "tmAutoWorking").Enabled = false;
             Application.DoEvents();
             return s;
         }
@@ -179,8 +145,8 @@ namespace MesCommon.Tests
             UiThread.Run(() =>
             {
                 Form main; var s = Screen(out main);
-                Timer t = StandInAnswerTests.OnModal<MES_APP_P30.POP_P3001P5>(f => ((Button)f.Controls.Find("btn_Submit", true)[0]).PerformClick(), msgs);
-                StandInAnswerTests.Call(s, "btnFMWorkEnd_ButtonClick");
+                Timer t = OnPopup<MES_APP_P30.POP_P3001P5>(f => ((Button)f.Controls.Find("btn_Submit", true)[0]).PerformClick(), msgs);
+                Call(s, "btnFMWorkEnd_ButtonClick");
                 t.Stop();
                 main.Close();
             });
@@ -200,7 +166,7 @@ namespace MesCommon.Tests
             UiThread.Run(() =>
             {
                 Form main; var s = Screen(out main);
-                foreach (DataGridViewRow r in StandInAnswerTests.Field<DataGridView>(s, "Grid1").Rows)
+                foreach (DataGridViewRow r in Field<DataGridView>(s, "Grid1").Rows)
                     st[r.Cells["WK_ORD_NO"].Value.ToString()] = r.Cells["ST"].Value.ToString();
                 main.Close();
             });

@@ -20,19 +20,19 @@ namespace MesCommon.Tests
 
         public StockTests(Process50Server s) { srv = s; }
 
-        static T Field<T>(object o, string name)
+        internal static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
         // 화면의 처리기를 부른다 (그리드 셀 처리기는 현재 행을 쓰므로 인자 없이)
-        static void Call(object o, string handler)
+        internal static void Call(object o, string handler)
         {
             MethodInfo m = o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
             m.Invoke(o, new object[] { null, m.GetParameters()[1].ParameterType == typeof(EventArgs) ? EventArgs.Empty : null });
         }
 
-        static Form Host(Control c)
+        internal static Form Host(Control c)
         {
             Form f = new Form { Width = 1024, Height = 700 };
             c.Dock = DockStyle.Fill;
@@ -59,7 +59,7 @@ namespace MesCommon.Tests
         }
 
         // 모달 팝업이 뜨면 act 를 한 번 부른다. 메시지 창은 닫고 글을 messages 에 모은다.
-        static Timer OnPopup<T>(Action<T> act, List<string> messages) where T : Form
+        internal static Timer OnPopup<T>(Action<T> act, List<string> messages) where T : Form
         {
             bool done = false;
             Timer t = new Timer { Interval = 300 };
