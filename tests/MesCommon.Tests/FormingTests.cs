@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static MesCommon.Tests.StockTests;
 
 namespace MesCommon.Tests
 {
@@ -49,10 +50,6 @@ namespace MesCommon.Tests
     {
         readonly FormingServer srv;
         public FormingTests(FormingServer s) { srv = s; }
-
-        static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o); }
-
-        static void Call(object o, string handler) { o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty }); }
 
         // 셸(BRANEFEN_A034.InitData)처럼 만든다: MainForm, 작업정보 SetValue, Start()
         static MES_APP_P30.APP_P3001M1 Screen(out Form main)

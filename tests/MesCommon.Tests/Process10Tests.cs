@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
+using static MesCommon.Tests.StockTests;
 
 namespace MesCommon.Tests
 {
@@ -41,11 +42,6 @@ namespace MesCommon.Tests
         readonly Process10Server srv;
 
         public Process10Tests(Process10Server s) { srv = s; }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
 
         static void Call(object o, string handler)
         {

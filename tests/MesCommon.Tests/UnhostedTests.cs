@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static MesCommon.Tests.StockTests;
 
 namespace MesCommon.Tests
 {
@@ -55,11 +56,6 @@ namespace MesCommon.Tests
         readonly UnhostedServer srv;
 
         public UnhostedTests(UnhostedServer s) { srv = s; }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
 
         static void Call(object o, string handler)
         {
