@@ -1,7 +1,8 @@
 /* Windows wininet.dll 대체(stand-in): nsHanFtp.HanFtp 이 부르는 FTP 호출만 둔다
  * (InternetOpen, InternetConnect, FtpCreateDirectory, FtpSetCurrentDirectory, FtpPutFile,
  * FtpGetFile, InternetCloseHandle). 전송은 libcurl 이 한다; 접속 핸들 하나가 curl 핸들 하나를
- * 가지므로 로그인한 제어 연결을 닫을 때까지 다시 쓴다. 현재 폴더는 여기서 기억하고, 상대 경로는
+ * 가지므로 로그인한 제어 연결을 다음 호출에 다시 쓴다 (거절된 요청 뒤에는 libcurl 이 연결을 끊고, 다음
+ * 호출이 같은 사용자로 다시 로그인한다). 현재 폴더는 여기서 기억하고, 상대 경로는
  * 그 폴더에서 푼다. 문자열은 mono 가 넘기는 UTF-8, 불리언 결과는 Win32 BOOL(0/1).
  * 빌드: Shared/MesCommon.csproj 가 out/libwininet.so 로 만든다 (DllImport("wininet.dll")). */
 #include <stdio.h>

@@ -53,9 +53,9 @@ namespace MesCommon.Tests
             Assert.Equal(new[] { "C002/정수진", "C002/정수진" }, made.Rows.Cast<DataRow>().Select(x => x[0] + "/" + x[1]).ToArray());
         }
 
-        // 3. 60 KG 롯트에서 50 반납: 보낸 창고에 10 이 남는다
+        // 3. 60 KG 롯트에서 50 반납: 50 은 받는 창고로, 나머지 10 은 조정수량으로 재고에서 빠진다
         [Fact]
-        public void Material_return_moves_only_the_returned_quantity()
+        public void Material_return_moves_the_returned_quantity_and_adjusts_the_rest_away()
         {
             List<string> msgs = new List<string>();
             UiThread.Run(() =>
@@ -79,8 +79,9 @@ namespace MesCommon.Tests
                 f.Hide();
                 PririRix.nsGlobal.Global.workinfo.szOperatorCD = "U5001";
             });
-            Assert.Equal("10", One("SELECT GOOD_QTY FROM MES_STOCK WHERE LOT_NO = 'L2401200003' AND LOC_NO = 'L110'"));
+            Assert.Equal("0", One("SELECT GOOD_QTY FROM MES_STOCK WHERE LOT_NO = 'L2401200003' AND LOC_NO = 'L110'"));
             Assert.Equal("50", One("SELECT GOOD_QTY FROM MES_STOCK WHERE LOT_NO = 'L2401200003' AND LOC_NO = 'L100'"));
+            Assert.Equal("반납 50 L110>L100, 재고조정 -10 L110>", One("SELECT group_concat(IO_TYPE || ' ' || printf('%g', IO_QTY) || ' ' || LOC_NO || '>' || TRNS_LOC_NO, ', ') FROM MES_INV_IO WHERE LOT_NO = 'L2401200003' AND IO_TYPE IN ('반납', '재고조정')"));
         }
 
         // 6. 단말의 작업장 밖 설비(M502, W530)를 고르면 포장 탭이 그 작업장의 설비 목록으로 바뀐다
