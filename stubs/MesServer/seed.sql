@@ -1,6 +1,11 @@
 -- MesServer 저장소 초기 자료 (SQLite, 시작할 때마다 메모리에 새로 만든다)
 -- 공장 P100, 공정(WC_MGR) 10 배합 / 30 성형 / 40 조립 / 50 완성
 
+-- 오늘 자료의 시각: N 분 전은 (SELECT datetime(NOW_JD - N * MINUTE_JD) FROM SEED_NOW). NOW_JD 는 지금(현지), MINUTE_JD 는 1 분인데
+-- 자정에서 6 시간이 지나지 않았으면 지난 시간 / 6 시간 비율로 줄어든다: 자정 직후에도 6 시간 전까지의 자료가 오늘 날짜, 지금 이전, 같은 순서로 남는다
+CREATE VIEW SEED_NOW AS SELECT julianday('now','localtime') AS NOW_JD,
+ min(1.0, (julianday('now','localtime') - julianday('now','localtime','start of day')) * 4) / 1440 AS MINUTE_JD;
+
 CREATE TABLE B_PLANT (PLANT_CD TEXT, PLANT_NM TEXT);
 INSERT INTO B_PLANT VALUES ('P100', '본사공장');
 
@@ -70,11 +75,11 @@ CREATE TABLE MES_P_WORK_RESULT (PLANT_CD TEXT, RESULT_NO TEXT, WK_ORD_NO TEXT, W
  REAL_START_DT TEXT, REAL_END_DT TEXT, RESULT_FLAG TEXT, PROD_QTY NUMERIC, GOOD_QTY NUMERIC, BAD_QTY NUMERIC, CAVITY NUMERIC, LOT_DEEP NUMERIC, CAST_CD TEXT, AUTO_FLAG TEXT,
  NOW_SHOT_CNT NUMERIC, NOW_SHOT_REV_CNT NUMERIC, NOW_WORK_QTY NUMERIC, TOT_SHOT_CNT NUMERIC, TOT_SHOT_REV_CNT NUMERIC, NOW_RESULT_QTY NUMERIC, RESULT_QTY NUMERIC);
 INSERT INTO MES_P_WORK_RESULT VALUES
- ('P100','R10-0001','W10-0001','W100','M101','U1001',datetime('now','localtime','-2 hours'),datetime('now','localtime','-2 hours'),NULL,NULL,200,200,0,1,100,NULL,'N',0,0,0,0,0,0,200),
- ('P100','R30-0001','W30-0001','W300','M301','U3001',datetime('now','localtime','-3 hours'),datetime('now','localtime','-3 hours'),NULL,NULL,400,396,4,4,100,'C301','N',25,0,100,125,0,400,400),
- ('P100','R30-0003','W30-0003','W300','M302','U3002',datetime('now','localtime','-1 day'),datetime('now','localtime','-1 day'),datetime('now','localtime','-1 day','+8 hours'),'Y',400,400,0,2,100,'C302','N',0,0,0,200,0,0,400),
- ('P100','R40-0001','W40-0001','W400','M401','U4001',datetime('now','localtime','-1 hours'),datetime('now','localtime','-1 hours'),NULL,NULL,50,50,0,1,50,NULL,'N',0,0,0,0,0,0,50),
- ('P100','R50-0001','W50-0001','W500','M501','U5001',datetime('now','localtime','-1 hours'),datetime('now','localtime','-1 hours'),NULL,NULL,50,50,0,1,50,NULL,'N',0,0,0,0,0,0,50);
+ ('P100','R10-0001','W10-0001','W100','M101','U1001',(SELECT datetime(NOW_JD - 120 * MINUTE_JD) FROM SEED_NOW),(SELECT datetime(NOW_JD - 120 * MINUTE_JD) FROM SEED_NOW),NULL,NULL,200,200,0,1,100,NULL,'N',0,0,0,0,0,0,200),
+ ('P100','R30-0001','W30-0001','W300','M301','U3001',(SELECT datetime(NOW_JD - 180 * MINUTE_JD) FROM SEED_NOW),(SELECT datetime(NOW_JD - 180 * MINUTE_JD) FROM SEED_NOW),NULL,NULL,400,396,4,4,100,'C301','N',25,0,100,125,0,400,400),
+ ('P100','R30-0003','W30-0003','W300','M302','U3002',datetime('now','localtime','start of day','-1 day','+8 hours'),datetime('now','localtime','start of day','-1 day','+8 hours'),datetime('now','localtime','start of day','-1 day','+16 hours'),'Y',400,400,0,2,100,'C302','N',0,0,0,200,0,0,400),
+ ('P100','R40-0001','W40-0001','W400','M401','U4001',(SELECT datetime(NOW_JD - 60 * MINUTE_JD) FROM SEED_NOW),(SELECT datetime(NOW_JD - 60 * MINUTE_JD) FROM SEED_NOW),NULL,NULL,50,50,0,1,50,NULL,'N',0,0,0,0,0,0,50),
+ ('P100','R50-0001','W50-0001','W500','M501','U5001',(SELECT datetime(NOW_JD - 60 * MINUTE_JD) FROM SEED_NOW),(SELECT datetime(NOW_JD - 60 * MINUTE_JD) FROM SEED_NOW),NULL,NULL,50,50,0,1,50,NULL,'N',0,0,0,0,0,0,50);
 
 -- 롯트 (RESULT_SEQ: 실적 안 순번, INV_YN: Y 창고입고 / N 공정대기)
 CREATE TABLE MES_LOT (PLANT_CD TEXT, LOT_NO TEXT, ITEM_CD TEXT, LOT_QTY NUMERIC, BAD_QTY NUMERIC, RESULT_NO TEXT, RESULT_SEQ INTEGER, WK_ORD_NO TEXT,
@@ -82,25 +87,25 @@ CREATE TABLE MES_LOT (PLANT_CD TEXT, LOT_NO TEXT, ITEM_CD TEXT, LOT_QTY NUMERIC,
  PRNT_LOT_NO TEXT, LOT_SCAN_FLAG TEXT, REPRINT_CNT INTEGER, ERROR_NM TEXT, BP_CD TEXT);
 INSERT INTO MES_LOT VALUES
  ('P100','L2401100001','R1002',500,0,NULL,NULL,NULL,NULL,'10','W100','U1001','2024-01-10 09:00:00','2024-01-10 09:00:00','2025-01-09','Y','',NULL,'N',0,'',''),
- ('P100','L2401150001','R1001',100,0,'R10-0001',1,'W10-0001','M101','10','W100','U1001',datetime('now','localtime','-2 hours'),datetime('now','localtime','-1 hours'),date('now','localtime','+30 days'),'N','',NULL,'Y',0,'',''),
- ('P100','L2401150002','R1001',100,0,'R10-0001',2,'W10-0001','M101','10','W100','U1001',datetime('now','localtime','-1 hours'),datetime('now','localtime','-30 minutes'),date('now','localtime','+30 days'),'N','',NULL,'N',0,'',''),
- ('P100','L2401160001','S3001',100,0,'R30-0003',1,'W30-0003','M302','30','W300','U3002',datetime('now','localtime','-1 day'),datetime('now','localtime','-1 day','+2 hours'),date('now','localtime','+89 days'),'Y','',NULL,'N',0,'',''),
- ('P100','L2401160002','S3001',100,0,'R30-0003',2,'W30-0003','M302','30','W300','U3002',datetime('now','localtime','-1 day'),datetime('now','localtime','-1 day','+4 hours'),date('now','localtime','+89 days'),'Y','',NULL,'N',0,'',''),
- ('P100','L2401170001','S3001',100,0,'R30-0001',1,'W30-0001','M301','30','W300','U3001',datetime('now','localtime','-3 hours'),datetime('now','localtime','-2 hours'),date('now','localtime','+90 days'),'N','',NULL,'N',0,'',''),
- ('P100','L2401180001','A4001',50,0,'R40-0001',1,'W40-0001','M401','40','W400','U4001',datetime('now','localtime','-1 hours'),datetime('now','localtime','-30 minutes'),date('now','localtime','+180 days'),'N','',NULL,'N',0,'',''),
- ('P100','L2401190001','F5001',50,0,'R50-0001',1,'W50-0001','M501','50','W500','U5001',datetime('now','localtime','-1 hours'),datetime('now','localtime','-20 minutes'),date('now','localtime','+365 days'),'Y','C001',NULL,'N',0,'','C001');
+ ('P100','L2401150001','R1001',100,0,'R10-0001',1,'W10-0001','M101','10','W100','U1001',(SELECT datetime(NOW_JD - 120 * MINUTE_JD) FROM SEED_NOW),(SELECT datetime(NOW_JD - 60 * MINUTE_JD) FROM SEED_NOW),date('now','localtime','+30 days'),'N','',NULL,'Y',0,'',''),
+ ('P100','L2401150002','R1001',100,0,'R10-0001',2,'W10-0001','M101','10','W100','U1001',(SELECT datetime(NOW_JD - 60 * MINUTE_JD) FROM SEED_NOW),(SELECT datetime(NOW_JD - 30 * MINUTE_JD) FROM SEED_NOW),date('now','localtime','+30 days'),'N','',NULL,'N',0,'',''),
+ ('P100','L2401160001','S3001',100,0,'R30-0003',1,'W30-0003','M302','30','W300','U3002',datetime('now','localtime','start of day','-1 day','+8 hours'),datetime('now','localtime','start of day','-1 day','+10 hours'),date('now','localtime','+89 days'),'Y','',NULL,'N',0,'',''),
+ ('P100','L2401160002','S3001',100,0,'R30-0003',2,'W30-0003','M302','30','W300','U3002',datetime('now','localtime','start of day','-1 day','+8 hours'),datetime('now','localtime','start of day','-1 day','+12 hours'),date('now','localtime','+89 days'),'Y','',NULL,'N',0,'',''),
+ ('P100','L2401170001','S3001',100,0,'R30-0001',1,'W30-0001','M301','30','W300','U3001',(SELECT datetime(NOW_JD - 180 * MINUTE_JD) FROM SEED_NOW),(SELECT datetime(NOW_JD - 120 * MINUTE_JD) FROM SEED_NOW),date('now','localtime','+90 days'),'N','',NULL,'N',0,'',''),
+ ('P100','L2401180001','A4001',50,0,'R40-0001',1,'W40-0001','M401','40','W400','U4001',(SELECT datetime(NOW_JD - 60 * MINUTE_JD) FROM SEED_NOW),(SELECT datetime(NOW_JD - 30 * MINUTE_JD) FROM SEED_NOW),date('now','localtime','+180 days'),'N','',NULL,'N',0,'',''),
+ ('P100','L2401190001','F5001',50,0,'R50-0001',1,'W50-0001','M501','50','W500','U5001',(SELECT datetime(NOW_JD - 60 * MINUTE_JD) FROM SEED_NOW),(SELECT datetime(NOW_JD - 20 * MINUTE_JD) FROM SEED_NOW),date('now','localtime','+365 days'),'Y','C001',NULL,'N',0,'','C001');
 
 -- 재고 (롯트 x 창고)
 CREATE TABLE MES_STOCK (PLANT_CD TEXT, LOT_NO TEXT, ITEM_CD TEXT, LOC_NO TEXT, GOOD_QTY NUMERIC, BAD_QTY NUMERIC, INV_DT TEXT);
 INSERT INTO MES_STOCK VALUES
  ('P100','L2401100001','R1002','L100',300,0,'2024-01-10 09:00:00'),
- ('P100','L2401150001','R1001','L300',100,0,datetime('now','localtime','-1 hours')),
- ('P100','L2401150002','R1001','L100',100,0,datetime('now','localtime','-30 minutes')),
- ('P100','L2401160001','S3001','L400',100,0,datetime('now','localtime','-1 day','+2 hours')),
- ('P100','L2401160002','S3001','L400',95,5,datetime('now','localtime','-1 day','+4 hours')),
- ('P100','L2401170001','S3001','L300',100,0,datetime('now','localtime','-2 hours')),
- ('P100','L2401180001','A4001','L400',50,0,datetime('now','localtime','-30 minutes')),
- ('P100','L2401190001','F5001','L500',50,0,datetime('now','localtime','-20 minutes'));
+ ('P100','L2401150001','R1001','L300',100,0,(SELECT datetime(NOW_JD - 60 * MINUTE_JD) FROM SEED_NOW)),
+ ('P100','L2401150002','R1001','L100',100,0,(SELECT datetime(NOW_JD - 30 * MINUTE_JD) FROM SEED_NOW)),
+ ('P100','L2401160001','S3001','L400',100,0,datetime('now','localtime','start of day','-1 day','+10 hours')),
+ ('P100','L2401160002','S3001','L400',95,5,datetime('now','localtime','start of day','-1 day','+12 hours')),
+ ('P100','L2401170001','S3001','L300',100,0,(SELECT datetime(NOW_JD - 120 * MINUTE_JD) FROM SEED_NOW)),
+ ('P100','L2401180001','A4001','L400',50,0,(SELECT datetime(NOW_JD - 30 * MINUTE_JD) FROM SEED_NOW)),
+ ('P100','L2401190001','F5001','L500',50,0,(SELECT datetime(NOW_JD - 20 * MINUTE_JD) FROM SEED_NOW));
 
 -- 구 시스템 롯트 (신규 MES 미등록)
 CREATE TABLE OLD_LOT (PLANT_CD TEXT, LOT_NO TEXT, ITEM_CD TEXT, LOT_QTY NUMERIC, LOC_NO TEXT, WC_MGR TEXT);
@@ -110,7 +115,7 @@ INSERT INTO OLD_LOT VALUES ('P100','OLD-0001','R1001',150,'L300','30');
 CREATE TABLE MES_INV_IO (IO_SEQ INTEGER PRIMARY KEY AUTOINCREMENT, PLANT_CD TEXT, WC_MGR TEXT, IO_DT TEXT, IO_GB TEXT, IO_TYPE TEXT, ITEM_CD TEXT, LOT_NO TEXT,
  IO_QTY NUMERIC, LOC_NO TEXT, TRNS_LOC_NO TEXT, USER_ID TEXT, INSRT_DT TEXT);
 INSERT INTO MES_INV_IO (PLANT_CD, WC_MGR, IO_DT, IO_GB, IO_TYPE, ITEM_CD, LOT_NO, IO_QTY, LOC_NO, TRNS_LOC_NO, USER_ID, INSRT_DT) VALUES
- ('P100','30',date('now','localtime'),'출고','이동','R1001','L2401150001',100,'L100','L300','U3001',datetime('now','localtime','-1 hours'));
+ ('P100','30',date('now','localtime'),'출고','이동','R1001','L2401150001',100,'L100','L300','U3001',(SELECT datetime(NOW_JD - 60 * MINUTE_JD) FROM SEED_NOW));
 
 -- 포장 사양 (납품처별)
 CREATE TABLE B_PACKING_SPEC (PLANT_CD TEXT, ITEM_CD TEXT, BP_CD TEXT, BP_NM TEXT, BOX_NM TEXT, BP_ITEM_CD TEXT, QTY_IN NUMERIC);
@@ -127,16 +132,16 @@ INSERT INTO B_CAST VALUES ('P100','C301','방진패드 금형 A (4캐비티)','S
 CREATE TABLE MES_PLC_STATE (PLANT_CD TEXT, FACILITY_CD TEXT, JS TEXT, STATE_DT TEXT, PA NUMERIC, PB NUMERIC, PC NUMERIC, PD NUMERIC,
  TU NUMERIC, TD NUMERIC, TJ NUMERIC, SU NUMERIC, SD NUMERIC, SC NUMERIC);
 INSERT INTO MES_PLC_STATE VALUES
- ('P100','M301','2',datetime('now','localtime','-5 minutes'),600,7200,900,0,172,170,80,170,170,80),
- ('P100','M302','0',datetime('now','localtime','-2 hours'),0,0,0,0,25,25,25,170,170,80);
+ ('P100','M301','2',(SELECT datetime(NOW_JD - 5 * MINUTE_JD) FROM SEED_NOW),600,7200,900,0,172,170,80,170,170,80),
+ ('P100','M302','0',(SELECT datetime(NOW_JD - 120 * MINUTE_JD) FROM SEED_NOW),0,0,0,0,25,25,25,170,170,80);
 
 -- 성형 사이클 (WORK_FLAG: Y 정상 / N 오류)
 CREATE TABLE MES_PLC_CYCLE (PLANT_CD TEXT, FACILITY_CD TEXT, WK_START_DT TEXT, WK_END_DT TEXT, JOBSTATE TEXT, TIME_SC NUMERIC, TIME_GW NUMERIC, TIME_GP NUMERIC,
  CYCLE_TIME_1 NUMERIC, CYCLE_TIME_2 NUMERIC, WORK_FLAG TEXT, TEMP_UPPER NUMERIC, TEMP_UNDER NUMERIC, TEMP_CRB NUMERIC);
 INSERT INTO MES_PLC_CYCLE VALUES
- ('P100','M301',datetime('now','localtime','-30 minutes'),datetime('now','localtime','-26 minutes'),'2',180,20,40,240,250,'Y',171,170,80),
- ('P100','M301',datetime('now','localtime','-25 minutes'),datetime('now','localtime','-21 minutes'),'2',182,18,41,241,245,'Y',172,170,80),
- ('P100','M301',datetime('now','localtime','-20 minutes'),datetime('now','localtime','-16 minutes'),'2',179,22,39,240,300,'N',172,171,81);
+ ('P100','M301',(SELECT datetime(NOW_JD - 30 * MINUTE_JD) FROM SEED_NOW),(SELECT datetime(NOW_JD - 26 * MINUTE_JD) FROM SEED_NOW),'2',180,20,40,240,250,'Y',171,170,80),
+ ('P100','M301',(SELECT datetime(NOW_JD - 25 * MINUTE_JD) FROM SEED_NOW),(SELECT datetime(NOW_JD - 21 * MINUTE_JD) FROM SEED_NOW),'2',182,18,41,241,245,'Y',172,170,80),
+ ('P100','M301',(SELECT datetime(NOW_JD - 20 * MINUTE_JD) FROM SEED_NOW),(SELECT datetime(NOW_JD - 16 * MINUTE_JD) FROM SEED_NOW),'2',179,22,39,240,300,'N',172,171,81);
 
 -- 비가동 코드 (대/중/소분류)
 CREATE TABLE B_UNWORK_CODE (L_OP_CD TEXT, L_OP_NM TEXT, M_OP_CD TEXT, M_OP_NM TEXT, OP_CD TEXT, OP_NM TEXT);
@@ -149,7 +154,7 @@ INSERT INTO B_UNWORK_CODE VALUES
 -- 비가동 실적
 CREATE TABLE MES_UNWORK (PLANT_CD TEXT, UNWORK_NO TEXT, WC_MGR TEXT, FACILITY_CD TEXT, WC_CD TEXT, OP_CD TEXT, WORKER_ID TEXT, WK_ORD_NO TEXT, RESULT_NO TEXT,
  UNWORK_START_DT TEXT, UNWORK_END_DT TEXT);
-INSERT INTO MES_UNWORK VALUES ('P100','UW-0001','30','M301','W300','020101','U3001','W30-0001','R30-0001',datetime('now','localtime','-3 hours','+30 minutes'),datetime('now','localtime','-3 hours','+50 minutes'));
+INSERT INTO MES_UNWORK VALUES ('P100','UW-0001','30','M301','W300','020101','U3001','W30-0001','R30-0001',(SELECT datetime(NOW_JD - 150 * MINUTE_JD) FROM SEED_NOW),(SELECT datetime(NOW_JD - 130 * MINUTE_JD) FROM SEED_NOW));
 
 -- 불량 코드, 불량 실적
 CREATE TABLE B_ERROR_CODE (WC_MGR TEXT, ERROR_CD TEXT, ERROR_NM TEXT, ERROR_RTN TEXT);
@@ -158,7 +163,7 @@ INSERT INTO B_ERROR_CODE VALUES
  ('40','E11','조립 누락','재작업'), ('50','E21','외관 불량','폐기');
 CREATE TABLE MES_BAD (PLANT_CD TEXT, WK_ORD_NO TEXT, RESULT_NO TEXT, RESULT_SEQ TEXT, ERROR_CD TEXT, ERROR_SEQ INTEGER, ERROR_RTN TEXT, BAD_QTY NUMERIC,
  WORKER_ID TEXT, LOT_NO TEXT, INSRT_DT TEXT);
-INSERT INTO MES_BAD VALUES ('P100','W30-0001','R30-0001','1','E01',1,'폐기',4,'U3001','L2401170001',datetime('now','localtime','-2 hours'));
+INSERT INTO MES_BAD VALUES ('P100','W30-0001','R30-0001','1','E01',1,'폐기',4,'U3001','L2401170001',(SELECT datetime(NOW_JD - 120 * MINUTE_JD) FROM SEED_NOW));
 
 -- 투입 자재 스캔 (실적등록)
 CREATE TABLE MES_MAT_SCAN (PLANT_CD TEXT, WK_ORD_NO TEXT, SEQ_NO INTEGER, LOT_NO TEXT, ITEM_CD TEXT, USE_QTY NUMERIC);

@@ -6,8 +6,8 @@ INSERT INTO MES_SL_KIND VALUES ('P100','L110','PREP'), ('P100','L120','AGING'), 
 INSERT INTO MES_LOT VALUES
  ('P100','L2401200001','R1001',80,0,NULL,NULL,NULL,NULL,'10','W100','U1001',datetime('now','localtime','-1 day'),datetime('now','localtime','-1 day'),date('now','localtime','+29 days'),'N','',NULL,'N',0,'',''),
  ('P100','L2401200002','R1002',25,0,NULL,NULL,NULL,NULL,'10','W100','U1001',datetime('now','localtime','-2 days'),datetime('now','localtime','-2 days'),date('now','localtime','+300 days'),'Y','',NULL,'N',0,'',''),
- ('P100','L2401200003','R1001',60,0,NULL,NULL,NULL,NULL,'10','W100','U1001',datetime('now','localtime','-3 hours'),datetime('now','localtime','-3 hours'),date('now','localtime','+30 days'),'N','',NULL,'N',0,'','');
+ ('P100','L2401200003','R1001',60,0,NULL,NULL,NULL,NULL,'10','W100','U1001',(SELECT datetime(NOW_JD - 180 * MINUTE_JD) FROM SEED_NOW),(SELECT datetime(NOW_JD - 180 * MINUTE_JD) FROM SEED_NOW),date('now','localtime','+30 days'),'N','',NULL,'N',0,'','');
 INSERT INTO MES_STOCK VALUES
  ('P100','L2401200001','R1001','L120',80,0,datetime('now','localtime','-1 day')),
  ('P100','L2401200002','R1002','L130',25,0,datetime('now','localtime','-2 days')),
- ('P100','L2401200003','R1001','L110',60,0,datetime('now','localtime','-3 hours'));
+ ('P100','L2401200003','R1001','L110',60,0,(SELECT datetime(NOW_JD - 180 * MINUTE_JD) FROM SEED_NOW));

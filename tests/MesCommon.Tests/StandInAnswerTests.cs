@@ -48,7 +48,7 @@ namespace MesCommon.Tests
             });
             Assert.Empty(msgs);
             Assert.Equal("C001", One("SELECT ISSUED_CD FROM MES_LOT WHERE LOT_NO = 'L2401190001'"));
-            Assert.Equal("0", One("SELECT COUNT(*) FROM MES_LABEL_LOG WHERE LOT_NO = 'L2401190001' AND PRINT_DT > datetime('now','localtime','-5 minutes')"));
+            Assert.Equal("1", One("SELECT COUNT(*) FROM MES_LABEL_LOG WHERE LOT_NO = 'L2401190001'"));
             DataTable made = srv.Query("SELECT L.ISSUED_CD, G.USER_ID FROM MES_LOT L LEFT JOIN MES_LABEL_LOG G ON G.LOT_NO = L.LOT_NO WHERE L.RESULT_NO = 'R50-0001' AND L.RESULT_SEQ > 1");
             Assert.Equal(new[] { "C002/정수진", "C002/정수진" }, made.Rows.Cast<DataRow>().Select(x => x[0] + "/" + x[1]).ToArray());
         }
