@@ -1818,7 +1818,7 @@ namespace MES_APP_P01
                     {
                         sLOT_NO = Grid1.Rows[row].Cells["LOT_NO"].Value.ToString();
                         sSL_CD_TO = cboSL_CD_TO.Value.ToString();
-                        sINV_QTY = Grid1.Rows[row].Cells["INV_RETURN_QTY"].Value.ToString();
+                        sINV_QTY = Convert.ToDecimal(Grid1.Rows[row].Cells["INV_RETURN_QTY"].Value.ToString()).ToString(System.Globalization.CultureInfo.InvariantCulture);
                         //입고처리 재고
                         string SQL = "CM98";
                         // The command is the "CM98" prefix and procedure name, then three groups
@@ -2146,15 +2146,15 @@ namespace MES_APP_P01
         {
             if (Grid1.CurrentRow != null)
             {
-                // Only the grid row is removed; nothing is posted or undone in the database.
-                Grid1.Rows.Remove(Grid1.CurrentRow);
-                Grid1.ClearSelection();
                 lbl_LOT_NO.Value = "";
                 opn_ITEM_CD.Value = "";
                 opn_ITEM_CD.ValueName = "";
                 lbl_LOT_QTY.Value = "0";
                 lbl_INV_QTY.Value = "0";
                 opn_REAL_RETURN_QTY.Value = "0";
+                // Only the grid row is removed; nothing is posted or undone in the database.
+                Grid1.Rows.Remove(Grid1.CurrentRow);
+                Grid1.ClearSelection();
             }
             opn_LOT_SCAN.Focus();
         }

@@ -513,6 +513,38 @@ namespace MesCommon.Tests
             });
         }
 
+        // 두 롯트를 스캔하고 두 번째 행을 취소해도 남은 행의 반납수량은 그대로다
+        [Fact]
+        public void Return_popup_row_cancel_keeps_the_other_rows_return_quantity()
+        {
+            Ui(messages =>
+            {
+                Station("30", "W300", "M301", "U3001");
+                MES_APP_P01.POP_P0101P1 p = new MES_APP_P01.POP_P0101P1();
+                DataTable pass = new DataTable("PassData");
+                pass.Columns.Add("PLANT_CD"); pass.Columns.Add("WC_MGR"); pass.Columns.Add("WORKER_CD");
+                pass.Rows.Add("P100", "30", "U3001");
+                p.ResultData.Tables.Add(pass);
+                p.MainForm = p;
+                p.Show();
+                p.Start();
+                foreach (string lot in new[] { "L2401150001", "L2401200001" })
+                {
+                    Field<BranoVia.TOpenCombo>(p, "opn_LOT_SCAN").Value = lot;
+                    Call(p, "opn_LOT_SCAN_EnterKeyDown");
+                }
+                DataGridView g = Field<DataGridView>(p, "Grid1");
+                string keptLot = g.Rows[0].Cells["LOT_NO"].Value.ToString();
+                object kept = g.Rows[0].Cells["INV_RETURN_QTY"].Value;
+                Assert.NotEqual("0", kept.ToString());
+                g.CurrentCell = g.Rows[1].Cells["LOT_NO"];
+                Call(p, "Grid1_CellClick");
+                Call(p, "btn_RowCancel_ButtonClick");
+                Assert.Equal(new[] { keptLot }, Column(g, "LOT_NO"));
+                Assert.Equal(kept, g.Rows[0].Cells["INV_RETURN_QTY"].Value);
+            });
+        }
+
         [Fact]
         public void Old_system_lot_is_registered_into_its_own_warehouse()
         {
