@@ -1278,8 +1278,10 @@ namespace MES_APP_P02
                 string Result = PririRix.DataBase.GetDataSql(this.sMainForm, sSql, ref dt, ref setRowCount);
                 if (!Result.Equals("OK"))
                 {
-                    // A non-OK result returns without a message and without clearing Grid2. The
-                    // rows of the previously chosen part stay visible.
+                    // A non-OK result clears Grid2 and shows the message text, so no rows of the
+                    // previously chosen part stay visible.
+                    this.Grid2.Rows.Clear();
+                    nsUsrFunction.UsrFunction.MessageBoxErr(Result.Substring(2), "롯트 재고현황 조회");
                     return;
                 }
 
@@ -1334,7 +1336,9 @@ namespace MES_APP_P02
                 string Result = PririRix.DataBase.GetDataSql(this.sMainForm, sSql, ref dt, ref setRowCount);
                 if (!Result.Equals("OK"))
                 {
-                    // As with the lot query, a non-OK result keeps whatever Grid3 showed before.
+                    // As with the lot query, a non-OK result clears Grid3 and shows the message text.
+                    this.Grid3.Rows.Clear();
+                    nsUsrFunction.UsrFunction.MessageBoxErr(Result.Substring(2), "창고별재고 조회");
                     return;
                 }
 
