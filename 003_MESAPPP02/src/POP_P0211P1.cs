@@ -637,18 +637,29 @@ namespace MES_APP_P02
             }
         }
 
+        private bool bSaving = false;
+
         /// <summary>
         ///  화면내 변경 사항을 Update하는 함수
         /// </summary>
         private bool DBSave()
         {
-            if (this.sCUD_TYPE == "C")  // 신규등록
+            if (this.bSaving) return false;
+            this.bSaving = true;
+            try
             {
-                return DBSave_LOT_CREATE();
+                if (this.sCUD_TYPE == "C")  // 신규등록
+                {
+                    return DBSave_LOT_CREATE();
+                }
+                else // 롯트 정보 수정 
+                {
+                    return DBSave_LOT_UPDATE();
+                }
             }
-            else // 롯트 정보 수정 
+            finally
             {
-                return DBSave_LOT_UPDATE();
+                this.bSaving = false;
             }
         }
 
