@@ -1045,7 +1045,9 @@ namespace MES_APP_P06
                 lbl_ITEM_CD.Value = "";
                 lbl_ITEM_NM.Value = "";
                 lbl_INV_QTY.Value = "0";
+                opn_SPLIT_QTY.ValueChanged -= new System.EventHandler(this.opn_SPLIT_QTY_ValueChanged);
                 opn_SPLIT_QTY.Value = "0";
+                opn_SPLIT_QTY.ValueChanged += new System.EventHandler(this.opn_SPLIT_QTY_ValueChanged);
                 lbl_INV_UNIT.Value = "";
                 lbl_LOC_NM.Value = "";
                 lbl_LOC_NO.Value = "";
