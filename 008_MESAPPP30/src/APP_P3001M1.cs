@@ -154,6 +154,7 @@ namespace MES_APP_P30
 			ArrCommandString = CommandString.Split('\x04');
 			
 			ds.Tables.Add("COMMAND");
+			ds.Tables["COMMAND"].Columns.Add("COMMAND_ID");
 			// Whatever text is passed in, exactly one DBQUERY row is queued, so this overload
 			// always ends in one DBQuery call.
 			ds.Tables["COMMAND"].Rows.Add(new object[]{"DBQUERY"});
