@@ -642,7 +642,7 @@ private void Grid1_DataShow(bool Select_FLAG, bool QTY_FLAG)
                 Grid1.CurrentCell = Grid1.Rows[0].Cells["CHECKFLAG"];
             }
 
-            if (i == Grid1.CurrentRow.Index)
+            if (i == (Grid1.CurrentRow == null ? 0 : Grid1.CurrentRow.Index))
             {
                 // A current row whose quantity rounds down to no whole box is left unchecked, so
                 // it is not returned on submit.
