@@ -812,9 +812,13 @@ namespace MES_APP_P40
             sWORKER_CD = PririRix.nsGlobal.Global.workinfo.szOperatorCD;
 
             // The lookup writes into workinfo through ref, and workinfo is what the child screens
-            // receive below. The local fields above hold the values read before the lookup.
+            // receive below. The local workplace fields are refreshed after the lookup.
             if (PririRix.nsGlobal.Global.workinfo.szWorkSpaceNM == "")
+            {
                 DBQuery_WC_NM(PririRix.nsGlobal.Global.workinfo.szFacilityCD, ref PririRix.nsGlobal.Global.workinfo.szWorkSpaceCD, ref PririRix.nsGlobal.Global.workinfo.szWorkSpaceNM);
+                sWC_CD = PririRix.nsGlobal.Global.workinfo.szWorkSpaceCD;
+                sWC_NM = PririRix.nsGlobal.Global.workinfo.szWorkSpaceNM;
+            }
 
             // Saved after the workplace lookup, so the stored choice includes the workplace found
             // for the machine.
