@@ -836,11 +836,12 @@ namespace MES_APP_P50
             this.sWC_NM = Global.workinfo.szWorkSpaceNM;
             this.sWORKER_CD = Global.workinfo.szOperatorCD;
             // The lookup writes straight into Global.workinfo through the ref arguments. sWC_CD
-            // and sWC_NM were copied above, so they keep their pre-lookup values, while the tabs
-            // below read Global.workinfo and see the looked-up ones.
+            // and sWC_NM are copied again after it, so they match what the tabs below see.
             if (Global.workinfo.szWorkSpaceNM == "")
             {
                 DBQuery_WC_NM(Global.workinfo.szFacilityCD, ref Global.workinfo.szWorkSpaceCD, ref Global.workinfo.szWorkSpaceNM);
+                this.sWC_CD = Global.workinfo.szWorkSpaceCD;
+                this.sWC_NM = Global.workinfo.szWorkSpaceNM;
             }
             // Written after the lookup so the saved configuration holds the resolved work center.
             global.ConfigFileWriteAll();
