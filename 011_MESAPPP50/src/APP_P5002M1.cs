@@ -976,7 +976,10 @@ namespace MES_APP_P50
                             decScrapAcc += decItemQty;
                         }
 
-                        decItemTmpAcc += decItemQty;
+                        if (lbl_ITEM_CD.Value.ToUpper() == dt.Rows[i]["ITEM_CD"].ToString().ToUpper())
+                        {
+                            decItemTmpAcc += decItemQty;
+                        }
 
                         Grid1.Rows[decRowCount].Cells[grid1_COLUMN.CMD_DEL].Value = "삭제";
                     }                   
