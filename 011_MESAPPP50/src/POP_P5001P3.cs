@@ -441,7 +441,7 @@ namespace MES_APP_P50
                 }
                 sqlstmt += "" + "*" + "" + Convert.ToChar(8) + "";                                     //@JOB_CD
                 sqlstmt += "" + "1" + "" + Convert.ToChar(8) + "";                                     //@PAN_QTY
-                sqlstmt += "" + lbl_DEEP_QTY.Caption + "" + Convert.ToChar(8) + "";                    //@CAVITY
+                sqlstmt += "" + lbl_DEEP_QTY.Caption.ToString().Replace(",", "") + "" + Convert.ToChar(8) + "";                    //@CAVITY
                 sqlstmt += "" + sWORKER_CD.ToString() + "" + Convert.ToChar(8) + "";                    //작업자         
                 sqlstmt += "" + sRESULT_NO + "" + Convert.ToChar(8) + "";                              //실적번호
                 sqlstmt += "" + Convert.ToChar(8) + "";                                                //@RTN_MSG
