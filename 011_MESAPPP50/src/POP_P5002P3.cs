@@ -14,6 +14,8 @@ namespace MES_APP_P50
 	{
 		private System.Windows.Forms.Form sMainForm = null;
 		private bool bSelectedPrinted = false;
+		private bool bSaving = false;
+		private bool bPreviewing = false;
 
 		private System.ComponentModel.IContainer components = null;
 		private System.Windows.Forms.TableLayoutPanel Panel_Doc_s1;
@@ -1076,21 +1078,29 @@ namespace MES_APP_P50
 			
 				// @RESULT_NO comes back as a column of the first result row and keys the label
 				// lookup.
-				sRESULT_NO = dt.Rows[0]["@RESULT_NO"].ToString();
-				LabelPrint_Work_Lot_RetriveData(sPLANT_CD, sRESULT_NO);
-				// This must be set before printing so each page advances to the next label instead
-				// of stopping after the first.
-				bSelectedPrinted = true;
-				// With no printer name configured, the labels go to a preview; otherwise they go
-				// straight to the named printer.
-				if (PririRix.nsGlobal.Global.workinfo.szPrinterName == "")
-					printPreviewDialog1.ShowDialog();
-				else
+				try
 				{
-					// Because printDialog1.Document is printDocument1, these settings are the
-					// document's own, so the name applies to the Print call below.
-					printDialog1.PrinterSettings.PrinterName = PririRix.nsGlobal.Global.workinfo.szPrinterName;
-					printDocument1.Print();
+					sRESULT_NO = dt.Rows[0]["@RESULT_NO"].ToString();
+					LabelPrint_Work_Lot_RetriveData(sPLANT_CD, sRESULT_NO);
+					// This must be set before printing so each page advances to the next label instead
+					// of stopping after the first.
+					bSelectedPrinted = true;
+					// With no printer name configured, the labels go to a preview; otherwise they go
+					// straight to the named printer.
+					if (PririRix.nsGlobal.Global.workinfo.szPrinterName == "")
+						printPreviewDialog1.ShowDialog();
+					else
+					{
+						// Because printDialog1.Document is printDocument1, these settings are the
+						// document's own, so the name applies to the Print call below.
+						printDialog1.PrinterSettings.PrinterName = PririRix.nsGlobal.Global.workinfo.szPrinterName;
+						printDocument1.Print();
+					}
+				}
+				catch (Exception fp)
+				{
+					// The result is already stored, so a label problem does not fail the save.
+					nsUsrFunction.UsrFunction.MessageBoxErr(fp.Message, "바코드발행중");
 				}
 
 			}
@@ -1541,9 +1551,10 @@ namespace MES_APP_P50
 					g.DrawString(alData["OPERATOR"].ToString(), fnt10, blackBrush, XGab + 47, YGab + 44, new StringFormat());
 				}
 				
-				// This runs each time the page is rendered, so a preview and every print pass each
-				// record the label again.
-				LabelPrint_Save(alData["LOT_NO"].ToString(), alData["ITEM_CD"].ToString(), PririRix.nsGlobal.Global.workinfo.szOperatorNM);
+				// Only pages sent to a printer are recorded; every print pass records the label
+				// again.
+				if (!bPreviewing)
+					LabelPrint_Save(alData["LOT_NO"].ToString(), alData["ITEM_CD"].ToString(), PririRix.nsGlobal.Global.workinfo.szOperatorNM);
 
 				//바코드 연속 발행
 				if (bSelectedPrinted == true) nCurrentIndex++;
@@ -1579,15 +1590,25 @@ namespace MES_APP_P50
 
 		private void btn_OK_ButtonClick(object sender, System.EventArgs e)
 		{
-			if (DBSave())
+			if (bSaving) return;
+			bSaving = true;
+			try
 			{
-				// The dialog stays open when the save fails.
-				this.DialogResult = DialogResult.OK;
+				if (DBSave())
+				{
+					// The dialog stays open when the save fails.
+					this.DialogResult = DialogResult.OK;
+				}
+			}
+			finally
+			{
+				bSaving = false;
 			}
 		}
 
 		private void printDocument1_BeginPrint(object sender, PrintEventArgs e)
 		{
+			bPreviewing = e.PrintAction == PrintAction.PrintToPreview;
 			Cursor.Current = Cursors.WaitCursor;
 		}
 
