@@ -558,9 +558,9 @@ namespace BRANEFEN
             }
             catch (Exception rtEx)
             {
-                // After an exception the message is shown, but execution still continues past
-                // finally to the tab switch below.
+                // After an exception the message is shown and the tab switch below is skipped.
                 nsUsrFunction.UsrFunction.MessageBoxErr(rtEx.Message, "작업지시서 정보조회");
+                return;
             }
             finally
             {
