@@ -608,8 +608,8 @@ namespace BRANEFEN
             }
             else
             {
-                sPara[13] = dgWorking[row, "WK_ORD_NO"].ToString();                //작업지시번호
-                sPara[14] = dgWorking[row, "RESULT_NO"].ToString();                //실적번호
+                sPara[13] = dgFormingWorkOrder[row, "WK_ORD_NO"].ToString();       //작업지시번호
+                sPara[14] = dgFormingWorkOrder[row, "RESULT_NO"].ToString();       //실적번호
                 sPara[15] = "";                                                    //작업반장명
                 sPara[16] = "";
             }
