@@ -104,9 +104,21 @@ namespace BRANEFEN
                 }
 
                 // Values that pass IsNumeric but lie outside the Int32 range, or have decimals,
-                // can still throw here. Zero is refused just below.
-                int nloadqty = Int32.Parse(txtFMLotDeepQty.text.Trim().Replace(",", ""));
-                int ncavity = Int32.Parse(txtFMCavity.text.Trim().Replace(",", ""));
+                // are refused here. Zero is refused just below.
+                int nloadqty;
+                int ncavity;
+                if (!Int32.TryParse(txtFMLotDeepQty.text.Trim().Replace(",", ""), out nloadqty))
+                {
+                    nsUsrFunction.UsrFunction.MessageBoxErr("숫자을 입력하세요..", "AUTO");
+                    txtFMLotDeepQty.Focus();
+                    return;
+                }
+                if (!Int32.TryParse(txtFMCavity.text.Trim().Replace(",", ""), out ncavity))
+                {
+                    nsUsrFunction.UsrFunction.MessageBoxErr("숫자을 입력하세요..", "AUTO");
+                    txtFMCavity.Focus();
+                    return;
+                }
 
                 if (nloadqty == 0)
                 {
@@ -219,7 +231,7 @@ namespace BRANEFEN
             int nRow = dgLabelPrintLot.MouseRow;
             int nCol = dgLabelPrintLot.MouseCol;
 
-            if (nRow > dgLabelPrintLot.Rows.Count - dgLabelPrintLot.Rows.Fixed)
+            if (nRow < 0 || nRow > dgLabelPrintLot.Rows.Count - dgLabelPrintLot.Rows.Fixed)
             {
                 return;
             }
@@ -313,10 +325,10 @@ namespace BRANEFEN
                         htData.Add("WORKPLACE", Global.workinfo.szWorkSpaceNM);
                        
                         // REAL_END_TM must parse as a date, or the exception ends the whole batch
-                        // and no label prints. The format uses "hh", a 12-hour clock without
-                        // AM/PM, so 14:30 prints as "02:30".
+                        // and no label prints. The time uses the 24-hour clock, so 14:30 prints
+                        // as "14:30".
                         DateTime dtWorkDate = DateTime.Parse(dgLabelPrintLot[i, "REAL_END_TM"].ToString());
-                        htData.Add("WORKDATE", dtWorkDate.ToString("yy-MM-dd hh:mm"));
+                        htData.Add("WORKDATE", dtWorkDate.ToString("yy-MM-dd HH:mm"));
                         double nAddDay;
                         // Both branches currently add 14 days, so process "10" and every other
                         // process get the same expiry. Example: end time 24-03-01 08:00 gives
@@ -325,13 +337,13 @@ namespace BRANEFEN
                         {
                             nAddDay = 14;
                             dtWorkDate = dtWorkDate.AddDays(nAddDay);
-                            htData.Add("VALIDDATE", dtWorkDate.ToString("yy-MM-dd hh:mm"));
+                            htData.Add("VALIDDATE", dtWorkDate.ToString("yy-MM-dd HH:mm"));
                         }
                         else
                         {
                             nAddDay = 14; 
                             dtWorkDate = dtWorkDate.AddDays(nAddDay);
-                            htData.Add("VALIDDATE", dtWorkDate.ToString("yy-MM-dd hh:mm"));
+                            htData.Add("VALIDDATE", dtWorkDate.ToString("yy-MM-dd HH:mm"));
                         }
                         
                         htData.Add("OPERATOR", dgLabelPrintLot[i, "EMP_DESC"].ToString());
