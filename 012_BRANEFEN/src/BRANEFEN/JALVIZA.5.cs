@@ -111,11 +111,11 @@ namespace BRANEFEN
                         gridWPDW12.SetData(gridWPDW12.Rows.Fixed + iForm, gridWPDW12.Cols.Fixed + 8, dtData1.Rows[i]["PROD_QTY"]);
                         gridWPDW12.SetData(gridWPDW12.Rows.Fixed + iForm, gridWPDW12.Cols.Fixed + 9, dtData1.Rows[i]["EMP_DESC"]);
                         if(dtData1.Rows[i]["REAL_START_TM"].ToString().Length > 0)
-                            gridWPDW12.SetData(gridWPDW12.Rows.Fixed + iForm, gridWPDW12.Cols.Fixed + MAX_CHECK_ROW, DateTime.Parse(dtData1.Rows[i]["REAL_START_TM"].ToString()).ToString("hh:mm"));
+                            gridWPDW12.SetData(gridWPDW12.Rows.Fixed + iForm, gridWPDW12.Cols.Fixed + MAX_CHECK_ROW, DateTime.Parse(dtData1.Rows[i]["REAL_START_TM"].ToString()).ToString("HH:mm"));
                         else
                             gridWPDW12.SetData(gridWPDW12.Rows.Fixed + iForm, gridWPDW12.Cols.Fixed + MAX_CHECK_ROW, "");
                         if (dtData1.Rows[i]["REAL_END_TM"].ToString().Length > 0)
-                            gridWPDW12.SetData(gridWPDW12.Rows.Fixed + iForm, gridWPDW12.Cols.Fixed + 11, DateTime.Parse(dtData1.Rows[i]["REAL_END_TM"].ToString()).ToString("hh:mm"));
+                            gridWPDW12.SetData(gridWPDW12.Rows.Fixed + iForm, gridWPDW12.Cols.Fixed + 11, DateTime.Parse(dtData1.Rows[i]["REAL_END_TM"].ToString()).ToString("HH:mm"));
                         else
                             gridWPDW12.SetData(gridWPDW12.Rows.Fixed + iForm, gridWPDW12.Cols.Fixed + 11, "");
                         gridWPDW12.SetData(gridWPDW12.Rows.Fixed + iForm, gridWPDW12.Cols.Fixed + 12, dtData1.Rows[i]["REAL_START_TM"]);
@@ -279,7 +279,7 @@ namespace BRANEFEN
                     // block then reports it, the rows already added stay in the grid and the total
                     // labels are not updated.
                     DateTime dtRealStartTm = DateTime.Parse(dtData1.Rows[i]["REAL_START_DT"].ToString());
-                    gridFMDW42.SetData(gridFMDW42.Rows.Fixed + i, gridFMDW42.Cols.Fixed + 1, dtRealStartTm.ToString("yyyy-MM-dd hh:mm"));
+                    gridFMDW42.SetData(gridFMDW42.Rows.Fixed + i, gridFMDW42.Cols.Fixed + 1, dtRealStartTm.ToString("yyyy-MM-dd HH:mm"));
                     gridFMDW42.SetData(gridFMDW42.Rows.Fixed + i, gridFMDW42.Cols.Fixed + 2, dtData1.Rows[i]["LOT_NO"]);
                     gridFMDW42.SetData(gridFMDW42.Rows.Fixed + i, gridFMDW42.Cols.Fixed + 3, dtData1.Rows[i]["ITEM_CD"]);                    
                     gridFMDW42.SetData(gridFMDW42.Rows.Fixed + i, gridFMDW42.Cols.Fixed + 4, dtData1.Rows[i]["EMP_DESC"]);
