@@ -387,6 +387,7 @@ namespace BRANEFEN
                     return "0";
                 }
 
+                return dtData1.Rows.Count > 0 ? dtData1.Rows[0][0].ToString() : "0";
             }
             catch (Exception e)
             {
@@ -397,7 +398,7 @@ namespace BRANEFEN
                 LoadingForm(false);
             }
 
-            return dtData1.Rows[0][0].ToString();
+            return "0";
         }
 
         private void Stock_RetriveData()
