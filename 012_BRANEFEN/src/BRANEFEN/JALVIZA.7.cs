@@ -625,8 +625,8 @@ namespace BRANEFEN
                     gridLPDW21.SetData(gridLPDW21.Rows.Fixed + i, gridLPDW21.Cols.Fixed + 6, dbQty.ToString("###,###,##0"));
                     gridLPDW21.SetData(gridLPDW21.Rows.Fixed + i, gridLPDW21.Cols.Fixed + 7, dbPQty.ToString("###,###,##0"));
 
-                    gridLPDW21.SetData(gridLPDW21.Rows.Fixed + i, gridLPDW21.Cols.Fixed + 8, DateTime.Parse(dtData1.Rows[i]["REAL_START_DT"].ToString()).ToString("hh:mm"));
-                    gridLPDW21.SetData(gridLPDW21.Rows.Fixed + i, gridLPDW21.Cols.Fixed + 9, DateTime.Parse(dtData1.Rows[i]["REAL_END_DT"].ToString()).ToString("hh:mm"));
+                    gridLPDW21.SetData(gridLPDW21.Rows.Fixed + i, gridLPDW21.Cols.Fixed + 8, DateTime.Parse(dtData1.Rows[i]["REAL_START_DT"].ToString()).ToString("HH:mm"));
+                    gridLPDW21.SetData(gridLPDW21.Rows.Fixed + i, gridLPDW21.Cols.Fixed + 9, DateTime.Parse(dtData1.Rows[i]["REAL_END_DT"].ToString()).ToString("HH:mm"));
                 }
             }
             catch (Exception ex)
