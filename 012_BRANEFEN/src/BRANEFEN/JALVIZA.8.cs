@@ -125,20 +125,20 @@ namespace BRANEFEN
 						hash.Add("FACILITY_CD",		dtData1.Rows[i]["FACILITY_CD"].ToString());		//B2_ FACILITY_CD
 						hash.Add("FACILITY_NM",		dtData1.Rows[i]["FACILITY_NM"].ToString());		//B2_ FACILITY_NM
 						hash.Add("WORKPLACE",		Global.workinfo.szWorkSpaceNM);					//B2_ 작업장
-						hash.Add("WORKDATE",		datetime1.ToString("yy-MM-dd hh:mm"));			//B2_ 작업일시
+						hash.Add("WORKDATE",		datetime1.ToString("yy-MM-dd HH:mm"));			//B2_ 작업일시
 						// Both branches set the valid date 14 days after the real end time,
 						// whatever the process code.
 						if(Global.workinfo.szProcessCD == "10") //B2_IM일경우
 						{
 							double adadd = 14;
 							datetime1 = datetime1.AddDays(adadd);
-							hash.Add("VALIDDATE",		datetime1.ToString("yy-MM-dd hh:mm"));	
+							hash.Add("VALIDDATE",		datetime1.ToString("yy-MM-dd HH:mm"));	
 						}
 						else
 						{
 							double adadd = 14;
 							datetime1 = datetime1.AddDays(adadd);
-							hash.Add("VALIDDATE",		datetime1.ToString("yy-MM-dd hh:mm"));	
+							hash.Add("VALIDDATE",		datetime1.ToString("yy-MM-dd HH:mm"));	
 						}
 						
 						hash.Add("OPERATOR",		dtData1.Rows[i]["EMP_DESC"].ToString());		//B2_ EMP_DESC
@@ -667,11 +667,11 @@ namespace BRANEFEN
                     if (ndgFormingWorkOrder_LOT_DEEP != 0)
                     {
                         // Lots = shots × cavity / lot depth in integer division, then quantity =
-                        // lots × cavity, capped at the current work quantity. Example: 25 shots,
-                        // cavity 4, depth 30 gives 100 / 30 = 3 lots and 3 × 4 = 12.
+                        // lots × lot depth, capped at the current work quantity. Example: 25 shots,
+                        // cavity 4, depth 30 gives 100 / 30 = 3 lots and 3 × 30 = 90.
                         nFMLot_Deep_view = (ndgFormingWorkOrder_NOW_SHOT_CNT * ndgFormingWorkOrder_CAVITY) / ndgFormingWorkOrder_LOT_DEEP;
                     }
-                    nFMWrok_Qty_view = nFMLot_Deep_view * ndgFormingWorkOrder_CAVITY;
+                    nFMWrok_Qty_view = nFMLot_Deep_view * ndgFormingWorkOrder_LOT_DEEP;
                     if (ndgFormingWorkOrder_NOW_WORK_QTY < nFMWrok_Qty_view)
                         nFMWrok_Qty_view = ndgFormingWorkOrder_NOW_WORK_QTY;
                 }
