@@ -161,12 +161,12 @@ namespace BRANEFEN
         private void gridFMDW44_MouseDown(object sender, MouseEventArgs e)
         {
 
-            int nRow = dgFormingWorkOrder.MouseRow;
-            int nCol = dgFormingWorkOrder.MouseCol;
+            int nRow = dgFormingWorkInsert.MouseRow;
+            int nCol = dgFormingWorkInsert.MouseCol;
 
 
             // Clicks on the header rows, or past the last data row, are ignored.
-            if (nRow < dgFormingWorkOrder.Rows.Fixed || nRow > dgFormingWorkOrder.Rows.Count - dgFormingWorkOrder.Rows.Fixed)
+            if (nRow < dgFormingWorkInsert.Rows.Fixed || nRow > dgFormingWorkInsert.Rows.Count - dgFormingWorkInsert.Rows.Fixed)
             {
                 return;
             }
@@ -180,14 +180,14 @@ namespace BRANEFEN
                 Image CheckImg = global::BRANEFEN.Properties.Resources.CheckBoxChecked;
                 CheckImg.Tag = "Y";
 
-                this.gridFMDW41.SetCellImage(nRow, gridFMDW41_COLUMN_INDEX.CHECKFLAG, CheckImg);
+                this.gridFMDW44.SetCellImage(nRow, 0, CheckImg);
             }
             else
             {
                 Image CheckImg = global::BRANEFEN.Properties.Resources.CheckBoxUnChecked;
                 CheckImg.Tag = "N";
 
-                this.gridFMDW41.SetCellImage(nRow, gridFMDW41_COLUMN_INDEX.CHECKFLAG, CheckImg);
+                this.gridFMDW44.SetCellImage(nRow, 0, CheckImg);
             }
 
             bool blChecked = true;
@@ -398,10 +398,9 @@ namespace BRANEFEN
                         nINPUT_SHOT_CNT = nNOW_SHOT_CNT * nCAVITY / nLOT_DEEP;
                     }
 
-                    // The booked quantity is the whole containers times the cavity count. With 3
-                    // containers and a cavity of 4 that is 12; the number of parts per container
-                    // does not enter here.
-                    nPROD_QTY = nINPUT_SHOT_CNT * nCAVITY;
+                    // The booked quantity is the whole containers times the per-container
+                    // quantity. With 3 containers of 30 parts that is 90.
+                    nPROD_QTY = nINPUT_SHOT_CNT * nLOT_DEEP;
                     
                     // The booked quantity is capped at the current work quantity, so a lot never
                     // books more than the running count shows.
@@ -589,6 +588,11 @@ namespace BRANEFEN
         /// <param name="e"></param>
         private void btnFM43_CAST_Submit_Click(object sender, EventArgs e)
         {
+            if (gridFMDW43_CAST.CurrentRow == null)
+            {
+                return;
+            }
+
             lblFMCastCD.Caption = gridFMDW43_CAST.CurrentRow.Cells["CAST_CD"].Value.ToString();
 
             int nCheckedRow = 0;
@@ -1034,10 +1038,12 @@ namespace BRANEFEN
             for (int i = 1; i < gridFMDW41.Rows.Count; i++)
             {
                 strTmp = (dgFormingWorkOrder[i, "LOT_DEEP"]).ToString();
-                int nLOT_DEEP = int.Parse(strTmp.Trim().Replace(",", ""));
+                int nLOT_DEEP;
+                if (int.TryParse(strTmp.Trim().Replace(",", ""), out nLOT_DEEP) == false) continue;
                 
                 strTmp = (dgFormingWorkOrder[i, "NOW_WORK_QTY"]).ToString();
-                int nNOW_WORK_QTY = int.Parse(strTmp.Trim().Replace(",", ""));
+                int nNOW_WORK_QTY;
+                if (int.TryParse(strTmp.Trim().Replace(",", ""), out nNOW_WORK_QTY) == false) continue;
 
                 // A lot is booked once the current work quantity reaches the per-container
                 // quantity. The booking goes through the lot-add button handler, which is called
