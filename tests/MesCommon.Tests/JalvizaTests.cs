@@ -422,6 +422,7 @@ namespace MesCommon.Tests
                     nsFuncUtil.FuncUtil.SetComboValueByBinding(F<WinControl.SSMComboBox>(p, "cboFacility2"), "M301");
                     Down(p, "btnSave_MouseDown");
                     Assert.True(p.Visible);
+                    Assert.NotEqual("M301", ((System.Collections.Hashtable)((System.Collections.ArrayList)G.GetField("alWorking").GetValue(null))[1])["FACILITYCD"]);
                     nsFuncUtil.FuncUtil.SetComboValueByBinding(F<WinControl.SSMComboBox>(p, "cboFacility2"), "M302");
                     Down(p, "btnSave_MouseDown");
                 });

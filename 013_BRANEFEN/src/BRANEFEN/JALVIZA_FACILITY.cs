@@ -88,6 +88,14 @@ namespace BRANEFEN
             // Slots map to Global.alWorking by position: cboFacility1 goes to index 0, up to
             // cboFacility6 at index 5. Saving needs at least six entries, and each entry must be a
             // Hashtable.
+            object[] aoOldCD = new object[6];
+            object[] aoOldNM = new object[6];
+            for (int i = 0; i < 6; i++)
+                {
+                aoOldCD[i] = ((Hashtable)Global.alWorking[i])["FACILITYCD"];
+                aoOldNM[i] = ((Hashtable)Global.alWorking[i])["FACILITYNM"];
+                }
+
             Hashtable alData = (Hashtable)Global.alWorking[0];
 
             alData["FACILITYCD"] = szFacilityCD;
@@ -174,7 +182,7 @@ namespace BRANEFEN
             
             
             // The duplicate check reads the codes just written to Global.alWorking, so it must run
-            // after all six writes. If it rejects the picks, those entries already hold them while
+            // after all six writes. If it rejects the picks, the earlier values are put back while
             // the dialog stays open.
             foreach (Hashtable d1 in Global.alWorking)
                 {
@@ -204,6 +212,11 @@ namespace BRANEFEN
                             if (iCnt2 > 1)
                                 {
                                 UsrFunction.MessageBoxErr("중복된 설비가 있습니다.", "설비설정");
+                                for (int i = 0; i < 6; i++)
+                                    {
+                                    ((Hashtable)Global.alWorking[i])["FACILITYCD"] = aoOldCD[i];
+                                    ((Hashtable)Global.alWorking[i])["FACILITYNM"] = aoOldNM[i];
+                                    }
                                 return;
                                 }
                             }
