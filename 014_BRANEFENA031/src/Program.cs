@@ -237,8 +237,9 @@ namespace BRANEFEN_A031
 			foreach (string szRecvCmnFile in szCmnFileVer)
 			{
 				// Each entry is name, version and ID separated by char 4. An entry with fewer
-				// fields throws here, and nothing in this method catches it.
+				// fields is skipped.
 				szRecvSplitFile = szRecvCmnFile.Split(Convert.ToChar(4));
+				if (szRecvSplitFile.Length < 3) continue;
 
 				string szRecvFileName	= szRecvSplitFile[0];
 				string szRecvFileVer	= szRecvSplitFile[1];
