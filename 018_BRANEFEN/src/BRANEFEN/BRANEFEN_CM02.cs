@@ -236,6 +236,7 @@ namespace BRANEFEN
 			int iCol = e.Col;
 			string strData;
 			double dSum;
+			double dVal;
 			int i;
 
 			// A null or non-numeric entry leaves the running total label as it was.
@@ -250,7 +251,11 @@ namespace BRANEFEN
 				// Blank cells count as zero because PadLeft(1, '0') turns an empty string into
 				// "0". The loop starts at row 1 to skip the header row. For example, cells "3", ""
 				// and "2" give a total of 5.
-				dSum = dSum + double.Parse(dgBadProcess[i, iCol].ToString().PadLeft(1, '0').Trim());
+				// Text that is not a number adds nothing to the total.
+				if (double.TryParse(dgBadProcess[i, iCol].ToString().Trim().PadLeft(1, '0'), out dVal))
+				{
+					dSum = dSum + dVal;
+				}
 			}
 			
 			this.lblWPTotalQty.Text = dSum.ToString();
