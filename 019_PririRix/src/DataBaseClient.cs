@@ -176,9 +176,15 @@ namespace PririRix
         {
             try
             {
-                // Unlike QueryOpen this never opens the connection, so ExecuteNonQuery needs sCon
-                // already open; an InvalidOperationException from a closed connection is not
-                // caught here.
+                // Opens the connection when it is missing or not open, so ExecuteNonQuery always
+                // runs on an open sCon; a failed open is reported through s_ErrMgs.
+                if (sCon == null || sCon.State != ConnectionState.Open)
+                {
+                    if (!DBOpen())
+                    {
+                        return false;
+                    }
+                }
                 OleDbCommand sComm = new OleDbCommand(szSQLTmp, sCon);
                 AddParameters(sComm, pParams);
                 int nTmp = sComm.ExecuteNonQuery();
