@@ -202,7 +202,7 @@ using Microsoft.Win32;
 		{
 			try
 			{
-				RegistryKey regkey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
+				RegistryKey regkey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", false);
 
 				if (Convert.ToString(regkey.GetValue(szKey)) == szValue)
 					return true;
