@@ -142,9 +142,8 @@ namespace nsDataParams
             if (lstColNames == null || lstColNames.Count == 0)
                 return null;
             
-            // A trailing PARAM_DELIM, as ChangeToDataCode writes, leaves an empty last record.
-            // Splitting it gives one field, which throws when read past index 0 with more than one
-            // column.
+            // A trailing PARAM_DELIM, as ChangeToDataCode writes, leaves an empty last record,
+            // which is skipped below.
             string[] datas = strData.Split((char)ParamCodeType.PARAM_DELIM);
             DataTable dt = new DataTable();
 
@@ -156,6 +155,8 @@ namespace nsDataParams
 
             for (int i = 0; i < datas.Length; i++)
             {
+                if (i == datas.Length - 1 && datas[i].Length == 0)
+                    continue;
                 DataRow dr = dt.NewRow();
                 string item = datas[i];
             
