@@ -98,6 +98,8 @@ namespace nsFlexGridDesign
 
             this.f_FlexGrid.Clear();
 
+            this.f_FlexGrid.Cols.Count = this.f_FlexGrid.Cols.Fixed;
+
             this.GridVieColums(GridCols, GridColsWidth, AllowEditing);
 
             this.SetGridInit();
@@ -125,9 +127,9 @@ namespace nsFlexGridDesign
             {
                 for (int i = 0; i < GridCols.Length; i++)
                 {
-                    this.f_FlexGrid.Cols.Add();
-                    this.f_FlexGrid.Cols[i].Caption = GridCols[i].ToString();
-                    this.f_FlexGrid.Cols[i].Width = GridColsWidth[i];
+                    C1.Win.C1FlexGrid.Column col = this.f_FlexGrid.Cols.Add();
+                    col.Caption = GridCols[i].ToString();
+                    col.Width = GridColsWidth[i];
                 }
             }
             catch (Exception e)
