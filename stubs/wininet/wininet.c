@@ -19,8 +19,8 @@ typedef struct Handle {
     char cwd[1024];          /* 현재 폴더 (절대 경로, "/" 로 시작) */
 } Handle;
 
-void *InternetOpen(const char *agent, unsigned long long accessType, const char *proxy,
-                   const char *proxyBypass, unsigned long long flags)
+void *InternetOpen(const char *agent, unsigned int accessType, const char *proxy,
+                   const char *proxyBypass, unsigned int flags)
 {
     (void)agent; (void)accessType; (void)proxy; (void)proxyBypass; (void)flags;
     curl_global_init(CURL_GLOBAL_DEFAULT);
@@ -108,7 +108,7 @@ int FtpSetCurrentDirectory(Handle *h, const char *dir)
     return 1;
 }
 
-int FtpPutFile(Handle *h, const char *localFile, const char *remoteFile, unsigned long long flags, unsigned int context)
+int FtpPutFile(Handle *h, const char *localFile, const char *remoteFile, unsigned int flags, unsigned int context)
 {
     (void)flags; (void)context;
     if (!h || !h->ftp) return 0;
@@ -123,7 +123,7 @@ int FtpPutFile(Handle *h, const char *localFile, const char *remoteFile, unsigne
 }
 
 int FtpGetFile(Handle *h, const char *remoteFile, const char *localFile, int failIfExists,
-               unsigned long long attributes, unsigned int flags, unsigned int context)
+               unsigned int attributes, unsigned int flags, unsigned int context)
 {
     (void)attributes; (void)flags; (void)context;
     if (!h || !h->ftp) return 0;

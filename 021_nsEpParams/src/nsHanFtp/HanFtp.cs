@@ -8,7 +8,7 @@ namespace nsHanFtp
     {
         //인터넷 접속
         [DllImport("wininet.dll", CharSet = CharSet.Auto)]
-        public static extern IntPtr InternetOpen ( String strAppName, UInt64 ulAccessType, String strProxy, String strProxyBypass, UInt64 ulFlags );
+        public static extern IntPtr InternetOpen ( String strAppName, UInt32 ulAccessType, String strProxy, String strProxyBypass, UInt32 ulFlags );
 
         //FTP 접속
         [DllImport("wininet.dll", CharSet = CharSet.Auto)]
@@ -16,11 +16,11 @@ namespace nsHanFtp
 
         //File Download
         [DllImport("wininet.dll", CharSet = CharSet.Auto)]
-        public static extern bool FtpGetFile ( IntPtr l_Connect, String from_file, String to_file, Boolean Bfalse, UInt64 INTERNET_FLAG_RELOAD, UInt32 FTP_TRANSFER_TYPE_BINARY, UInt32 ulFlags );
+        public static extern bool FtpGetFile ( IntPtr l_Connect, String from_file, String to_file, Boolean Bfalse, UInt32 INTERNET_FLAG_RELOAD, UInt32 FTP_TRANSFER_TYPE_BINARY, UInt32 ulFlags );
 
         //File Upload
         [DllImport("wininet.dll", CharSet = CharSet.Auto)]
-        public static extern bool FtpPutFile(IntPtr l_Connect, String from_file, String to_file, UInt64 FTP_TRANSFER_TYPE_BINARY, UInt32 ulFlags);
+        public static extern bool FtpPutFile(IntPtr l_Connect, String from_file, String to_file, UInt32 FTP_TRANSFER_TYPE_BINARY, UInt32 ulFlags);
 
         //Create Directory
         [DllImport("wininet.dll", CharSet = CharSet.Auto)]
