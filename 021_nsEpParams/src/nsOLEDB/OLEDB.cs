@@ -112,7 +112,9 @@ namespace nsOLEDB
 			catch (OleDbException e)
 			{
 				if (sTrans != null)
-					sTrans.Rollback();
+				{
+					try { sTrans.Rollback(); } catch (Exception) { }
+				}
 
 				ShowErrors(e);	
 			}
