@@ -255,6 +255,7 @@ namespace nsUsrFunction
 		{
 			string temp = FormatDate2(dateStr, "");
 			if( temp == "" ) return "";
+			if( !ChkDt(temp) ) return temp;
 			return Convert.ToDateTime(temp).ToString(formatStr);
 		}
 
@@ -639,7 +640,7 @@ namespace nsUsrFunction
 					cFVC.FormDownload(sHomeDir, sFileName, sServerIP, sPortNo);
 				}
 
-				bReturnFlag = System.IO.File.Exists(sFileName);
+				bReturnFlag = System.IO.File.Exists(sHomeDir + sFileName);
 			}
 			catch
 			{
