@@ -268,6 +268,7 @@ namespace MES_APP_P02
             char[] delimiterChars = {Convert.ToChar(4)};
             string[] Commands = CommandString.Split(delimiterChars);
             ds.Tables.Add("COMMAND");
+            ds.Tables["COMMAND"].Columns.Add("COMMAND_ID");
             ds.Tables["COMMAND"].Rows.Add("DBQUERY");
             CommandRun(ds);
         }

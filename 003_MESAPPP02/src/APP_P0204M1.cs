@@ -114,6 +114,7 @@ namespace MES_APP_P02
             string[] strArray = CommandString.Split(new char[] { '\x0004' });
             DataSet ds = new DataSet();
             ds.Tables.Add("COMMAND");
+            ds.Tables["COMMAND"].Columns.Add("COMMAND_ID");
             ds.Tables["COMMAND"].Rows.Add(new object[] { "DBQUERY" });
             this.CommandRun(ds);
         }

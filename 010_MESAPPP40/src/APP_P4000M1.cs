@@ -254,6 +254,7 @@ namespace MES_APP_P40
             string[] commands = CommandString.Split('\x04');
 
             ds.Tables.Add("COMMAND");
+            ds.Tables["COMMAND"].Columns.Add("COMMAND_ID");
             ds.Tables["COMMAND"].Rows.Add(new object[] { "DBQUERY" });
 
             CommandRun(ds);

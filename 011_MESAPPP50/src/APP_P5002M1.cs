@@ -278,6 +278,7 @@ namespace MES_APP_P50
 
             DataSet ds = new DataSet();
             ds.Tables.Add("COMMAND");
+            ds.Tables["COMMAND"].Columns.Add("COMMAND_ID");
             ds.Tables["COMMAND"].Rows.Add("DBQUERY");
 
             CommandRun(ds);
