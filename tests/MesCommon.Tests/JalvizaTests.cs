@@ -270,6 +270,21 @@ namespace MesCommon.Tests
             }
         }
 
+        // 자동: 용기당 수량 칸이 빈 줄은 건너뛰고, 폴링 타이머는 멈추지 않는다
+        [Fact]
+        public void Forming_auto_poll_skips_a_row_with_a_blank_quantity()
+        {
+            Run(f =>
+            {
+                Tab(f, "tabForming");
+                Call(f, "rdoFMAuto_MouseDown");
+                Grid(f, "gridFMDW41")[1, "LOT_DEEP"] = "";
+                Call(f, "tmAutoWorking_Tick");
+                Assert.True(F<Timer>(f, "tmAutoWorking").Enabled);
+                Assert.Empty(said);
+            });
+        }
+
         // 두 지시가 진행 중일 때 W30-0002 를 체크하고 "전체"·실제수량으로 LOT실적: 지시마다 제 현생산량을 제 실적·제 줄에 올린다
         [Fact]
         public void Forming_books_all_orders_each_into_its_own_row()

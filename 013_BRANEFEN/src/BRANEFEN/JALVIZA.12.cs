@@ -310,6 +310,10 @@ namespace BRANEFEN
         {
             // The panel works as a modal. The submenu stays disabled until Submit or Cancel
             // re-enables it.
+            if (this.gridFMDW43_CAST.CurrentRow == null)
+            {
+                return;
+            }
             this.lblFMCastCD.Caption = this.gridFMDW43_CAST.CurrentRow.Cells["CAST_CD"].Value.ToString();
             int nFMDW41CheckedRow = 0;
             // The chosen mold is written into the checked work-order row before it is sent to the
@@ -511,10 +515,12 @@ namespace BRANEFEN
             {
                 //LOT_DEEP
                 string LotDeep = this.dgFormingWorkOrder[i, "LOT_DEEP"].ToString();
-                decimal LotDeep_QTY = Convert.ToDecimal(LotDeep.Trim().Replace(",", ""));
+                decimal LotDeep_QTY;
+                if (decimal.TryParse(LotDeep.Trim().Replace(",", ""), out LotDeep_QTY) == false) continue;
                 //NOW_WORK_QTY(현생산량)
                 string NowWorkQty = this.dgFormingWorkOrder[i, "NOW_WORK_QTY"].ToString();
-                decimal NowWorkQty_QTY = Convert.ToDecimal(NowWorkQty.Trim().Replace(",", ""));
+                decimal NowWorkQty_QTY;
+                if (decimal.TryParse(NowWorkQty.Trim().Replace(",", ""), out NowWorkQty_QTY) == false) continue;
 
                 // Once a row's current quantity reaches its count per container, the add-lot
                 // button handler books the lots of all rows (auto mode), so it runs once per tick.

@@ -106,7 +106,7 @@ namespace BRANEFEN
 
                 // Thousands separators are stripped before the numeric test, so "1,200" is
                 // accepted. An empty string is rejected separately, so a blank box never reaches
-                // int.Parse below.
+                // int.TryParse below.
                 if (nsUsrFunction.UsrFunction.IsNumeric(txtFMLotDeepQty.text.Trim().Replace(",", "")) == false || (txtFMLotDeepQty.text.Trim().Replace(",", "").Length == 0))
                 {
                     nsUsrFunction.UsrFunction.MessageBoxErr("숫자을 입력하세요..", "AUTO");
@@ -130,11 +130,22 @@ namespace BRANEFEN
                     return;
                 }
 
-                // This parse can still throw when IsNumeric accepts a value that does not fit an
-                // int, such as a decimal like "3.5" or a number above int.MaxValue. Nothing here
-                // catches that exception.
-                int nQty = int.Parse(txtFMLotDeepQty.text.Trim().Replace(",", ""));
-                int nCavity = int.Parse(txtFMCavity.text.Trim().Replace(",", ""));
+                // A value that IsNumeric accepts but that does not fit an int, such as a decimal
+                // like "3.5" or a number above int.MaxValue, is refused here.
+                int nQty;
+                int nCavity;
+                if (int.TryParse(txtFMLotDeepQty.text.Trim().Replace(",", ""), out nQty) == false)
+                {
+                    nsUsrFunction.UsrFunction.MessageBoxErr("숫자을 입력하세요..", "AUTO");
+                    txtFMLotDeepQty.Focus();
+                    return;
+                }
+                if (int.TryParse(txtFMCavity.text.Trim().Replace(",", ""), out nCavity) == false)
+                {
+                    nsUsrFunction.UsrFunction.MessageBoxErr("숫자을 입력하세요..", "AUTO");
+                    txtFMCavity.Focus();
+                    return;
+                }
 
                 /// 판수가 0일시 작업대기 Return 시킴
 
@@ -272,9 +283,9 @@ namespace BRANEFEN
             int nRow = this.dgLabelPrintLot.MouseRow;
             int nCol = this.dgLabelPrintLot.MouseCol;
 
-            // Unlike the work-order grid, there is no lower-bound check here. Row 0, the header,
-            // is handled below as select-all.
-            if (nRow > dgLabelPrintLot.Rows.Count - dgLabelPrintLot.Rows.Fixed) return;
+            // A click outside the rows (row -1) is ignored. Row 0, the header, is handled below
+            // as select-all.
+            if (nRow < 0 || nRow > dgLabelPrintLot.Rows.Count - dgLabelPrintLot.Rows.Fixed) return;
 
             Image Image01 = BRANEFEN.Properties.Resources.CheckBoxChecked;
 
