@@ -372,7 +372,8 @@ namespace BRANEFEN
         }
         /// <summary>
         /// Returns the LOT quantity for the checked job in this workspace as text, taken from the
-        /// first column of the first row. It returns "0" when the server reports a failure.
+        /// first column of the first row. It returns "0" when the server reports a failure or the
+        /// lookup throws.
         /// </summary>
         private string Lot_Qty_Retrive()                            //현 작업장의 LOT수량을 조회하낟.
         {
@@ -400,6 +401,7 @@ namespace BRANEFEN
                     UsrFunction.MessageBoxErr(sRet.Substring(2), "LOT수량조회");
                     return "0";
                 }
+                return (dtData1 != null && dtData1.Rows.Count > 0) ? dtData1.Rows[0][0].ToString() : "0";
             }
             catch (Exception f)
             {
@@ -409,7 +411,7 @@ namespace BRANEFEN
             {
                 LoadingForm(false);
             }
-            return (dtData1 != null && dtData1.Rows.Count > 0) ? dtData1.Rows[0][0].ToString() : "0";
+            return "0";
         }
         /// <summary>
         /// Shows stock either for the whole workplace and facility, when "all" is ticked, or for
