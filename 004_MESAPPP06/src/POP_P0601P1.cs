@@ -620,12 +620,23 @@ namespace MES_APP_P06
             return true;
         }
         
+        private bool bSaving = false;
+
         /// <summary>
         /// db를 저장/수정/삭제하는 함수
         /// </summary>
 		private bool DBSave()
 		{
-            return DBSave_Move_Save();                        
+            if (this.bSaving) return false;
+            this.bSaving = true;
+            try
+            {
+                return DBSave_Move_Save();
+            }
+            finally
+            {
+                this.bSaving = false;
+            }
 		}
 
         /// <summary>

@@ -344,13 +344,24 @@ namespace MES_APP_P50
             return true;
         }
 
+        private bool bSaving = false;
+
         /// <summary>
         /// 데이터베이스에 입력 및 수정 사항을 저장합니다.
         /// </summary>
         private bool DBSave()
         {
-            //작업종료
-            return DBSave_Work_SaveLotResult();
+            if (this.bSaving) return false;
+            this.bSaving = true;
+            try
+            {
+                //작업종료
+                return DBSave_Work_SaveLotResult();
+            }
+            finally
+            {
+                this.bSaving = false;
+            }
         }
 
         /// <summary>
