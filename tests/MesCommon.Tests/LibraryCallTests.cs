@@ -23,8 +23,29 @@ namespace MesCommon.Tests
             grd[1, "ITEM_CD"] = "A1";
             grd[1, "QTY"] = "10";
             Assert.Equal("ITEM_CD\u0004QTY\u0006A1\u000410", nsGridUtil.GridUtil.GetGrdDataTable(grd, new string[] { "ITEM_CD", "QTY" }));
+            grd.Rows.Add();
+            grd[2, "ITEM_CD"] = "A2";                                      // 빈 칸은 빈 글자로
+            Assert.Equal("ITEM_CD\u0004QTY\u0006A1\u000410\u0006A2\u0004", nsGridUtil.GridUtil.GetGrdDataTable(grd, new string[] { "ITEM_CD", "QTY" }));
             nsGridUtil.GridUtil.SetGridClear(grd);
             Assert.Equal(grd.Rows.Fixed, grd.Rows.Count);
+        }
+
+        // 고정 열 뒤에 제목을 두고, 너비를 주지 않으면 기본 너비로 보인다
+        [Fact]
+        public void GridUtil_puts_captions_after_the_fixed_columns()
+        {
+            WinControl.SSMFlexGrid grd = new WinControl.SSMFlexGrid();
+            nsGridUtil.GridUtil.SetGrid(grd, new string[] { "품목", "수량" }, new string[] { "ITEM_CD", "QTY" }, null, 1, 1, true);
+            Assert.Equal(new[] { "ITEM_CD", "QTY" }, new[] { grd.Cols[1].Name, grd.Cols[2].Name });
+            Assert.True(grd.Cols[2].Width > 0);
+            nsGridUtil.GridUtil.SetGrid2(grd, new string[] { "품목" }, new string[] { "ITEM_CD" }, new int[] { 100 }, 1, 1, true);
+            Assert.Equal("품목", grd.ssmGrid[0, 1]);
+            Assert.NotEqual("품목", grd.ssmGrid[0, 0]);                  // 고정 열의 머리글은 그대로
+            Assert.Equal(100, grd.ssmGrid.Cols["ITEM_CD"].Width);
+            grd.Cols.Count = 4;
+            grd.Cols[1].Width = grd.Cols[2].Width = grd.Cols[3].Width = 50;
+            nsGridUtil.GridUtil.SetGridBinding(grd, new string[] { "품목", "수량" }, new string[] { "ITEM_CD", "QTY" }, null);
+            Assert.Equal(new[] { 50, 50, 0 }, new[] { grd.Cols[1].Width, grd.Cols[2].Width, grd.Cols[3].Width });
         }
 
         [Fact]
@@ -73,6 +94,16 @@ namespace MesCommon.Tests
         }
 
         [Fact]
+        public void SocketServer_tells_its_caller_that_the_port_is_taken()
+        {
+            TcpListener taken = new TcpListener(IPAddress.Any, 0);
+            taken.Start();
+            nsSocketServer.SocketServer svr = new nsSocketServer.SocketServer();
+            try { Assert.Throws<SocketException>(() => svr.StartSocket(((IPEndPoint)taken.LocalEndpoint).Port.ToString(), "5")); }
+            finally { taken.Stop(); svr.StopSocketAll(); }
+        }
+
+        [Fact]
         public void SocketClient_refuses_a_reply_without_its_end_mark()
         {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
@@ -102,6 +133,16 @@ namespace MesCommon.Tests
             string dir = Path.Combine(Path.GetDirectoryName(typeof(nsServerLog.Log).Assembly.Location), "Log");
             string file = Path.Combine(dir, DateTime.Now.ToShortDateString() + "TST.log");
             Assert.Contains("로그 시험", File.ReadAllText(file));
+            System.Globalization.CultureInfo was = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");  // 12/17/2026
+            try
+            {
+                file = Path.Combine(dir, DateTime.Now.ToShortDateString().Replace('/', '-') + "TSU.log");
+                File.Delete(file);
+                nsServerLog.Log.LogWrite("TSU", "로그 시험");
+                Assert.Contains("로그 시험", File.ReadAllText(file));
+            }
+            finally { Thread.CurrentThread.CurrentCulture = was; }
         }
 
         [Fact]

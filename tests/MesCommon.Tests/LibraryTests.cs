@@ -96,6 +96,7 @@ namespace MesCommon.Tests
             m.Add(q);
             nsEpParams.MultiParam m2 = new nsEpParams.MultiParam();
             m2.ChangeCodeToItems(m.ChangeToCode());
+            Assert.Equal(2, m2.GetCount());
             Assert.Equal("P100", m2.GetValue(1, nsEpParams.ParamCodeType.FactoryCD));
         }
 

@@ -153,6 +153,8 @@ namespace MesCommon.Tests
             ws.CommThreadAboart();
             ws.Close();
             Assert.Equal("W=0012", line);
+            // 닫을 때 CommThreadAboart 를 부르지 않아도 프로세스를 붙잡지 않는다
+            Assert.True(((Thread)typeof(nsWinSerial.WinSerial).GetField("commThread", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ws)).IsBackground);
         }
 
         [Fact]

@@ -60,8 +60,8 @@ namespace nsEpParams
         }
 
         /// <summary>
-        /// Every Params, the last one included, gets a trailing PARAM_DELIM, so two items give
-        /// "A&lt;delim&gt;B&lt;delim&gt;".
+        /// A PARAM_DELIM goes between the Params, so two items give "A&lt;delim&gt;B", which
+        /// ChangeCodeToItems reads back as the same two items.
         /// </summary>
         public string ChangeToCode()
         {
@@ -70,7 +70,7 @@ namespace nsEpParams
             {
                 Params param = lstMulParams[i];
                 string strTemp = param.ChangeToCode();
-                if (i < lstMulParams.Count)
+                if (i < lstMulParams.Count - 1)
                     strTemp += (char)Convert.ToInt16(ParamCodeType.PARAM_DELIM);
 
                 strRes += strTemp;
@@ -86,9 +86,8 @@ namespace nsEpParams
         }
 
         /// <summary>
-        /// Replaces the whole list with the items parsed from strval. A trailing PARAM_DELIM leaves
-        /// an empty last split, which still becomes a Params, so feeding back ChangeToCode output
-        /// gives one extra item.
+        /// Replaces the whole list with the items parsed from strval, one Params per
+        /// PARAM_DELIM-separated part.
         /// </summary>
         public void ChangeCodeToItems(string strval)
         {

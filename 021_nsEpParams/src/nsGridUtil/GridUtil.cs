@@ -31,10 +31,10 @@ namespace nsGridUtil
                 for (int i = 0; i < strAryCaption.Length; i++)
                 {
                     grid.Cols.Add();
-                    grid.Cols[i].Caption = strAryCaption[i];
-                    grid.Cols[i].Name = strKey[i];
-                    grid.Cols[i].TextAlign = TextAlignEnum.CenterCenter;
-                    if (nAryWidth != null) grid.Cols[i].Width = nAryWidth[i];
+                    grid.Cols[i + nFixedColCnt].Caption = strAryCaption[i];
+                    grid.Cols[i + nFixedColCnt].Name = strKey[i];
+                    grid.Cols[i + nFixedColCnt].TextAlign = TextAlignEnum.CenterCenter;
+                    if (nAryWidth != null) grid.Cols[i + nFixedColCnt].Width = nAryWidth[i];
                 }
 
                 grid.Styles.Fixed.TextAlign = TextAlignEnum.CenterCenter;
@@ -42,9 +42,9 @@ namespace nsGridUtil
                 grid.Styles.EmptyArea.BackColor = Color.FromArgb(255, 255, 255);
                 grid.Font = new Font("맑은 고딕", (float)16, System.Drawing.FontStyle.Regular);
 
-                // Any column added later without an explicit width starts at 0 and stays
-                // invisible.
-                grid.Cols.DefaultSize = 0;
+                // When widths are given, any column added later without an explicit width
+                // starts at 0 and stays invisible.
+                if (nAryWidth != null) grid.Cols.DefaultSize = 0;
                 grid.Rows.DefaultSize = 40;
                 // Row 0 is the caption row, and it keeps 40 even when the fixed row count is 0.
                 grid.Rows[0].Height = 40;
@@ -76,11 +76,11 @@ namespace nsGridUtil
                 for (int i = 0; i < strAryCaption.Length; i++)
                 {
                     grd.Cols.Add();
-                    grd[nFixedRowCnt-1, i] = strAryCaption[i];
-                    grd.Cols[i].Caption = strAryCaption[i];
-                    grd.Cols[i].Name = strKey[i];
-                    grd.Cols[i].TextAlign = TextAlignEnum.CenterCenter;
-                    if (nAryWidth != null) grd.Cols[i].Width = nAryWidth[i];
+                    grd[nFixedRowCnt-1, i + nFixedColCnt] = strAryCaption[i];
+                    grd.Cols[i + nFixedColCnt].Caption = strAryCaption[i];
+                    grd.Cols[i + nFixedColCnt].Name = strKey[i];
+                    grd.Cols[i + nFixedColCnt].TextAlign = TextAlignEnum.CenterCenter;
+                    if (nAryWidth != null) grd.Cols[i + nFixedColCnt].Width = nAryWidth[i];
                 }
 
                 grd.Styles.Fixed.TextAlign = TextAlignEnum.CenterCenter;
@@ -88,7 +88,7 @@ namespace nsGridUtil
                 grd.Styles.EmptyArea.BackColor = Color.FromArgb(255, 255, 255);
                 grd.Font = new Font("맑은 고딕", (float)16, System.Drawing.FontStyle.Regular);
 
-                grd.Cols.DefaultSize = 0;
+                if (nAryWidth != null) grd.Cols.DefaultSize = 0;
                 grd.Rows.DefaultSize = 40;
                 grd.Rows[0].Height = 40;
 
@@ -158,7 +158,7 @@ namespace nsGridUtil
 
                 if (strAryCaption.Length < grid.Cols.Count)
                 {
-                    for (int i = strAryCaption.Length; i < grid.Cols.Count; i++)
+                    for (int i = strAryCaption.Length + grid.Cols.Fixed; i < grid.Cols.Count; i++)
                     {
                         grid.Cols[i].Width = 0;
                     }
@@ -349,11 +349,11 @@ namespace nsGridUtil
                                         // The last grid column ends the row text without a separator.
                                         if (j == grd.Cols.Count - 1)
                                         {
-                                            sRowValue += (grd.GetData(i, j)).ToString();
+                                            sRowValue += Convert.ToString(grd.GetData(i, j));
                                         }
                                         else
                                         {
-                                            sRowValue += ((grd.GetData(i, j)).ToString()) + '\u0004';
+                                            sRowValue += Convert.ToString(grd.GetData(i, j)) + '\u0004';
                                         }
                                     }
                                 }

@@ -10,8 +10,9 @@ namespace nsServerLog
         {
         }
         /// <summary>
-        /// Appends one line to today's file for szFlg, e.g. "&lt;short date&gt;ERR.log", in a Log
-        /// folder beside the module. Any failure is swallowed, so logging never throws.
+        /// Appends one line to today's file for szFlg, e.g. "&lt;short date&gt;ERR.log" (a '/' in
+        /// the short date becomes '-'), in a Log folder beside the module. Any failure is
+        /// swallowed, so logging never throws.
         /// </summary>
         public static void LogWrite(string szFlg, string szStr)
         {
@@ -20,7 +21,7 @@ namespace nsServerLog
                 String szPath = Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName;
 
                 szPath = szPath.Substring( 0, szPath.LastIndexOf( Path.DirectorySeparatorChar) + 1 );
-                String szFile = szPath + "\\Log\\" + System.DateTime.Now.ToShortDateString() + szFlg + ".log";
+                String szFile = szPath + "\\Log\\" + System.DateTime.Now.ToShortDateString().Replace('/', '-') + szFlg + ".log";
                 DirectoryInfo o_directoryinfo = new DirectoryInfo( szFile.Substring( 0, szFile.LastIndexOf("\\") + 1 ) );
                 if( !o_directoryinfo.Exists ) o_directoryinfo.Create();
 
@@ -54,7 +55,7 @@ namespace nsServerLog
                 String szPath = Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName;
 
                 szPath = szPath.Substring(0, szPath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
-                String szFile = szPath + "\\Log\\" + System.DateTime.Now.ToShortDateString() + szFlg + ".log";
+                String szFile = szPath + "\\Log\\" + System.DateTime.Now.ToShortDateString().Replace('/', '-') + szFlg + ".log";
                 DirectoryInfo o_directoryinfo = new DirectoryInfo(szFile.Substring(0, szFile.LastIndexOf("\\") + 1));
                 if (!o_directoryinfo.Exists) o_directoryinfo.Create();
 

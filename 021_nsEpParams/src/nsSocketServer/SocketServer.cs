@@ -81,9 +81,13 @@ namespace nsSocketServer
 			}
 			catch (SocketException)
 			{
+				// A port in use or not a number reaches the caller, so it does not take the server
+				// for listening.
+				throw;
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 		}
 

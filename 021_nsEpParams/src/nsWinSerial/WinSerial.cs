@@ -1281,6 +1281,8 @@ namespace nsWinSerial
 			commThread = new Thread(new ThreadStart(CommThread));
 			// Lowest priority, because the loop polls continuously without blocking.
 			commThread.Priority = System.Threading.ThreadPriority.Lowest;
+			// As a background thread it does not keep the process alive after the forms close.
+			commThread.IsBackground = true;
 			commThread.Start();
 
 			// Wait for the thread to actually come up before returning:
