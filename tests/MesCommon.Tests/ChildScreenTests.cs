@@ -141,6 +141,10 @@ namespace MesCommon.Tests
                 Assert.Equal(1, dt.Rows.Count);
                 Assert.Equal("020102|U3002|W30-0001|W300", string.Join("|", dt.Rows[0]["OP_CD"], dt.Rows[0]["WORKER_ID"], dt.Rows[0]["WK_ORD_NO"], dt.Rows[0]["WC_CD"]));
                 string no = dt.Rows[0]["UNWORK_NO"].ToString();
+                var fac = (WinControl.SSMComboBox)Field(f, "cboFacility");
+                nsFuncUtil.FuncUtil.SetComboValueByBinding(fac, "M301");     // 비가동 중이 아닌 설비로 바꾸면 시작할 수 있다
+                Assert.False((bool)Field(f, "bWorkStopStarted"));
+                nsFuncUtil.FuncUtil.SetComboValueByBinding(fac, "M302");     // 돌아오면 열린 비가동을 다시 잡는다
 
                 Answer(DialogResult.Yes, seen);
                 Touch(Field(f, "btnEnd"));

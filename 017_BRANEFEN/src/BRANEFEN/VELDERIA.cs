@@ -673,10 +673,12 @@ namespace BRANEFEN
             szFACILITY_NM = FuncUtil.GetComboText(cboFacility);
             
             // The downtime list is reloaded for the new machine, and the category lists start
-            // empty.
+            // empty. The started flag belongs to the previous machine; the reload sets it again
+            // when the new one has an open record.
             nsGridUtil.GridUtil.SetGridClear(gridWorkStop);
             nsGridUtil.GridUtil.SetGridClear(gridM_OP);
             nsGridUtil.GridUtil.SetGridClear(gridS_OP);
+            bWorkStopStarted = false;
 
             WorkStop_RetriveData();
         }
