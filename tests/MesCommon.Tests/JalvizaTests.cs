@@ -354,6 +354,13 @@ namespace MesCommon.Tests
                 Call(f, "btnFM04_Submit_Click");
                 Assert.Equal(qty + 1, Count("SELECT NOW_WORK_QTY FROM MES_P_WORK_RESULT WHERE RESULT_NO = 'R30-0001'"));
                 Assert.Empty(said);
+                string shown = F<WinControl.SSMLabelTable>(f, "lblFMCurr_Work_Qty").Caption;
+                Call(f, "btnFMWorkEdit_Click");
+                Call(f, "btnlFM_WEDIT_Qty_Add_Click");
+                F<WinControl.SSMLabelTable>(f, "lblFMItem_Cd").Tag = "R30-9999";    // 서버가 거절하면 고친 값을 보이지 않는다
+                Call(f, "btnFM04_Submit_Click");
+                Assert.Contains(said, m => m.Contains("R30-9999"));
+                Assert.Equal(shown, F<WinControl.SSMLabelTable>(f, "lblFMCurr_Work_Qty").Caption);
             });
         }
 

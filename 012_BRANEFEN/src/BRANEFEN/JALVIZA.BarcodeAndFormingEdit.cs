@@ -437,7 +437,7 @@ namespace BRANEFEN
 
             if (dCurrPanQty != dEditPanQty)
             {
-                PO_FM_SET_SHOT_REV_CNT(lblFMItem_Cd.Tag.ToString(), dEditPanQty.ToString());
+                if (!PO_FM_SET_SHOT_REV_CNT(lblFMItem_Cd.Tag.ToString(), dEditPanQty.ToString())) return;
             }
             if (dCurrQty != dEditQty)
             {
@@ -445,7 +445,7 @@ namespace BRANEFEN
                 // = 44 is skipped and only a different figure goes out via PO56.
                 if (dEditQty != dEditPanQty * dFMCavity)
                 {
-                    PO_FM_SET_WORK_QTY(lblFMItem_Cd.Tag.ToString(), dEditQty.ToString());
+                    if (!PO_FM_SET_WORK_QTY(lblFMItem_Cd.Tag.ToString(), dEditQty.ToString())) return;
                 }
             }
             lblFMCurrLotDeep.Caption = txtFM_WEDIT_EditPanQty.text;

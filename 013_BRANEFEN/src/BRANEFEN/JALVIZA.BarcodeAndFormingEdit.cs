@@ -358,7 +358,7 @@ namespace BRANEFEN
             //차수 지정
             if (CurrPanQty != EditPanQty)
             {
-                PO_FM_SET_SHOT_REV_CNT(lblFMItem_Cd.Tag.ToString(), EditPanQty.ToString());
+                if (!PO_FM_SET_SHOT_REV_CNT(lblFMItem_Cd.Tag.ToString(), EditPanQty.ToString())) return;
             }
 
             //작업수량 변경
@@ -367,7 +367,7 @@ namespace BRANEFEN
                 //최초등록하는경우는 판수가 0이므로 텍스트박스에 등록된 값 자체가 작업수량이 된다
                 if (CurrPanQty == EditPanQty & EditPanQty == 0)
                 {
-                    PO_FM_SET_WORK_QTY(lblFMItem_Cd.Tag.ToString(), EditQty.ToString());
+                    if (!PO_FM_SET_WORK_QTY(lblFMItem_Cd.Tag.ToString(), EditQty.ToString())) return;
                 }
                 else
                 {
@@ -376,7 +376,7 @@ namespace BRANEFEN
                     // already sent.
                     if (EditQty != EditPanQty * Cavity)
                     {
-                        PO_FM_SET_WORK_QTY(lblFMItem_Cd.Tag.ToString(), EditQty.ToString());
+                        if (!PO_FM_SET_WORK_QTY(lblFMItem_Cd.Tag.ToString(), EditQty.ToString())) return;
                     
                      }
                 }
