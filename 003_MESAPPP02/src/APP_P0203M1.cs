@@ -875,7 +875,7 @@ namespace MES_APP_P02
         private int GetFirstRowIndex(int pRowIndex)
         {
             // Searches forward in Grid1 from pRowIndex for a row the item filter has not hidden.
-            // Returns Grid1.Rows.Count when none is left.
+            // When none is left, it searches back from pRowIndex instead.
             int rtnIndex = 0;
             rtnIndex = pRowIndex;
 
@@ -884,6 +884,12 @@ namespace MES_APP_P02
                 if (Grid1.Rows[rtnIndex].Visible)
                     break;
                 rtnIndex++;
+            }
+            if (rtnIndex == Grid1.Rows.Count)
+            {
+                rtnIndex = pRowIndex;
+                while (rtnIndex > 0 && !Grid1.Rows[rtnIndex].Visible)
+                    rtnIndex--;
             }
 
             return rtnIndex;
@@ -1711,11 +1717,11 @@ namespace MES_APP_P02
                     case "00":
                         strbarcode = "";
                         strBarCode = htTmp["ITEM_NO"].ToString().ToUpper()
-                                + htTmp["WEIGHT"].ToString().Replace(".", "")
+                                + htTmp["WEIGHT"].ToString().Replace(".", "").Replace(",", "")
                                 + htTmp["LIMITDATE"].ToString().Replace("-", "");
                         strCode = htTmp["ITEM_NO"].ToString().ToUpper()
                                 + "      "
-                                + htTmp["WEIGHT"].ToString().Replace(".", "")
+                                + htTmp["WEIGHT"].ToString().Replace(".", "").Replace(",", "")
                                 + htTmp["LIMITDATE"].ToString().Replace("-", "").Substring(0,8);
                         if (!bclass.Get_Code128(strBarCode, ref strbarcode))
                         {
@@ -1769,7 +1775,7 @@ namespace MES_APP_P02
                             strCode += " ";
                         }
                         strBarCode = strCode;
-                        strCode = htTmp["WEIGHT"].ToString().Replace(".", "");
+                        strCode = htTmp["WEIGHT"].ToString().Replace(".", "").Replace(",", "");
                         iTemp = strCode.Length;
                         for (n = 5; n > iTemp; n--)
                         {

@@ -1887,8 +1887,8 @@ namespace MES_APP_P02
                         // the date digits. The display text inserts six spaces and keeps eight
                         // date characters; Substring(0, 8) throws when fewer than eight remain
                         // after removing dashes.
-                        Code128Str = htTmp["ITEM_NO"].ToString().ToUpper() + htTmp["WEIGHT"].ToString().Replace(".", "") + htTmp["LIMITDATE"].ToString().Replace("-", "");
-                        Code128Str3 = htTmp["ITEM_NO"].ToString().ToUpper() + "      " + htTmp["WEIGHT"].ToString().Replace(".", "") + htTmp["LIMITDATE"].ToString().Replace("-", "").Substring(0, 8);
+                        Code128Str = htTmp["ITEM_NO"].ToString().ToUpper() + htTmp["WEIGHT"].ToString().Replace(".", "").Replace(",", "") + htTmp["LIMITDATE"].ToString().Replace("-", "");
+                        Code128Str3 = htTmp["ITEM_NO"].ToString().ToUpper() + "      " + htTmp["WEIGHT"].ToString().Replace(".", "").Replace(",", "") + htTmp["LIMITDATE"].ToString().Replace("-", "").Substring(0, 8);
 
                         if ((CheckChar.Get_Code128(Code128Str, ref cTmpStr)) == false)
                         {
@@ -1941,7 +1941,7 @@ namespace MES_APP_P02
                             Code128Str = Code128Str + " ";
                         }
 
-                        Code128Num = htTmp["WEIGHT"].ToString().Replace(".", "");
+                        Code128Num = htTmp["WEIGHT"].ToString().Replace(".", "").Replace(",", "");
                         i_len = Code128Num.Length;
 
                         for (int k = 5; k > i_len; k--)

@@ -141,6 +141,12 @@ namespace MesCommon.Tests
                 Call(s, "Grid1_CellClick");
                 Assert.Equal(new[] { "L2401160001", "L2401160002" }, Column(lots, "LOT_NO"));
                 Assert.Equal("5", Column(lots, "BAD_QTY")[1]);
+                Field<BranoVia.TOpenPopup>(s, "opn_ITEM_CD").Value = "A4";    // 품번 거르기로 마지막 줄을 숨기고 다음
+                Call(s, "opn_ITEM_CD_EnterKeyDown");
+                Assert.Equal(new[] { "A4001" }, Column(items, "ITEM_CD"));
+                Call(s, "btn_Next_ButtonClick");
+                Assert.Equal(0, items.FirstDisplayedScrollingRowIndex);
+                Field<BranoVia.TOpenPopup>(s, "opn_ITEM_CD").Value = "";
                 loc.Value = "L500";                            // 창고를 바꾸면 다시 조회
                 Assert.Equal(new[] { "F5001" }, Column(items, "ITEM_CD"));
             });
