@@ -117,8 +117,9 @@ namespace MES_APP_P31
         {
             this.InitLocalVariables();
             this.SetLocalDefaultValue();
-            this.GatheringComboData();
+            // The columns come first: filling the facility combo raises its change, which queries.
             this.InitSpreadSheet();
+            this.GatheringComboData();
         }
 
         public void Start()
