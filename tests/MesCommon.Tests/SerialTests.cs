@@ -148,13 +148,14 @@ namespace MesCommon.Tests
             string line = null;
             ws.CommChanged += (s, e) => line = line ?? e.Wp;
             ws.CommThreadCreate();
+            // 닫을 때 CommThreadAboart 를 부르지 않아도 프로세스를 붙잡지 않는다
+            bool background = ((Thread)typeof(nsWinSerial.WinSerial).GetField("commThread", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ws)).IsBackground;
             Write("W=0012\r\n");
             for (int i = 0; i < 50 && line == null; i++) Thread.Sleep(100);
             ws.CommThreadAboart();
             ws.Close();
             Assert.Equal("W=0012", line);
-            // 닫을 때 CommThreadAboart 를 부르지 않아도 프로세스를 붙잡지 않는다
-            Assert.True(((Thread)typeof(nsWinSerial.WinSerial).GetField("commThread", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ws)).IsBackground);
+            Assert.True(background);
         }
 
         [Fact]
