@@ -81,8 +81,8 @@ namespace nsSocketServer
 			}
 			catch (SocketException)
 			{
-				// A port in use or not a number reaches the caller, so it does not take the server
-				// for listening.
+				// A port in use (here) or not a number (the catch below) reaches the caller, so it
+				// does not take the server for listening.
 				throw;
 			}
 			catch (Exception)
