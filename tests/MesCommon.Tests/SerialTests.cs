@@ -55,7 +55,8 @@ namespace MesCommon.Tests
         // 호출하는 코드의 틀대로 답하는 PLC: ENQ 하나에는 ACK, "ENQ 국번(2) 명령 본문 EOT" 와 (ACK 뒤) "명령 본문 EOT"
         // 에는 ACK|NAK + 국번 + 명령 + ' ' + 자료 (호출자는 앞 5글자를 건너뛴다). 워드 = 16진 4글자, 주소 = 영역 글자 + 번호 3자리.
         // R: 주소 + 워드 수(16진 2, 호출자가 sAddress 에 붙인다), W: 주소 + "NN " + 워드들, G: 주소 + 받을 길이(10진, 비트 수 + 5),
-        // Y: 절대 주소 "HHHH " + 글자 수 "NN " + 자료 (ACK 뒤 글자 수 칸을 돌려준다). 틀린 주소는 NAK 오류 '2', 모르는 명령은 '1'.
+        // Y: 절대 주소 "HHHH " + 글자 수 "NN " + 자료 (ACK 뒤 글자 수 칸을 돌려준다), I: 절대 주소 + 바이트 수 "NN " (ACK 뒤
+        // 바이트마다 16진 2글자, 끝에 2글자 더). 틀린 주소는 NAK 오류 '2', 모르는 명령은 '1'.
         sealed class FakePlc : IDisposable
         {
             public readonly Dictionary<string, string> Mem = new Dictionary<string, string>();
@@ -93,6 +94,12 @@ namespace MesCommon.Tests
                 {
                     Mem[addr] = body.Substring(8, Convert.ToInt32(body.Substring(5, 2), 16));
                     return "\x06" + body.Substring(5, 3);
+                }
+                if (cmd == 'I' && Regex.IsMatch(body, "^[0-9A-F]{4} [0-9A-F]{2} $"))
+                {
+                    string v;
+                    int n = 2 * Convert.ToInt32(body.Substring(5, 2), 16);
+                    return "\x06" + (Mem.TryGetValue(addr, out v) ? v : "").PadRight(n, '0').Substring(0, n) + "\r\n";
                 }
                 if (!Regex.IsMatch(addr, "^[MPKLFSTCD][0-9]{3}$")) return "\x15" + head + "2";
                 StringBuilder data = new StringBuilder();
@@ -169,6 +176,9 @@ namespace MesCommon.Tests
                 string data = null;
                 Assert.Equal(5 + 16 * 4, mk.ReadWordH(ref data, "01", "D00010", 16));   // 16 워드 = 69 글자 (64 바이트 넘게)
                 Assert.Equal("00AB1234", data.Substring(12 * 4, 8));
+                Assert.Equal(3, mk.WriteWordS("00AB1234", "D012", 1));   // 절대 주소 8718, 4 바이트
+                Assert.Equal(10, mk.ReadWordS(ref data, "D012", 2, 1));
+                Assert.Equal("00AB1234", data);
                 mk.Master_K_DisConnect();
             }
         }

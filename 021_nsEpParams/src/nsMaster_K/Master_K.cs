@@ -160,9 +160,9 @@ namespace nsMaster_K
                             // timeouts.
                             if (nRead < 1) return -2;
 
-                            // Takes nByteLen characters from the start of the block, not the whole
-                            // nRcvByteLen that was requested. Returns the count actually read.
-                            sReadData = System.Text.Encoding.Default.GetString(bytSerialReadBuf, 0, nByteLen);
+                            // Takes the two hex characters of each byte from the start of the block,
+                            // no more than were read. Returns the count actually read.
+                            sReadData = System.Text.Encoding.Default.GetString(bytSerialReadBuf, 0, Math.Min(nRead, nByteLen * 2));
 
                             return nRead;
                         }
@@ -670,8 +670,8 @@ namespace nsMaster_K
 
                             if (nRead < 1) return -2;
 
-                            // Returns the first nByteLen characters of the block.
-                            sReadData = System.Text.Encoding.Default.GetString(bytSerialReadBuf, 0, nByteLen);
+                            // Returns the two hex characters of each byte from the start of the block.
+                            sReadData = System.Text.Encoding.Default.GetString(bytSerialReadBuf, 0, Math.Min(nRead, nByteLen * 2));
 
                             return nRead;
                         }
@@ -884,7 +884,7 @@ namespace nsMaster_K
 
                             if (nRead < 1) return -2;
 
-                            sReadData = System.Text.Encoding.Default.GetString(bytSerialReadBuf, 0, nByteLen);
+                            sReadData = System.Text.Encoding.Default.GetString(bytSerialReadBuf, 0, Math.Min(nRead, nByteLen * 2));
 
                             return nRead;
                         }
