@@ -46,6 +46,10 @@ namespace MesCommon.Tests
             grd.Cols[1].Width = grd.Cols[2].Width = grd.Cols[3].Width = 50;
             nsGridUtil.GridUtil.SetGridBinding(grd, new string[] { "품목", "수량" }, new string[] { "ITEM_CD", "QTY" }, null);
             Assert.Equal(new[] { 50, 50, 0 }, new[] { grd.Cols[1].Width, grd.Cols[2].Width, grd.Cols[3].Width });
+            nsGridUtil.GridUtil.SetGrid(grd, new string[] { "품목" }, new string[] { "ITEM_CD" }, null, 0, 0, true);   // 고정 행 없이
+            Assert.Equal("ITEM_CD", grd.Cols[0].Name);
+            nsGridUtil.GridUtil.SetGrid2(grd, new string[] { "수량" }, new string[] { "QTY" }, null, 0, 0, true);
+            Assert.Equal("QTY", grd.Cols[0].Name);
         }
 
         [Fact]

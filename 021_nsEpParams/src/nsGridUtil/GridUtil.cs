@@ -46,8 +46,8 @@ namespace nsGridUtil
                 // starts at 0 and stays invisible.
                 if (nAryWidth != null) grid.Cols.DefaultSize = 0;
                 grid.Rows.DefaultSize = 40;
-                // Row 0 is the caption row, and it keeps 40 even when the fixed row count is 0.
-                grid.Rows[0].Height = 40;
+                // Row 0 is the caption row. With a fixed row count of 0 there is no row to size.
+                if (nFixedRowCnt > 0) grid.Rows[0].Height = 40;
 
                 grid.SelectionMode = SelectionModeEnum.Row;
                 grid.ScrollBars = ScrollBars.Vertical;
@@ -76,7 +76,7 @@ namespace nsGridUtil
                 for (int i = 0; i < strAryCaption.Length; i++)
                 {
                     grd.Cols.Add();
-                    grd[nFixedRowCnt-1, i + nFixedColCnt] = strAryCaption[i];
+                    if (nFixedRowCnt > 0) grd[nFixedRowCnt-1, i + nFixedColCnt] = strAryCaption[i];
                     grd.Cols[i + nFixedColCnt].Caption = strAryCaption[i];
                     grd.Cols[i + nFixedColCnt].Name = strKey[i];
                     grd.Cols[i + nFixedColCnt].TextAlign = TextAlignEnum.CenterCenter;
@@ -90,7 +90,7 @@ namespace nsGridUtil
 
                 if (nAryWidth != null) grd.Cols.DefaultSize = 0;
                 grd.Rows.DefaultSize = 40;
-                grd.Rows[0].Height = 40;
+                if (nFixedRowCnt > 0) grd.Rows[0].Height = 40;
 
                 grd.SelectionMode = SelectionModeEnum.Row;
                 grd.ScrollBars = ScrollBars.Vertical;
@@ -131,7 +131,7 @@ namespace nsGridUtil
                 grid.Font = new Font("맑은 고딕", (float)16, System.Drawing.FontStyle.Regular);
                 
                 grid.Rows.DefaultSize = 40;
-                grid.Rows[0].Height = 40;
+                if (nFixedRowCnt > 0) grid.Rows[0].Height = 40;
                 
                 grid.SelectionMode = SelectionModeEnum.Row;
                 grid.ScrollBars = ScrollBars.Vertical;
